@@ -465,7 +465,7 @@ public class Juggling_Stuff : MonoBehaviour {
 							mBoyModel.animation.Play("Right Back Heel");
 						}
 						else{
-							int n_isRightTouch_isInStep = Random.Range(0,2);
+							n_isRightTouch_isInStep = Random.Range(0,2);
 							if(n_isRightTouch_isInStep == 0){
 								mBoyModel.animation.Play("Right Knee");
 							}
@@ -540,7 +540,7 @@ public class Juggling_Stuff : MonoBehaviour {
 							mBoyModel.animation.Play("Left Back Heel");
 						}
 						else{
-							int n_isLeftTouch_isInStep = Random.Range(0,2);
+							n_isLeftTouch_isInStep = Random.Range(0,2);
 							if(n_isLeftTouch_isInStep == 0){
 								mBoyModel.animation.Play("Left Knee");
 							}

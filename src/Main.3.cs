@@ -527,7 +527,7 @@ public partial class Main : MonoBehaviour
 	/// mObject and FuncName become the OK button's second target; with a null mObject the button
 	/// gets no extra callback.
 	/// </summary>
-	public void PopUp(string text, GameObject mObject, string FuncName)
+	public void PopUp(string text, GameObject mObject = null, string FuncName = null)
 	{
 		GameObject newObj = (GameObject) Instantiate(Resources.Load("Shared/Prefab_PopUpNotification"));
 		newObj.transform.localScale = new Vector3(0.0015f, 0.0015f, 0.0015f);

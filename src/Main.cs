@@ -582,22 +582,6 @@ public partial class Main : MonoBehaviour {
 	
 	private string mFacebookID;
 
-    public enum SceneName
-    {
-        SCENE_SCHEDULES,
-        SCENE_TEAMS,
-        SCENE_REDEEM,
-        SCENE_QUIZ,
-        SCENE_PROFILE,
-        SCENE_DETAILS,
-        SCENE_HISTORY,
-        SCENE_PROFILE_EDIT,
-        SCENE_BETTING,
-        SCENE_BET_OPTIONS,
-        SCENE_ADD_CREDIT,
-        SCENE_BET_DETAIL,
-        SCENE_HISTORY_DETAILS
-    }
 	
     private enum AnimationChoices
     {
@@ -617,6 +601,15 @@ public partial class Main : MonoBehaviour {
         ADD_EXP_WHEN_LOSE,
         ADD_EXP_WHEN_DRAW,
         ADD_EXP_WHEN_ANSWER_WRONG
+    }
+
+    public static class ItemType
+    {
+        public const int ClubSet = 1;
+        public const int JerseyTop = 2;
+        public const int JerseyBottom = 3;
+        public const int Socks = 4;
+        public const int Shoes = 5;
     }
 	
     #region DALDEFEN_add_character_animation

@@ -127,7 +127,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		// The match id comes from PlayerPrefs, so whatever screen opens this view must store
 		// "matchid" first. The odds lists stay null until this request is done.
-		mBettings.init( PlayerPrefs.GetString("matchid"), out mErrorMessage);
+		mBettings.init( PlayerPrefs.GetString("matchid"), ref mErrorMessage);
 
 		mProfile = gameObject.AddComponent("Profile")as SoccerData.Profile;
 
@@ -444,7 +444,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		if(mVsWhoSelect.selection.CompareTo("Server") == 0)
 		{
-			mBettings2.betRequest(userID,matchID,mAppRequest.getBetTypeCode(mBettingType),val,convertedBettingValue,selectionOdd,out responseErrorMsg);
+			mBettings2.betRequest(userID,matchID,mAppRequest.getBetTypeCode(mBettingType),val,convertedBettingValue,selectionOdd,ref responseErrorMsg);
 			mBetToServerOnce = true;
 
 		}

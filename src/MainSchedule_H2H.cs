@@ -75,7 +75,7 @@ public class MainSchedule_H2H : MonoBehaviour {
 		mMatchDetail = gameObject.AddComponent("MatchDetail")as SoccerData.MatchDetail;
 		// If init reports an error, Start returns early. Update still polls isDone, so nothing is
 		// shown.
-		mMatchDetail.init (PlayerPrefs.GetString ("matchid"), "HEAD2HEAD", out mErrorMessage);
+		mMatchDetail.init (PlayerPrefs.GetString ("matchid"), "HEAD2HEAD", ref mErrorMessage);
 		if(!string.IsNullOrEmpty(mErrorMessage))
 		{
 			return;

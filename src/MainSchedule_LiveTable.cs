@@ -46,15 +46,15 @@ public class MainSchedule_LiveTable : MonoBehaviour {
 		
 		if (mScriptMain.mActiveScene == SceneName.SCENE_SUB_TEAMS)
 		{
-			leagueStandings.byTeamID(PlayerPrefs.GetInt("teamidreq").ToString(), out errMessage);  		
+			leagueStandings.byTeamID(PlayerPrefs.GetInt("teamidreq").ToString(), ref errMessage);  		
 		}
 		else if (mScriptMain.mActiveScene == SceneName.SCENE_SUB_COMPETITION)
 		{
-			 leagueStandings.byLeague(PlayerPrefs.GetString("matchidcompetition").ToString(), out errMessage);
+			 leagueStandings.byLeague(PlayerPrefs.GetString("matchidcompetition").ToString(), ref errMessage);
 		}
 		else
 		{  		
-			leagueStandings.init(PlayerPrefs.GetString("matchid"), out errMessage);  		
+			leagueStandings.init(PlayerPrefs.GetString("matchid"), ref errMessage);  		
 		}
 		
 		mLabelUnavailable = GameObject.Find("LabelIfLiveTableIsUnavailable");

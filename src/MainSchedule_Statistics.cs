@@ -33,7 +33,7 @@ public class MainSchedule_Statistics : MonoBehaviour {
 		
 		mDoneUpdatingStatistics = false;
 		statistics = gameObject.AddComponent("Statistics")  as SoccerData.Statistics;
-		statistics.init(PlayerPrefs.GetString("matchid"), out errMessage);
+		statistics.init(PlayerPrefs.GetString("matchid"), ref errMessage);
 		
 		mLabelUnavailable = GameObject.Find("LabelIfStatisticUnavailable");
 		
@@ -60,7 +60,7 @@ public class MainSchedule_Statistics : MonoBehaviour {
 		        	Destroy(child.gameObject);                                                
  				}
  
- 				statistics.init(PlayerPrefs.GetString("matchid"), out errMessage);  
+ 				statistics.init(PlayerPrefs.GetString("matchid"), ref errMessage);  
  					
 				mDoneUpdatingStatistics = true;					
 		}

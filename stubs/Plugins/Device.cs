@@ -1,0 +1,103 @@
+// Stand-ins for the device plug-ins (Facebook sign-in, AdMob ads, native dialogs and e-mail, notifications, push registration): each call prints what it was asked and returns.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+static class PluginLog
+{
+	public static void Print(string what) { Debug.Log("[plug-in] " + what); }
+	public static string List(IEnumerable<string> items) { return items == null ? "" : string.Join(",", items); }
+	public static string Map(Dictionary<string, string> map) { return map == null ? "" : List(map.Select(p => p.Key + "=" + p.Value)); }
+}
+
+public enum FacebookFriendFilter { NoFilter, EveryoneFilter }
+
+public class FacebookSNS
+{
+	static readonly FacebookSNS instance = new FacebookSNS();
+
+	public static FacebookSNS Instance() { return instance; }
+
+	public void Login() { PluginLog.Print("FacebookSNS.Login"); }
+
+	public void RequestGraph(string requestId, string method, string path, Dictionary<string, string> parameters)
+	{
+		PluginLog.Print("FacebookSNS.RequestGraph " + requestId + " " + method + " " + path + " {" + PluginLog.Map(parameters) + "}");
+	}
+
+	public void SendAppRequest(List<string> toIds, string title, string message, Dictionary<string, string> data, bool frictionless)
+	{
+		PluginLog.Print("FacebookSNS.SendAppRequest to [" + PluginLog.List(toIds) + "] " + title + ": " + message + " {" + PluginLog.Map(data) + "}");
+	}
+
+	public void ShowFriendPicker(bool multiSelect, int maxFriends, FacebookFriendFilter filter)
+	{
+		PluginLog.Print("FacebookSNS.ShowFriendPicker multiSelect=" + multiSelect + " max=" + maxFriends + " " + filter);
+	}
+
+	public void InviteFriends(List<string> friendIds, string title, string message, bool frictionless)
+	{
+		PluginLog.Print("FacebookSNS.InviteFriends [" + PluginLog.List(friendIds) + "] " + title + ": " + message);
+	}
+}
+
+public class AdmobAd
+{
+	public enum BannerAdType { BAT_SMART }
+	public enum AdLayout { TOP }
+
+	static readonly AdmobAd instance = new AdmobAd();
+
+	public static AdmobAd Instance() { return instance; }
+
+	public void Init(string publisherId) { PluginLog.Print("AdmobAd.Init " + publisherId); }
+	public void LoadBannerAd(BannerAdType type, AdLayout layout) { PluginLog.Print("AdmobAd.LoadBannerAd " + type + " " + layout); }
+	public void ShowBannerAd() { PluginLog.Print("AdmobAd.ShowBannerAd"); }
+	public void HideBannerAd() { PluginLog.Print("AdmobAd.HideBannerAd"); }
+}
+
+public static class NativeToolbox
+{
+	public static class DialogKit
+	{
+		public enum BalloonDuration { Short, OneShot }
+		public enum UILayout { Top, TopCenter }
+
+		public static void CreateMessageBalloon(string text, BalloonDuration duration, UILayout layout, int offsetX, int offsetY)
+		{
+			PluginLog.Print("DialogKit.CreateMessageBalloon \"" + text + "\" " + duration + " " + layout);
+		}
+
+		public static void CreateProgressDialog(string id, string title, string message)
+		{
+			PluginLog.Print("DialogKit.CreateProgressDialog " + id + " " + title + " \"" + message + "\"");
+		}
+
+		public static void DismissProgressDialog(string id) { PluginLog.Print("DialogKit.DismissProgressDialog " + id); }
+	}
+
+	public static class MessagingKit
+	{
+		public static void ShowEmailComposer(string to, string cc, string bcc, string subject, string body, string attachment)
+		{
+			PluginLog.Print("MessagingKit.ShowEmailComposer to " + to + " \"" + subject + "\": " + body);
+		}
+	}
+}
+
+public static class NativeNotification
+{
+	public static void CreateNotification(int id, string icon, string title, string text, Dictionary<string, string> data)
+	{
+		PluginLog.Print("NativeNotification.CreateNotification " + id + " " + title + ": " + text + " {" + PluginLog.Map(data) + "}");
+	}
+}
+
+public class NativeGCM
+{
+	static readonly NativeGCM instance = new NativeGCM();
+
+	public static NativeGCM Instance() { return instance; }
+
+	public void RegisterDevice() { PluginLog.Print("NativeGCM.RegisterDevice"); }
+}

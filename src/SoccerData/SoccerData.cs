@@ -1007,11 +1007,10 @@ namespace SoccerData
 	public class ESPNNewss : MonoBehaviour {
 		
 		/// <summary>
-		/// This connection is created with new, not AddComponent, unlike the other loaders, and is
-		/// never reset after a reply. isDone() therefore keeps returning true and deserializes the
-		/// same content on every call.
+		/// This connection is added by init and is never reset after a reply. isDone() therefore
+		/// keeps returning true and deserializes the same content on every call.
 		/// </summary>
-		private HttpConnection httpConnection = new HttpConnection();
+		private HttpConnection httpConnection;
 		private SoccerDatas soccerDatas = new SoccerDatas();
 		
 		public ESPNNewss() {
@@ -1022,6 +1021,7 @@ namespace SoccerData
 			string errmessage = string.Empty;
 			string paramValue = string.Empty;
 			ArrayList parameter = new ArrayList();
+			httpConnection = gameObject.AddComponent("HttpConnection") as HttpConnection;
 			// Any error text written into errmessage is discarded because it is local.
 			httpConnection.getRequest("NEWS", parameter, ref errmessage, paramValue);
 		}
@@ -1278,7 +1278,7 @@ namespace SoccerData
 	public class FriendDetail : SoccerData {
 		
 		string msName;
-		int mnFbID;
+		long mnFbID;
 
 		int mnWinPercentage;
 		int mnMaxJuggling;
@@ -1297,7 +1297,7 @@ namespace SoccerData
 		int mnSock;
 		int mnShoe;
 		
-		public FriendDetail(string name, int fbID, int winPercetage, int maxJuggling, int coin,
+		public FriendDetail(string name, long fbID, int winPercetage, int maxJuggling, int coin,
 		                    int drawPercentage, int losePercentage, int matchResultPercentage,
 		                    int correctScorePercetage, int maxCoin, int correctQuiz, string achivementCollection,
 		                    int jerseyShirt, int jerseyShort, int jerseySock, int jerseyShoe) :
@@ -1325,7 +1325,7 @@ namespace SoccerData
 		/// <summary>
 		/// Every statistic and jersey field stays 0 with this overload.
 		/// </summary>
-		public FriendDetail(string name, int fbID) :
+		public FriendDetail(string name, long fbID) :
 			base (string.Empty, string.Empty, string.Empty, DateTime.Now, string.Empty, string.Empty) {
 			
 			msName = name;
@@ -1338,7 +1338,7 @@ namespace SoccerData
 			return msName;
 		}
 	
-		public int getid()
+		public long getid()
 		{
 			return mnFbID;
 		}

@@ -105,7 +105,7 @@ namespace SoccerData
 							int nationalrankva = 0;
 							int wrongquizva=0;
 							int rightquizva =0;
-							int skiproll = 0;
+							long skiproll = 0;
 							int skipquiz = 0;
 							int des;
 							int resa;
@@ -113,7 +113,7 @@ namespace SoccerData
 							int comp;
 
 							string mtname1 =(strlistworldcup[0]);
-							int.TryParse (strlistworldcup [1], out skiproll);
+							long.TryParse (strlistworldcup [1], out skiproll);
 							int.TryParse (strlistworldcup [2], out maxva);
 							int.TryParse (strlistworldcup [3], out wonva);
 							int.TryParse (strlistworldcup [4], out losva);
@@ -136,8 +136,8 @@ namespace SoccerData
 						print("GET RECEIVER COIN LIST");
 						for (int sfis = 1; sfis < strlist.Length; sfis++) {
 							string[] strlistreceiver = strlist [sfis].Split (mySep2);
-							int skipquiz1 = 0;
-							int.TryParse (strlistreceiver [0], out skipquiz1);
+							long skipquiz1 = 0;
+							long.TryParse (strlistreceiver [0], out skipquiz1);
 							string mtname2 = (strlistreceiver[1]);
 							FriendDetail fDetail = new FriendDetail (mtname2, skipquiz1);
 

@@ -255,9 +255,8 @@ public partial class Main : MonoBehaviour {
 			}
 		}
 		
-		// Both flags stay true between frames, so this matching runs every frame.
-		// SetUnlockItem(true) is idempotent, so repeats are harmless.
-		if(mInventoryData.isDone() && _invDataReady)
+		// isDone parses the ITEMS reply only once, so it is asked only after the list is built.
+		if(_invDataReady && mInventoryData.isDone())
 		{
 			for(int i=0; i< mInventoryData.getSize(); i++)
 			{

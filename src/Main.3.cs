@@ -30,10 +30,6 @@ public partial class Main : MonoBehaviour
 		if(mDisplaySidebar) {
 			DisplaySidebar();
 		}
-		// Coroutines are stopped only when leaving a news scene; this stops every coroutine on
-		// this component, not just the news ones.
-		if(mActiveScene == SceneName.SCENE_NEWS || mActiveScene == SceneName.SCENE_SUB_NEWS || mActiveScene == SceneName.SCENE_SUB_HEADLINE)
-			StopAllCoroutines();
 		// Leaving the profile scene raises mFlagPlay; entering profile below resets the 3D model
 		// to its idle pose.
 		if(mActiveScene == SceneName.SCENE_PROFILE)

@@ -275,6 +275,7 @@ public partial class Main : MonoBehaviour {
 			DestroyNews();
 		
 		mNews = gameObject.AddComponent("SoccerDatas") as SoccerData.SoccerDatas;
+		mErrorMessage = string.Empty;
 		mNews.init("NEWS", ref mErrorMessage);
 		if (!string.IsNullOrEmpty(mErrorMessage)) 
 		{
@@ -340,6 +341,7 @@ public partial class Main : MonoBehaviour {
 			DestroyHeadlines();
 		
 		mHeadlines = gameObject.AddComponent("SoccerDatas") as SoccerData.SoccerDatas;
+		mErrorMessage = string.Empty;
 		mHeadlines.init("HEADLINE", ref mErrorMessage);
 		if (!string.IsNullOrEmpty(mErrorMessage)) 
 		{

@@ -61,6 +61,7 @@ public static class Stage
 
 	/// <summary>Writes a reply file for the server stand-in (e.g. "news.txt", "matches.0.txt").</summary>
 	public static void Write(string file, string content) => File.WriteAllText(Path.Combine(folder, file), content);
+	public static void Write(string file, byte[] content) => File.WriteAllBytes(Path.Combine(folder, file), content);
 
 	/// <summary>The request lines once the stand-in has printed this many: a line can come in just after its reply.</summary>
 	public static string[] Sent(int count)

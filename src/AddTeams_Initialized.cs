@@ -60,9 +60,8 @@ public class AddTeams_Initialized : MonoBehaviour {
 			// Slot 0 is never used: lineIndex is incremented before the first store, so letters
 			// run from 1 up to 26.
 			mAlphabetLine = new GameObject[27];
-			// Only five slots, indexed by position within a letter, so a letter with more than
-			// five countries runs past the end.
-			mCountryContainer = new GameObject[5];
+			// Indexed by position within a letter, so one slot per country is always enough.
+			mCountryContainer = new GameObject[countryList.Count];
 			mLineHeight = 75f;
 			mCountryHeight = 0f;
 
@@ -152,14 +151,14 @@ public class AddTeams_Initialized : MonoBehaviour {
 			mAlphabetLine[1].SetActive (false);
 
 			// Adds up the gap to each next letter until it passes the scroll offset, and that
-			// letter's text goes in the header.
-			for(int i = 1; i < mMaxAlphabetAvailable; i++){
+			// letter's text goes in the header. The last letter has no next one, so it runs to the end.
+			for(int i = 1; i <= mMaxAlphabetAvailable; i++){
 				if(mPosXPanel >= mCurPosXPanel)
 				{
 					mAlphabetAnchor.transform.FindChild("Label").GetComponent<UILabel>().text = mAlphabetLine[i].transform.FindChild("Label").GetComponent<UILabel>().text;
 					return;
 				}
-				mPosXPanel += Mathf.Abs (mAlphabetLine[i + 2].transform.localPosition.y - mAlphabetLine[i + 1].transform.localPosition.y);
+				mPosXPanel += i + 2 > mMaxAlphabetAvailable ? float.MaxValue : Mathf.Abs (mAlphabetLine[i + 2].transform.localPosition.y - mAlphabetLine[i + 1].transform.localPosition.y);
 			}
 		}
 	}

@@ -150,6 +150,14 @@ public class Friends : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// Called by the Facebook plug-in by name with the ids of the friends asked for in Start.
+	/// </summary>
+	public void setFriendList(List<string> friendIds)
+	{
+		mFacebookFriends.init(friendIds, ref mErrorMessage);
+	}
+	
+	/// <summary>
 	/// Called through the panel's Button by message name, so renaming this method breaks the close
 	/// button.
 	/// </summary>

@@ -294,10 +294,9 @@ public class History : MonoBehaviour {
                                 } else {
                                     long total = count_draw + count_win + count_lose;
                                     if (total > 0) {
-                                        // Integer long division truncates before Mathf.Round, so
-                                        // win 1, lose 1, draw 1 gives 33% each. The three values
-                                        // can add up to less than 100.
-                                        mDrawTime.text = Mathf.Round((count_draw * 100) / total).ToString() + "%";
+                                        // Rounded to whole percents, so win 2, lose 1 gives 67%
+                                        // and 33%. The three values can add up to 99 or 101.
+                                        mDrawTime.text = Mathf.Round((count_draw * 100f) / total).ToString() + "%";
                                     } else {
                                         // With no results the text is "0" without a percent sign,
                                         // unlike the branch above.
@@ -312,7 +311,7 @@ public class History : MonoBehaviour {
                                 } else {
                                     long total = count_draw + count_win + count_lose;
                                     if (total > 0) {
-                                        mLoseTime.text = Mathf.Round((count_lose * 100) / total).ToString() + "%";
+                                        mLoseTime.text = Mathf.Round((count_lose * 100f) / total).ToString() + "%";
                                     } else {
                                         mLoseTime.text = "0";
                                     }
@@ -325,7 +324,7 @@ public class History : MonoBehaviour {
                                 } else {
                                     long total = count_draw + count_win + count_lose;
                                     if (total > 0) {
-                                        mWinTime.text = Mathf.Round((count_win * 100) / total).ToString() + "%";
+                                        mWinTime.text = Mathf.Round((count_win * 100f) / total).ToString() + "%";
                                     } else {
                                         mWinTime.text = "0";
                                     }

@@ -169,7 +169,7 @@ public class MainSchedule : MonoBehaviour {
                                 }
                                 else if (string.Compare(matches.getElementOf(count).getTimeFixture(), "Abandoned") == 0)
                                 {
-                                    Time.text = "ABD";
+                                    Time.text = "ABX";
                                 }
                                 else if (string.Compare(matches.getElementOf(count).getTimeFixture(), "Not started") == 0)
                                 {

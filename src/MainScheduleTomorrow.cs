@@ -104,12 +104,12 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								int mint = matches.getElementOf(IndexIncreaser).getHomeScore();
 								
 								// A score shows only when the fixture status is set and is not
-								// "Abondoned", "Not started" or "Canceled"; "Finished" and any
+								// "Abandoned", "Not started" or "Canceled"; "Finished" and any
 								// other status show the number. The strings must match the data
 								// exactly, spelling included, since string.Compare here is
 								// case-sensitive.
 								if(string.IsNullOrEmpty(matches.getElementOf(IndexIncreaser).getTimeFixture())
-									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Canceled")==0)
 								{
@@ -140,7 +140,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								int mint = matches.getElementOf(IndexIncreaser).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches.getElementOf(IndexIncreaser).getTimeFixture())
-									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Canceled")==0)
 								{
@@ -169,7 +169,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								{
 									label.text = "FT";		
 								}
-								else if(string.Compare (matches.getElementOf(IndexIncreaser).getTimeFixture(),"Abondoned")==0)
+								else if(string.Compare (matches.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0)
 								{
 									label.text = "ABX";		
 								}
@@ -353,7 +353,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								int mint = matches.getElementOf(mnIncreaserAll).getHomeScore();
 								
 								if(string.IsNullOrEmpty(matches.getElementOf(mnIncreaserAll).getTimeFixture()) 
-									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Canceled")==0)
 								{
@@ -384,7 +384,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								int mint = matches.getElementOf(mnIncreaserAll).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches.getElementOf(mnIncreaserAll).getTimeFixture())
-									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Canceled")==0)
 								{
@@ -411,7 +411,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								{
 									label.text = "FT";		
 								}
-								else if(string.Compare (matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abondoned")==0)
+								else if(string.Compare (matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0)
 								{
 									label.text = "ABX";		
 								}

@@ -96,11 +96,11 @@ public class MainScheduleYesterday : MonoBehaviour {
 						    {
 								int mint = matches2.getElementOf(IndexIncreaser).getHomeScore();
 								
-								// Scores are blank for empty, "Abondoned", "Not started" or
+								// Scores are blank for empty, "Abandoned", "Not started" or
 								// "Canceled" status, matched case-sensitively and exactly as
 								// spelled.
 								if(string.IsNullOrEmpty(matches2.getElementOf(IndexIncreaser).getTimeFixture())
-									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Canceled")==0)
 								{
@@ -130,7 +130,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								int mint = matches2.getElementOf(IndexIncreaser).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches2.getElementOf(IndexIncreaser).getTimeFixture())
-									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Canceled")==0)
 								{
@@ -158,7 +158,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								{
 									label.text = "FT";		
 								}
-								else if(string.Compare (matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Abondoned")==0)
+								else if(string.Compare (matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0)
 								{
 									label.text = "ABX";		
 								}
@@ -332,7 +332,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								int mint = matches2.getElementOf(mnIncreaserAll).getHomeScore();
 								
 								if(string.IsNullOrEmpty(matches2.getElementOf(mnIncreaserAll).getTimeFixture()) 
-									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Canceled")==0)
 								{
@@ -363,7 +363,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								int mint = matches2.getElementOf(mnIncreaserAll).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches2.getElementOf(mnIncreaserAll).getTimeFixture())
-									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abondoned")==0 
+									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
 									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Not started")==0 
 									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Canceled")==0)
 								{
@@ -390,12 +390,9 @@ public class MainScheduleYesterday : MonoBehaviour {
 								{
 									label.text = "FT";		
 								}
-								else if(string.Compare (matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abondoned")==0)
+								else if(string.Compare (matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0)
 								{
-									// The first build shows "AB" for abandoned while the refresh
-									// path shows "ABX", so the label text changes after the
-									// refresh.
-									label.text = "AB";							
+									label.text = "ABX";							
 								}
 								else if(string.Compare (matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Not started")==0)
 								{

@@ -94,8 +94,8 @@ public class MainSchedule_BetStat : MonoBehaviour {
             mBettingRequestItem[i] = (GameObject)Instantiate(Resources.Load("Schedules/PrefabSchedule_BetStat_item"));
             mBettingRequestItem[i].transform.parent = mRequestContainer.transform.FindChild("Tween").transform;
             MainSchedule_BetStatContent script = mBettingRequestItem[i].GetComponent<MainSchedule_BetStatContent>();
-            // Only request rows get the bet id, which the row's accept, reject and cancel handlers
-            // send to the server.
+            // Request and waiting rows get the bet id, which the row's accept, reject and cancel
+            // handlers send to the server.
             script.setRequestId("" + request.getBetid());
             foreach(Transform childItem in mBettingRequestItem[i].transform)
             {
@@ -172,6 +172,7 @@ public class MainSchedule_BetStat : MonoBehaviour {
                 Request request = requests1.getElementOf(i);
                 mBettingWaitingItem[i] = (GameObject)Instantiate(Resources.Load("Schedules/PrefabSchedule_BetStat_Waiting"));
                 mBettingWaitingItem[i].transform.parent = mWaitingContainer.transform.FindChild("Tween").transform;
+                mBettingWaitingItem[i].GetComponent<MainSchedule_BetStatContent>().setRequestId("" + request.getBetid());
                 foreach(Transform childItem in mBettingWaitingItem[i].transform)
                 {
                       if(childItem.name == "Label Bet_Name")
@@ -271,9 +272,8 @@ public class MainSchedule_BetStat : MonoBehaviour {
                       if(childItem.name =="Label Bet_Coin")
                       {
                         UILabel numberLabel = childItem.GetComponent<UILabel>();
-                        // Payout is coins times the odd truncated to int, e.g. 50 coins at odd 1.8
-                        // shows 50, not 90.
-                        int mTotalCoins = request.getCoins() * (int)request.getOdd (); 
+                        // Payout is coins times the odd, e.g. 50 coins at odd 1.8 shows 90.
+                        int mTotalCoins = (int)(request.getCoins() * request.getOdd ()); 
                         if(numberLabel != null)
                         {
                           numberLabel.text = (mTotalCoins.ToString());

@@ -451,8 +451,10 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		else
 		{
-			// Friend bets take the handicap from the Handicap_odds stepper. The name, the
-			// key/value dictionary and the parsed label odds are built here but not sent.
+			// Friend bets take the match result (the only choice friend mode shows) and the handicap
+			// from the Handicap_odds stepper. The name, the key/value dictionary and the parsed label
+			// odds are built here but not sent.
+			val = mMatchResultSelect.selection;
 			float odds = GameObject.Find("Handicap_odds").GetComponent<MainSchedule_BettingHandicapOdds>().getCurrentHandicap();
 			string userName = PlayerPrefs.GetString("username");
 			System.Collections.Generic.List<string> lstFriends = new System.Collections.Generic.List<string>();

@@ -60,7 +60,8 @@ public class MainSchedule_Head : MonoBehaviour {
 		if(mH2H.isMatchFinish()==false && mMain.mReadyforUpdate==true && mDoneUpdatingEvents == false){
 			print ("Updating events....");
 			foreach(Transform child in transform){
-				Destroy(child.gameObject);
+				if(child.gameObject != mFullTime_Events)
+					Destroy(child.gameObject);
 			}
 			matchDetail.init(PlayerPrefs.GetString("matchid"),msType, ref mErrMessage);
 			mDoneUpdatingEvents = true;

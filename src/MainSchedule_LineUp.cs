@@ -165,13 +165,13 @@ public class MainSchedule_LineUp : MonoBehaviour {
 							} 
 							else {
 								// Names are split on single spaces. With three or more parts, the
-								// label is the uppercased second character of part 1, then ". ",
-								// then part 2. Part 1 must have at least two characters, or
-								// name[1] throws. Names with one or two parts are shown unchanged.
+								// label is the uppercased first character of part 1, then ". ",
+								// then part 2. An empty part 1 makes name[0] throw. Names with one
+								// or two parts are shown unchanged.
 								string[] nameSplit = listTeam1[j].ToString().Split (" ".ToCharArray ()); 
 								if (nameSplit.Length > 2) {
 									string name = nameSplit [1].ToString ();
-									string firstNameInit = Convert.ToChar (name [1]).ToString ();
+									string firstNameInit = Convert.ToChar (name [0]).ToString ();
 									playerName.text = firstNameInit.ToUpper () + ". " + nameSplit [2];
 								} else {
 									playerName.text = listTeam1[j].ToString();
@@ -203,12 +203,11 @@ public class MainSchedule_LineUp : MonoBehaviour {
 								playerName.text = "Player";
 							} 
 							else {
-								// This uses the same shortening rule as the home team. Part 1
-								// needs at least two characters here as well.
+								// This uses the same shortening rule as the home team.
 								string[] nameSplit = listTeam2[j].ToString().Split (" ".ToCharArray ()); 
 								if (nameSplit.Length > 2) {
 									string name = nameSplit [1].ToString ();
-									string firstNameInit = Convert.ToChar (name [1]).ToString ();
+									string firstNameInit = Convert.ToChar (name [0]).ToString ();
 									playerName.text = firstNameInit.ToUpper () + ". " + nameSplit [2];
 								} else {
 									playerName.text = listTeam2[j].ToString();

@@ -79,9 +79,9 @@ public class MainSchedule_Statistics : MonoBehaviour {
 					string mLabelB;
 					
 					
-					// Both sides must be above zero; otherwise the bar defaults to an even 50/50
+					// One side above zero is enough; with none the bar defaults to an even 50/50
 					// and a zero total is never divided by.
-					if (statistics.getHomeShots() > 0 && statistics.getAwayShots() > 0)
+					if (statistics.getHomeShots() > 0 || statistics.getAwayShots() > 0)
 					{
 						mPercentage = (float)statistics.getHomeShots() / ((float)statistics.getHomeShots()+(float)statistics.getAwayShots());
 						// Integer division truncates, so 3 vs 7 shots give 30% and 70%, but 1 vs 2
@@ -98,7 +98,7 @@ public class MainSchedule_Statistics : MonoBehaviour {
 									
 					mPosition = generatePercentageBar("Shots", mLabelA, mLabelB, mPercentage, mPosition);
 					
-					if (statistics.getHomeShotsOnGoal() > 0 && statistics.getAwayShotsOnGoal() > 0)
+					if (statistics.getHomeShotsOnGoal() > 0 || statistics.getAwayShotsOnGoal() > 0)
 					{
 						mPercentage = (float)statistics.getHomeShotsOnGoal() / ((float)statistics.getHomeShotsOnGoal()+(float)statistics.getAwayShotsOnGoal());
 						mLabelA = ((int)(statistics.getHomeShotsOnGoal()*100/(statistics.getHomeShotsOnGoal()+statistics.getAwayShotsOnGoal()))).ToString()+"%";
@@ -113,7 +113,7 @@ public class MainSchedule_Statistics : MonoBehaviour {
 					
 					mPosition = generatePercentageBar("Shot On Goal", mLabelA, mLabelB, mPercentage, mPosition);
 					
-					if (statistics.getHomeSaves() > 0 && statistics.getAwaySaves() > 0)
+					if (statistics.getHomeSaves() > 0 || statistics.getAwaySaves() > 0)
 					{
 						mPercentage = (float)statistics.getHomeSaves() / ((float)statistics.getHomeSaves()+(float)statistics.getAwaySaves()); 
 						mLabelA =  ((int)(statistics.getHomeSaves()*100/(statistics.getHomeSaves()+statistics.getAwaySaves()))).ToString()+"%";
@@ -128,7 +128,7 @@ public class MainSchedule_Statistics : MonoBehaviour {
 					
 					mPosition = generatePercentageBar("Saves", mLabelA, mLabelB, mPercentage, mPosition);
 					
-					if (statistics.getHomeCorners() > 0 && statistics.getAwayCorners() > 0)
+					if (statistics.getHomeCorners() > 0 || statistics.getAwayCorners() > 0)
 					{
 						mPercentage = (float)statistics.getHomeCorners() / ((float)statistics.getHomeCorners()+(float)statistics.getAwayCorners());
 						mLabelA =  ((int)(statistics.getHomeCorners()*100/(statistics.getHomeCorners()+statistics.getAwayCorners()))).ToString()+"%";

@@ -129,6 +129,8 @@ public class News_Created : MonoBehaviour {
 	public void ReloadNews() {
 		
 		deleteImage();
+		MainScript.DestroyNews();
+		MainScript.DestroyHeadlines();
 		
 		MainScript.mHeadlineUpdated = false;
 		MainScript.mNewsUpdated = false;

@@ -338,6 +338,11 @@ public class Profile_Created : MonoBehaviour
             _doUpdate = false;
         }
 
+        // A guest's only request is the sign-in's registeruser (setUsernameFacebook): its reply is the
+        // user id, kept by isComplete, and the profile of that user is loaded on the next frame.
+        if (string.Compare(PlayerPrefs.GetString("userid"), "0") == 0 && mProfile.isComplete())
+            doUpdateProfile();
+
         // This block runs on every frame in which isDone() returns true, so the labels, avatar ids
         // and button text are rewritten from PlayerPrefs each time, not just once per load.
         if (mProfile.isDone())
@@ -744,8 +749,7 @@ public class Profile_Created : MonoBehaviour
 
         mScriptMain.mActiveScene = SceneName.SCENE_PROFILE;
         mScriptMain.SetHeaderText("Profile");
-        // Unlike the other close methods, this one leaves the sidebar button hidden.
-        mScriptMain.showSidebarButton(false);
+        mScriptMain.showSidebarButton(true);
 
         mJugglingStuff.mOkToJuggle = true;
     }
@@ -840,6 +844,7 @@ public class Profile_Created : MonoBehaviour
     public void setUsernameFacebook(string name)
     {
         labelNameFB.text = name;
+        mProfile.register(name, name, "", ref mErrorMessage);
     }
 
     public void setJugglingDisplay ( string jugNum)

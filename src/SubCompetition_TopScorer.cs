@@ -172,6 +172,8 @@ public class SubCompetition_TopScorer : MonoBehaviour
 								if(label != null){
 									label.text = mTopScorers.getElementOf(i).getPlayerName();
 								}
+							}else if(child.name == "Flag"){
+								child.GetComponent<UISlicedSprite>().spriteName = mTopScorers.getElementOf(i).getNationality();
 							}	else if(child.name == "Label_Goals"){
 								UILabel label = child.GetComponent<UILabel>();
 								if(label != null){
@@ -239,6 +241,8 @@ public class SubCompetition_TopScorer : MonoBehaviour
 								if(label != null){
 									label.text = mTopScorers.getElementOf(i).getPlayerName();
 								}
+							}else if(child.name == "Flag"){
+								child.GetComponent<UISlicedSprite>().spriteName = mTopScorers.getElementOf(i).getNationality();
 							}	else if(child.name == "Label_Goals"){
 								UILabel label = child.GetComponent<UILabel>();
 								if(label != null){
@@ -305,6 +309,8 @@ public class SubCompetition_TopScorer : MonoBehaviour
 								if(label != null){
 									label.text = mTopScorers.getElementOf(i).getPlayerName();
 								}
+							}else if(child.name == "Flag"){
+								child.GetComponent<UISlicedSprite>().spriteName = mTopScorers.getElementOf(i).getNationality();
 							}	else if(child.name == "Label_Goals"){
 								UILabel label = child.GetComponent<UILabel>();
 								if(label != null){

@@ -144,7 +144,7 @@ public class SubTeams_Fixtures : MonoBehaviour {
 										mLabel.text = "FT";
 									} else {
 										// Time of kickoff for any fixture that isn't "Finished".
-										mLabel.text = mFixtures.getElementOf(mPosElement).getDate().ToString("HH:ss");
+										mLabel.text = mFixtures.getElementOf(mPosElement).getDate().ToString("HH:mm");
 									}
 								}
 							} else if(tr.name == "SlicedSprite (SS_Icons_Favourite_Up)"){

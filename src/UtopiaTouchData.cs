@@ -63,7 +63,7 @@ public class UtopiaTouchData
 	public UtopiaTouchDirection GetTouchEightDirection() { return mTouchEightDirection; }
 
 	public void SetTouchStatus(UtopiaTouchStatus status) { mTouchStatus = status; }
-	public bool IsTapped() { return (mTouchStatus == UtopiaTouchStatus.TOUCH_STATUS_NONE || mTouchStatus == UtopiaTouchStatus.TOUCH_STATUS_TAP); }
+	public bool IsTapped() { return (mTouchStatus == UtopiaTouchStatus.TOUCH_STATUS_BEGIN || mTouchStatus == UtopiaTouchStatus.TOUCH_STATUS_TAP); }
 	public bool IsDoubleTapped() { return (mTouchStatus == UtopiaTouchStatus.TOUCH_STATUS_DOUBLE_TAP); }
 	public bool IsTouched() { return (mTouchStatus != UtopiaTouchStatus.TOUCH_STATUS_NONE); }
 	
@@ -99,12 +99,14 @@ public class UtopiaTouchData
 		}
 		else if (angle >= pi && angle < pi3)
 		{
-			// In the four-way mapping, pi/4 splits this sector between right and up, e.g. 0.6 rad
-			// is right and 0.9 rad is up.
+			// In the four-way mapping, pi/4 splits this sector between right and up (down when y
+			// is negative), e.g. 0.6 rad is right and 0.9 rad is up.
 			if (angle >= pi && angle < pi2)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_RIGHT;
-			else
+			else if (pos.y >= 0)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_UP;
+			else
+				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_DOWN;
 				
 			if (pos.y >= 0)
 				mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_UP_RIGHT;
@@ -126,18 +128,20 @@ public class UtopiaTouchData
 		}
 		else if (angle >= pi5 && angle < pi7)
 		{
-			// Here 3pi/4 splits between up and left, but up is kept even when y is negative.
+			// Here 3pi/4 splits between up (down when y is negative) and left.
 			if (angle >= pi6 && angle < pi7)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_LEFT;
-			else
+			else if (pos.y >= 0)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_UP;
+			else
+				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_DOWN;
 			
 			if (pos.y >= 0)
 				mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_UP_LEFT;
 			else
 				mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_DOWN_LEFT;
 		}
-		else if (angle >= pi7 && angle < Mathf.PI)
+		else if (angle >= pi7 && angle <= Mathf.PI)
 		{
 			mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_LEFT;
 			mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_LEFT;

@@ -593,6 +593,12 @@ namespace Communication
                     url_content += "&";
                     url_content += "event=league";
                 }
+                else if (string.Compare(requestType, "LEAGUECHART") == 0)
+                {
+                    url_content = "http://api.scorefeed.example/speedscore/livetable.php?matchid=";
+                    url_content += (string)aList[0];
+                    url_content += "&event=matchid";
+                }
                 else if (string.Compare(requestType, "REGDEVICE") == 0)
                 {
                     url_content = "http://api.scorefeed.example/speedscore/personal_data.php?event=regdev";

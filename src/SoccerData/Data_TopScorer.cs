@@ -196,7 +196,7 @@ namespace SoccerData
 		}
 		
 		/// <summary>
-		/// Applies no Array.Sort, so this puts mList back in the order of the reply.
+		/// Descending total goals, so the top scorer comes first.
 		/// </summary>
 		public void sortByGoal()
 		{
@@ -218,6 +218,7 @@ namespace SoccerData
 				};
 			}
 			
+			Array.Sort(array, (a, b) => b.mnTotalGoal.CompareTo(a.mnTotalGoal));
 			// mList gets new TopScorer objects; entries from earlier getElementOf calls are no
 			// longer in it.
 			mList.Clear();

@@ -1,4 +1,6 @@
-// Stand-ins for the device plug-ins (Facebook sign-in, AdMob ads, native dialogs and e-mail, notifications, push registration): each call prints what it was asked and returns.
+// Stand-ins for the device plug-ins (Facebook sign-in, AdMob ads, native dialogs and e-mail, notifications, push registration): each call prints what it was asked and returns; the Facebook sign-in and friend list answer from settings.
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -18,11 +20,33 @@ public class FacebookSNS
 
 	public static FacebookSNS Instance() { return instance; }
 
-	public void Login() { PluginLog.Print("FacebookSNS.Login"); }
+	/// <summary>Signs in the user that FACEBOOK_USER names (no setting: the sign-in is cancelled) and hands the name to setUsernameFacebook.</summary>
+	public void Login()
+	{
+		string user = Environment.GetEnvironmentVariable("FACEBOOK_USER");
+		PluginLog.Print("FacebookSNS.Login " + (string.IsNullOrEmpty(user) ? "cancelled (no FACEBOOK_USER)" : user));
+		if (!string.IsNullOrEmpty(user)) Answer("setUsernameFacebook", user);
+	}
 
+	/// <summary>The friend list ("getfriendlist") is the ids that FACEBOOK_FRIENDS names (id,id), handed to setFriendList.</summary>
 	public void RequestGraph(string requestId, string method, string path, Dictionary<string, string> parameters)
 	{
 		PluginLog.Print("FacebookSNS.RequestGraph " + requestId + " " + method + " " + path + " {" + PluginLog.Map(parameters) + "}");
+		if (requestId == "getfriendlist")
+			Answer("setFriendList", new List<string>((Environment.GetEnvironmentVariable("FACEBOOK_FRIENDS") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries)));
+	}
+
+	// The answer reaches the script that asked, by message on a later frame, as the plug-in calls the app's methods by name.
+	static void Answer(string methodName, object value)
+	{
+		MonoBehaviour asker = Player.Current;
+		if (asker != null) asker.StartCoroutine(Later(asker.gameObject, methodName, value));
+	}
+
+	static IEnumerator Later(GameObject target, string methodName, object value)
+	{
+		yield return null;
+		target.SendMessage(methodName, value);
 	}
 
 	public void SendAppRequest(List<string> toIds, string title, string message, Dictionary<string, string> data, bool frictionless)

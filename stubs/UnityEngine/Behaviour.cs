@@ -200,7 +200,7 @@ namespace UnityEngine
 			return true;
 		}
 
-		/// <summary>Forgets every object and script, the errors, Time, Input, Screen, Camera.main, Network and cached PlayerPrefs.</summary>
+		/// <summary>Forgets every object and script, the errors, Time, Input, Screen, Camera.main, Network, cached PlayerPrefs and Resources.assets.</summary>
 		public static void Reset()
 		{
 			foreach (var g in objects)
@@ -220,6 +220,7 @@ namespace UnityEngine
 			Camera.main = null;
 			Network.connectionTestResult = ConnectionTesterStatus.PublicIPIsConnectable;
 			PlayerPrefs.Forget();
+			Resources.assets.Clear();
 		}
 
 		internal static void Report(Exception e)
@@ -261,6 +262,9 @@ namespace UnityEngine
 			return methods[(type, name, hasArg)] = m;
 		}
 
+		/// <summary>The script whose message (Start, Update, SendMessage...) is running: plug-in stand-ins answer the script that asked.</summary>
+		public static MonoBehaviour Current { get; private set; }
+
 		/// <summary>Calls a message method if the script has it; an IEnumerator result runs as a coroutine. False if there is no such method.</summary>
 		internal static bool Call(MonoBehaviour b, string name, object value = null, bool hasArg = false, string routineName = null)
 		{
@@ -273,11 +277,14 @@ namespace UnityEngine
 				var p = ps[0];
 				args = new[] { hasArg ? value : p.HasDefaultValue ? p.DefaultValue : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null };
 			}
+			var caller = Current;
+			Current = b;
 			try
 			{
 				if (m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, args, null) is IEnumerator routine) Begin(b, routine, routineName);
 			}
 			catch (Exception e) { Report(e); }
+			finally { Current = caller; }
 			return true;
 		}
 

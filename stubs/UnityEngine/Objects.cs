@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -59,7 +60,9 @@ namespace UnityEngine
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
 			GameObject g = original as GameObject ?? (original as Component)?.gameObject;
 			if (g == null) return (Object)original.MemberwiseClone();
-			var copy = Copy(g, null);
+			var copies = new Dictionary<Object, Object>();
+			var copy = Copy(g, null, copies);
+			foreach (var c in copies.Values) if (c is Component k && !(k is Transform)) Remap(k, copies);
 			copy.name = g.name + "(Clone)";
 			if (position != null) copy.transform.position = position.Value;
 			if (rotation != null) copy.transform.rotation = rotation.Value;
@@ -68,10 +71,12 @@ namespace UnityEngine
 			return index >= 0 ? copy.components[index] : copy;
 		}
 
-		static GameObject Copy(GameObject g, Transform parent)
+		static GameObject Copy(GameObject g, Transform parent, Dictionary<Object, Object> copies)
 		{
 			var n = new GameObject(g.name) { layer = g.layer, self = g.self };
 			var t = n.transform;
+			copies[g] = n;
+			copies[g.transform] = t;
 			if (parent != null) { t.parentT = parent; parent.children.Add(t); }
 			t.localPosition = g.transform.localPosition;
 			t.localRotation = g.transform.localRotation;
@@ -80,12 +85,29 @@ namespace UnityEngine
 			{
 				if (c is Transform) continue;
 				var k = (Component)c.MemberwiseClone();
+				copies[c] = k;
 				k.go = n;
 				n.components.Add(k);
 				(k as MonoBehaviour)?.Born();
 			}
-			foreach (var child in g.transform.children) Copy(child.gameObject, t);
+			foreach (var child in g.transform.children) Copy(child.gameObject, t, copies);
 			return n;
+		}
+
+		/// <summary>Points a copied script's fields (and arrays) that refer into the original tree at the copies, as Unity does.</summary>
+		static void Remap(Component k, Dictionary<Object, Object> copies)
+		{
+			for (var type = k.GetType(); type != typeof(Component); type = type.BaseType)
+				foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					if (f.GetValue(k) is Object o && copies.TryGetValue(o, out var mine)) f.SetValue(k, mine);
+					else if (f.GetValue(k) is Object[] a && a.Any(e => e is not null && copies.ContainsKey(e)))
+					{
+						var b = (Object[])a.Clone();
+						for (int i = 0; i < b.Length; i++) if (b[i] is not null && copies.TryGetValue(b[i], out mine)) b[i] = mine;
+						f.SetValue(k, b);
+					}
+				}
 		}
 	}
 

@@ -108,11 +108,13 @@ namespace UnityEngine
 
 	public class TextAsset : Object { }
 
-	/// <summary>No asset ships: every Load gives null.</summary>
+	/// <summary>No asset ships: Load gives null, unless a test put an object (a prefab built in code) in assets under that path.</summary>
 	public static class Resources
 	{
-		public static Object Load(string path) => null;
-		public static Object Load(string path, Type systemTypeInstance) => null;
+		public static readonly Dictionary<string, Object> assets = new Dictionary<string, Object>();
+
+		public static Object Load(string path) => assets.TryGetValue(path, out var asset) ? asset : null;
+		public static Object Load(string path, Type systemTypeInstance) => Load(path);
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]

@@ -53,6 +53,7 @@ public static class Stage
 	public static void Begin()
 	{
 		UnityEngine.Player.Reset();
+		Thread.Sleep(50);   // the last test's late request lines come in before they are cleared
 		foreach (var file in Directory.GetFiles(folder))
 			File.Delete(file);
 		Requests.Clear();

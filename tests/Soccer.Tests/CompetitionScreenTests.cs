@@ -1,0 +1,119 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The competition screens: country tabs with their leagues, opening a league, its fixtures by day and its top scorers.</summary>
+public class CompetitionScreenTests
+{
+	const string Api = "GET http://api.scorefeed.example/speedscore/";
+
+	static string Text(Transform t, string child) => t.Find(child).GetComponent<UILabel>().text;
+
+	[Fact]
+	public void CompetitionListGivesEachCountryTabItsLeagues()
+	{
+		Stage.Begin();
+		Stage.Write("competition.txt", "England,Premier League;England,Championship;Spain,La Liga;");
+		Scene.Build();
+		var country = Parts.Prefab("Competition/PrefabCompetition_Country");
+		Parts.Make<UILabel>("Country_Name", country);
+		Parts.Make<UISlicedSprite>("Icon_Flag", country);
+		Parts.Make("Tween", country);
+		var league = Parts.Prefab("Competition/PrefabCompetition_League");
+		league.AddComponent<Competition_Content>();
+		Parts.Make<UILabel>("Label", league);
+		var unavailable = Parts.Make("LabelIfCompIsUnavailable");
+		var table = Parts.Make<Competition_Initialized>("Table_Competition");
+		Assert.True(Stage.RunUntil(() => !unavailable.activeSelf));
+
+		string Tab(int n)
+		{
+			var tab = table.transform.Find("Country" + n);
+			var leagues = tab.Find("Tween").Cast<Transform>().Select(row => row.GetComponent<Competition_Content>().GetLeagueName());
+			return Text(tab, "Country_Name") + "/" + tab.Find("Icon_Flag").GetComponent<UISlicedSprite>().spriteName + ": " + string.Join(", ", leagues);
+		}
+		Assert.Equal("England/England: Premier League, Championship", Tab(1));
+		Assert.Equal("Spain/Spain: La Liga", Tab(2));
+	}
+
+	[Fact]
+	public void OpeningALeagueShowsItsNameAndItsFixturesAskForIt()
+	{
+		Stage.Begin();
+		var main = Scene.Build().GetComponent<Main>();
+		Parts.Make<SubCompetition_Fixtures>("Table_Fixtures", Parts.Prefab("Competition/sub/Prefab_SubCompetition_object"));
+		var league = Parts.Make<Competition_Content>("League1");
+		league.SetLeagueName("Premier League");
+		Player.Frame();
+
+		league.SendMessage("Clicked");
+		Assert.Equal(SceneName.SCENE_SUB_COMPETITION, main.mActiveScene);
+		Assert.Equal("Premier League", main.mHeaderText.GetComponent<UILabel>().text);
+		Player.Frame();
+		Assert.Equal(Api + "fixtures.php?league=Premier%20League&tokenkey=", Parts.Request("fixtures.php"));
+	}
+
+	[Fact]
+	public void FixturesAreShownByDayAndOpenTheirMatch()
+	{
+		Stage.Begin();
+		PlayerPrefs.SetString("matchidcompetition", "Premier League");
+		Stage.Write("fixtures.txt", "1001,Premier,Ayr,Bath,1699963200,4,2,1,0,1,Finished;1002,Premier,Cork,Dover,1699966800,4,,,1,1,Not started;"
+			+ "1003,Premier,Elche,Fulda,1700049600,5,,,0,0,Not started;");
+		var main = Scene.Build().GetComponent<Main>();
+		var day = Parts.Prefab("Competition/sub/Prefab_Fixtures_Round");
+		Parts.Make<UILabel>("Date_Round", day);
+		Parts.Make<UILabel>("Round", day);
+		Parts.Make("Tween", day);
+		var item = Parts.Prefab("Competition/sub/Prefab_Fixtures_item");
+		item.AddComponent<SubCompetition_FixturesContent>();
+		Parts.Make<UILabel>("Team A", item);
+		Parts.Make<UILabel>("Time", item);
+		Parts.Make<UISlicedSprite>("SlicedSprite (SS_Icons_Favourite_Up)", item);
+		Parts.Make<UISlicedSprite>("SlicedSprite (SS_Icons_Favourite_Up)2", item);
+		Parts.Prefab("Schedules/PanelSchedulesHead4");
+		var table = Parts.Make<SubCompetition_Fixtures>("Table_Fixtures");
+		Assert.True(Stage.RunUntil(table.IsFixturesCreated));
+
+		// Each day: its date and round, then per match the home team, FT or the kick-off time, and the red-card icons shown.
+		string Day(int n)
+		{
+			var tab = table.transform.Find("Day" + n);
+			var matches = tab.Find("Tween").Cast<Transform>().Select(row => Text(row, "Team A") + " " + Text(row, "Time") + " " + row.Cast<Transform>().Count(c => c.name.StartsWith("SlicedSprite") && c.gameObject.activeSelf));
+			return Text(tab, "Date_Round") + " " + Text(tab, "Round") + ": " + string.Join(", ", matches);
+		}
+		DateTime Local(long unix) => DateTimeOffset.FromUnixTimeSeconds(unix).LocalDateTime;
+		Assert.Equal(Local(1699963200).ToLongDateString() + " Round 4: Ayr FT 1, Cork " + Local(1699966800).ToString("HH:mm") + " 2", Day(1));
+		Assert.Equal(Local(1700049600).ToLongDateString() + " Round 5: Elche " + Local(1700049600).ToString("HH:mm") + " 0", Day(2));
+
+		table.transform.Find("Day1/Tween/Fixture_item1").SendMessage("Clicked");
+		Assert.Equal("1001", PlayerPrefs.GetString("matchid"));
+		Assert.Equal(SceneName.SCENE_HEAD2HEADFIXTURES, main.mActiveScene);
+	}
+
+	[Fact]
+	public void TopScorersSortByAverageMinutesPerGoalAndGoalsKeepingTheirFlags()
+	{
+		Stage.Begin();
+		PlayerPrefs.SetString("matchidcompetition", "Premier League");
+		Stage.Write("topscorer.txt", "Ayr,Ray,7,0.9,150,gb;Bath,Lee,12,0.5,200,es;Cork,Kim,9,0.7,90,fr");
+		var row = Parts.Prefab("Competition/sub/Prefab_Topscorer_item");
+		Parts.Make<UILabel>("Label_PlayerName", row);
+		Parts.Make<UISlicedSprite>("Flag", row);
+		var selectors = new[] { "Goal_Sel", "AVG_sel", "MG_Sel" }.Select(name => Parts.Make(name)).ToArray();
+		var table = Parts.Make<SubCompetition_TopScorer>("Panel_TopScore_child");
+		Assert.True(Stage.RunUntil(table.IsTopScorerLoaded));
+
+		// The rows top down (player/flag), then which selector shows (goals, average, minutes per goal).
+		string Shown() => string.Join(" ", table.transform.Cast<Transform>().Select(r => Text(r, "Label_PlayerName") + "/" + r.Find("Flag").GetComponent<UISlicedSprite>().spriteName))
+			+ " " + string.Concat(selectors.Select(s => s.activeSelf ? "1" : "0"));
+		Assert.Equal("Ray/gb Lee/es Kim/fr 100", Shown());
+		table.SendMessage("OnAvgActivate");
+		Assert.Equal("Ray/gb Kim/fr Lee/es 010", Shown());
+		table.SendMessage("OnMinsGoalActivate");
+		Assert.Equal("Kim/fr Ray/gb Lee/es 001", Shown());
+		table.SendMessage("OnGoalActivate");
+		Assert.Equal("Lee/es Kim/fr Ray/gb 100", Shown());
+	}
+}

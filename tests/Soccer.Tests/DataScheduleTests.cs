@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Threading;
+using SoccerData;
+using UnityEngine;
+using Xunit;
+
+public class DataScheduleTests
+{
+	const string Api = "GET http://api.scorefeed.example/speedscore/";
+
+	static DateTime Local(double unix) => DateTimeOffset.FromUnixTimeSeconds((long)unix).LocalDateTime;
+
+	// The stand-in prints each request line before it answers; the line may reach Stage.Requests a moment after the reply.
+	static void Sent(string query) => Assert.True(SpinWait.SpinUntil(() => Stage.Requests.Contains(Api + query), 5000), query);
+
+	static T Add<T>() where T : Component => new GameObject("Data").AddComponent(typeof(T).Name) as T;
+
+	[Theory]
+	[InlineData(0)]
+	[InlineData(1)]
+	[InlineData(2)]
+	public void MatchesOfADayComeInLeagueGroups(int type)
+	{
+		Stage.Begin();
+		// Nine, eight and seven attributes: three row layouts (the root, with none, is skipped).
+		Stage.Write("matches." + type + ".txt", "<matches>"
+			+ "<m l=\"Premier\" h=\"Ayr\" a=\"Bath\" t=\"1700000000\" id=\"11\" hs=\"2\" as=\"\" s=\"Finished\" x=\"\"/>"
+			+ "<m l=\"Premier\" h=\"Cork\" a=\"Dover\" t=\"1700000000\" r=\"4\" hs=\"1\" as=\"0\" id=\"12\"/>"
+			+ "<m l=\"Liga\" h=\"Elche\" a=\"Fulda\" t=\"1700003600\" id=\"13\" hs=\"\" as=\"3\"/></matches>");
+		var matches = Add<Matches>();
+		string error = null;
+		matches.init("MATCHESTIME", string.Empty, 1700000000, type, ref error);
+
+		Assert.True(Stage.RunUntil(matches.isDone));
+		Sent("matches.php?time=1700000000&type=" + type);
+		Assert.Equal(2, matches.getLeagueCount());
+		Assert.Equal(new[] { 2, 1 }, matches.getCountContentLeague());
+		Match first = matches.getElementOf(0), second = matches.getElementOf(1), third = matches.getElementOf(2);
+		Assert.Equal(("Premier", "Ayr", "Bath", "11", 2, 999, "Finished"), (first.getLeague(), first.getHometeam(), first.getAwayteam(), first.getMatchid(), first.getHomeScore(), first.getAwayScore(), first.getTimeFixture()));
+		Assert.Equal(Local(1700000000), first.getDateTime());
+		Assert.Equal(("Cork", "12", 4, 1, 0), (second.getHometeam(), second.getMatchid(), second.getRound(), second.getHomeScore(), second.getAwayScore()));
+		Assert.Equal(("Liga", "Fulda", "13", 999, 3), (third.getLeague(), third.getAwayteam(), third.getMatchid(), third.getHomeScore(), third.getAwayScore()));
+	}
+
+	[Fact]
+	public void MatchesErrorReplyIsDoneWithNoRowsAndStaysDone()
+	{
+		Stage.Begin();
+		var matches = Add<Matches>();
+		string error = null;
+		matches.init("MATCHESTIME", string.Empty, 1700000000, 0, ref error);
+
+		// No reply file: the stand-in answers 404, which comes back as "ERROR:...".
+		Assert.True(Stage.RunUntil(matches.isDone));
+		Assert.Equal(0, matches.getSize());
+		Assert.True(matches.isDone());
+	}
+
+	static MatchDetail Detail(string matchid, string type)
+	{
+		var detail = Add<MatchDetail>();
+		string error = null;
+		detail.init(matchid, type, ref error);
+		Assert.True(Stage.RunUntil(detail.isDone));
+		Sent("match.php?matchid=" + matchid + "&type=" + type + "&tokenkey=");
+		return detail;
+	}
+
+	[Fact]
+	public void MatchDetailReadsHeaderEventsAndLineup()
+	{
+		Stage.Begin();
+		Stage.Write("match.HEAD2HEAD.txt", "HEAD2HEAD,Premier,501,Ayr,502,Bath,Finished,1700000000,2,1");
+		Stage.Write("match.EVENT.txt", "EVENT,23': Ray;67': Lee,,12': Kim,,,88': Roe");
+		Stage.Write("match.LINEUP.txt", "LINEUP,4-4-2,4-3-3,Ann,Bob,A;B;C;D,E;F;G;H,I;J;K;L,M;N;O,P;Q,R;S;T");
+		Stage.Write("match.99.txt", "EVENT NOT FOUND");
+
+		var head = Detail("77", "HEAD2HEAD");
+		Assert.Equal(("Premier", 501, "Ayr", 502, "Bath", "Finished", 2, 1), (head.getLeague(), head.getHomeID(), head.getHometeam(), head.getAwayID(), head.getAwayteam(), head.getTimeFixture(), head.getHomeScore(), head.getAwayScore()));
+		Assert.Equal(Local(1700000000), head.getDate());
+
+		var events = Detail("77", "EVENT");
+		Assert.True(events.isDataAvailable());
+		Assert.Equal(new[] { "23': Ray", "67': Lee" }, events.getHomeGoalDetail());
+		Assert.Equal(new[] { "" }, events.getAwayGoalDetail());
+		Assert.Equal(new[] { "12': Kim" }, events.getHomeYellowCardDetail());
+		Assert.Equal(new[] { "88': Roe" }, events.getAwayRedCardDetail());
+
+		var lineup = Detail("77", "LINEUP");
+		Assert.Equal(("4-4-2", "4-3-3"), (lineup.getHomeFormation(), lineup.getAwayFormation()));
+		Assert.Equal(new[] { "Ann" }, lineup.getHomeLineupGoalkeeper());
+		Assert.Equal(new[] { "E", "F", "G", "H" }, lineup.getAwayLineupDefense());
+		Assert.Equal(new[] { "M", "N", "O" }, lineup.getAwayLineupMidfield());
+		Assert.Equal(new[] { "R", "S", "T" }, lineup.getAwayLineupFoward());
+
+		Assert.False(Detail("99", "EVENT").isDataAvailable());
+	}
+
+	[Fact]
+	public void StatisticsAreReadAndAMissingMatchClearsTheFlag()
+	{
+		Stage.Begin();
+		Stage.Write("statistics.77.txt", "MATCHSTAT,5,3,2,1,4,6,7,0");
+		Stage.Write("statistics.99.txt", "MATCHID NOT FOUND");
+		var stats = Add<Statistics>();
+		string error = null;
+		stats.init("77", ref error);
+
+		Assert.True(Stage.RunUntil(stats.isDone));
+		Sent("statistics.php?matchid=77&tokenkey=");
+		Assert.Equal(1, stats.getDataAvailableFlag());
+		Assert.Equal((5, 3, 2, 1, 4, 6, 7, 0), (stats.getHomeShots(), stats.getAwayShots(), stats.getHomeShotsOnGoal(), stats.getAwayShotsOnGoal(), stats.getHomeSaves(), stats.getAwaySaves(), stats.getHomeCorners(), stats.getAwayCorners()));
+
+		// The screen asks again on the same component (MainSchedule_Statistics.Update).
+		stats.init("99", ref error);
+		Assert.True(Stage.RunUntil(stats.isDone));
+		Assert.Equal(0, stats.getDataAvailableFlag());
+	}
+
+	[Theory]
+	[InlineData("init", "77", "matchid=77&event=matchid")]
+	[InlineData("byTeamID", "501", "teamid=501&event=teamid")]
+	[InlineData("byLeague", "Premier League", "league=Premier%20League&event=league")]
+	public void LeagueTableIsReadByMatchTeamOrLeague(string call, string value, string query)
+	{
+		Stage.Begin();
+		Stage.Write("livetable.txt", "Ayr,10,7,2,1,20,8,23;Bath,10,6,3,1,15,9,21;");
+		var table = Add<LeagueStandings>();
+		string error = null;
+		if (call == "init") table.init(value, ref error);
+		else if (call == "byTeamID") table.byTeamID(value, ref error);
+		else table.byLeague(value, ref error);
+
+		Assert.True(Stage.RunUntil(table.isDone));
+		Sent("livetable.php?" + query);
+		Assert.Equal(2, table.getSize());
+		var bath = table.getElementOf(1);
+		Assert.Equal(("Bath", 10, 6, 3, 1, 15, 9, 21), (bath.getTeamname(), bath.getPlayed(), bath.getWon(), bath.getDraw(), bath.getLost(), bath.getFor(), bath.getAgainst(), bath.getPoint()));
+	}
+
+	[Fact]
+	public void LeagueChartIsFetchedFromTheLiveTable()
+	{
+		Stage.Begin();
+		// Sixteen fields; the 13th (index 12) is not read.
+		Stage.Write("livetable.txt", "Ayr,501,10,5,5,7,2,1,120,14,1,20,99,8,12,23;short,1,2");
+		var charts = Add<LeagueCharts>();
+		string error = null;
+		charts.init("77", ref error);
+
+		Assert.True(Stage.RunUntil(charts.isDone));
+		Sent("livetable.php?matchid=77&event=matchid");
+		Assert.Equal(1, charts.getSize());
+		var ayr = charts.getElementOf(0);
+		Assert.Equal(("Ayr", 501, 10, 5, 5, 7, 2, 1), (ayr.getTeamname(), ayr.getTeamID(), ayr.getPlayed(), ayr.getPlayedAtHome(), ayr.getPlayedAway(), ayr.getWon(), ayr.getDraw(), ayr.getLost()));
+		Assert.Equal((120, 14, 1, 20, 8, 12, 23), (ayr.getNumberOfShots(), ayr.getYellowCards(), ayr.getReadCards(), ayr.getGoalsFor(), ayr.getGoalsAgainst(), ayr.getGoalDiff(), ayr.getPoints()));
+	}
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+using static Prefab;
+
+/// <summary>The profile screen (Profile_Created) on the active panel, with the plain objects it finds by name: sign-in, stats, juggling record, invites.</summary>
+public class ProfileScreenTests : IDisposable
+{
+	const string Api = "GET http://api.scorefeed.example/speedscore/";
+	const string Ann = "USERDATA,Ann,175,340,55,4,250,100,60,1,11,12,13,14,6,900";
+	readonly TextWriter stdout = Console.Out;
+	readonly StringWriter log = new StringWriter();
+
+	public ProfileScreenTests() { Console.SetOut(log); }
+	public void Dispose() { Console.SetOut(stdout); Environment.SetEnvironmentVariable("FACEBOOK_USER", null); }
+
+	static bool Sent(string line) => SpinWait.SpinUntil(() => Stage.Requests.Contains(line), 2000);
+	static string Label(string name) => GameObject.Find(name).GetComponent<UILabel>().text;
+
+	/// <summary>Main on "Anchor", the objects the screen finds, then the profile prefab opened by SwitchScene; the screen starts with the next frame.</summary>
+	static Profile_Created Screen(out Main main)
+	{
+		main = Scene.Build().GetComponent<Main>();
+		var stats = new GameObject("StatsContent");
+		foreach (var name in new[] { "LabelCoinValue", "LabelExpValue", "LabelLevelValue", "LabelMaxJugglingValue", "LabelNickValue", "LabelWinPercValue" })
+			Child<UILabel>(stats, name);
+		Child<UISlider>(stats, "Progress Bar");
+		new GameObject("soccerball_joint").AddComponent<BallDirection>();
+		new GameObject("Panel_Soccer_Ball").AddComponent<UISprite>();
+		Child(new GameObject("Scene"), "Model3D");
+		var prefab = Make("Profile/PrefabProfile_Object");
+		prefab.AddComponent<Juggling_Stuff>().enabled = false;   // the juggling game itself is not run here
+		var screen = prefab.AddComponent<Profile_Created>();
+		screen.mFacebookText = Child<UILabel>(prefab, "LabelFacebook");
+		screen.TextAnim = Child<NumberAnimation>(prefab, "JuggleCount");
+		screen.mProfileMain = Child(prefab, "ProfileMain");
+		Player.Frame();
+		main.SwitchScene(SceneName.SCENE_PROFILE);
+		return main.mActiveObject.GetComponent<Profile_Created>();
+	}
+
+	[Fact]
+	public void SignInFromAFreshStartKeepsTheUserIdAndLoadsTheirProfile()
+	{
+		Stage.Begin();
+		Stage.Write("personal_data.reguser.txt", "42");
+		Stage.Write("personal_data.getuser.txt", Ann);
+		var screen = Screen(out var main);
+		Player.Frame();
+		Assert.Equal("Sign UP / Log in", screen.mFacebookText.text);
+
+		screen.SendMessage("LoginFB");   // no user signs in: cancelled
+		Player.Run(1);
+		Assert.Contains("FacebookSNS.Login cancelled", log.ToString());
+		Assert.Equal("0", PlayerPrefs.GetString("userid"));
+
+		Environment.SetEnvironmentVariable("FACEBOOK_USER", "Ann");
+		screen.SendMessage("LoginFB");
+		Assert.True(Stage.RunUntil(() => Label("LabelCoinValue") == "340"));
+		Assert.Equal("42", PlayerPrefs.GetString("userid"));
+		Assert.True(Sent(Api + "personal_data.php?event=reguser&userid=Ann&fbname=Ann&email="));
+		Assert.True(Sent(Api + "personal_data.php?userid=42&event=getuser"));
+		// Progress within the level: (175 - 100) of (250 - 100).
+		Assert.Equal(("Ann", "4", "55", "75 / 150", "60 %"), (Label("LabelNickValue"), Label("LabelLevelValue"), Label("LabelMaxJugglingValue"), Label("LabelExpValue"), Label("LabelWinPercValue")));
+		Assert.Equal(0.5f, GameObject.Find("Progress Bar").GetComponent<UISlider>().sliderValue);
+		Assert.Equal(("11", "12", "13", "14"), (main.mShirtEquipedID, main.mShortEquipedID, main.mSocksEquipedID, main.mShoesEquipedID));
+		Assert.False(GameObject.Find("Boy_Model").animation.IsPlaying("LevelUp"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void AJuggleRunSavesItsCountKeepsTheBestAndALevelGainedMeanwhilePlaysLevelUp()
+	{
+		Stage.Begin();
+		Stage.Write("personal_data.getuser.txt", Ann);
+		Stage.Write("personal_data.setjug.txt", "OK");
+		PlayerPrefs.SetString("userid", "42");
+		var screen = Screen(out _);
+		var boy = GameObject.Find("Boy_Model").animation;
+		Assert.True(Stage.RunUntil(() => Label("LabelCoinValue") == "340"));
+
+		PlayerPrefs.SetInt("level", 5);   // as Main's experience reply (UPDATEEXP) leaves it
+		screen.mJugglingCount = 60;
+		screen.isJuggling = true;   // the ball has stopped: the run is over
+		Player.Frame();
+		Assert.Equal(("60", 60), (Label("LabelMaxJugglingValue"), PlayerPrefs.GetInt("maxjuggle")));
+		Assert.True(Stage.RunUntil(() => boy.IsPlaying("LevelUp")));
+		Assert.True(Sent(Api + "personal_data.php?&userid=42&jug=60&event=setjug"));
+
+		screen.mJugglingCount = 20;
+		screen.isJuggling = true;
+		Player.Frame();
+		Assert.Equal(60, PlayerPrefs.GetInt("maxjuggle"));
+		Assert.True(Sent(Api + "personal_data.php?&userid=42&jug=20&event=setjug"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void ASignedInUserInvitesThroughThePickerAndTheCountIsStored()
+	{
+		Stage.Begin();
+		Stage.Write("personal_data.invitenum.txt", "OK");
+		PlayerPrefs.SetString("userid", "42");
+		var screen = Screen(out _);
+		Player.Frame();
+		Assert.Equal("Invite Friends", screen.mFacebookText.text);
+
+		screen.SendMessage("LoginFB");
+		Assert.Contains("FacebookSNS.ShowFriendPicker multiSelect=True", log.ToString());
+		screen.SendMessage("inviteSelectedFriend", new List<string> { "1001", "1002" });   // the picker's answer
+		Assert.Contains("FacebookSNS.InviteFriends [1001,1002]", log.ToString());
+		Assert.True(Sent(Api + "personal_data.php?event=invitenum&userid=42&invnum=2"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void ClosingAchievementsGivesTheProfileItsSidebarButtonBack()
+	{
+		Stage.Begin();
+		PlayerPrefs.SetString("userid", "42");
+		var screen = Screen(out var main);
+		Child<UIButtonMessage>(Make("Profile/Panel_Achievements"), "ButtonClose");
+		Player.Frame();
+
+		screen.SendMessage("showAchievements");
+		Assert.Equal(SceneName.SCENE_ACHIEVEMENT, main.mActiveScene);
+		Assert.False(main.SidebarIcon.gameObject.activeSelf);
+		Click(GameObject.Find("Panel_Achievements/ButtonClose").GetComponent<UIButtonMessage>());
+		Assert.Equal(SceneName.SCENE_PROFILE, main.mActiveScene);
+		Assert.True(main.SidebarIcon.gameObject.activeSelf);
+		Assert.Null(GameObject.Find("Panel_Achievements"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void TheStatsButtonSlidesThePanelUpAndBackAndTheArrowsTurnTheModel()
+	{
+		Stage.Begin();
+		var screen = Screen(out _);
+		var stats = GameObject.Find("StatsContent");
+		var button = new GameObject("ButtonStats").AddComponent<ShowStats>();
+		Player.Frame();
+
+		button.SendMessage("Clicked");
+		Player.Run(1.1f);
+		Assert.Equal(0.55f, stats.transform.position.y, 3);
+		button.SendMessage("Clicked");
+		Player.Run(1.1f);
+		Assert.Equal(0f, stats.transform.position.y, 3);
+
+		screen.SendMessage("RotateLeft");
+		Player.Run(0.3f);
+		Assert.Equal(20f, GameObject.Find("Boy_Model").transform.localRotation.eulerAngles.y, 1);
+		Assert.Equal(5f, GameObject.Find("Ball_Model").transform.localRotation.eulerAngles.y, 1);
+		Assert.Empty(Player.Errors);
+	}
+}

@@ -1,47 +1,19 @@
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using Xunit;
-
-/// <summary>Plain GameObjects where the screens' prefabs would put them, row prefabs built in code, and the requests sent.</summary>
-static class Parts
-{
-	public static GameObject Make(string name, GameObject parent = null)
-	{
-		var g = new GameObject(name);
-		if (parent != null) g.transform.parent = parent.transform;
-		return g;
-	}
-
-	public static T Make<T>(string name, GameObject parent = null) where T : Component => Make(name, parent).AddComponent<T>();
-
-	/// <summary>A prefab for Resources.Load, kept on an inactive shelf so that only its copies run.</summary>
-	public static GameObject Prefab(string path)
-	{
-		var shelf = Make("Shelf");
-		shelf.SetActive(false);
-		return (GameObject)(Resources.assets[path] = Make(path.Substring(path.LastIndexOf('/') + 1), shelf));
-	}
-
-	public static T Get<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
-
-	/// <summary>The request line holding this text, once the server stand-in has printed it.</summary>
-	public static string Request(string part)
-	{
-		SpinWait.SpinUntil(() => Stage.Requests.Any(r => r.Contains(part)), 2000);
-		return Stage.Requests.FirstOrDefault(r => r.Contains(part));
-	}
-}
+using static Prefab;
+using static Stage;
 
 /// <summary>The bet screens of a match (odds and bets, friend bets, the bet lists) and redeeming a won bet.</summary>
 public class BetScreenTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
 	const string Odds = "BETDATA;Ftb_Mr3,Match Result,Win,1.5;Ftb_Mr3,Match Result,Draw,3.2;Ftb_Csc,Correct Score,2 - 1,8";
+
+	static T Get<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
 
 	static UIPopupList Popup(string name, GameObject parent, string selection, string message = null)
 	{
-		var popup = Parts.Make<UIPopupList>(name, parent);
+		var popup = Child<UIPopupList>(parent, name);
 		popup.functionName = null;
 		popup.selection = selection;
 		popup.eventReceiver = parent;
@@ -57,18 +29,18 @@ public class BetScreenTests
 		PlayerPrefs.SetString("userid", userid);
 		PlayerPrefs.SetString("matchid", "77");
 		Scene.Build();
-		Parts.Make("UIPanelHtoH_content");
-		Parts.Make("Betting_UIPanel");
-		Parts.Make<UILabel>("Label_SignIn1st").text = "Sign in first";
-		var form = Parts.Make("Form", Parts.Make<MainSchedule_Betting_Selection>("Betting").gameObject);
-		foreach (var name in new[] { "Arrow_Result", "Arrow_Type", "Arrow_Vs", "Betting Type", "Betting VS", "Odds_Container" }) Parts.Make(name, form);
-		foreach (var name in new[] { "Correct Score", "Match Result", "Panel Handicap" }) Parts.Make<UIPanel>(name, form);
-		foreach (var name in new[] { "Slider_Bet", "Slider_CorScoreA", "Slider_CorScoreB" }) Parts.Make<UISlider>(name, form);
-		foreach (var name in new[] { "Label_Bet", "Label_Score A", "Label_Score B", "LabelHandicap_odds", "Header_CoinText", "Label_OddsValue" }) Parts.Make<UILabel>(name, form);
-		Parts.Make<MainSchedule_BettingHandicapOdds>("Handicap_odds", GameObject.Find("Panel Handicap")).TargetLabel = Parts.Get<UILabel>("LabelHandicap_odds");
+		Child(null, "UIPanelHtoH_content");
+		Child(null, "Betting_UIPanel");
+		Child<UILabel>(null, "Label_SignIn1st").text = "Sign in first";
+		var form = Child(Child<MainSchedule_Betting_Selection>(null, "Betting").gameObject, "Form");
+		foreach (var name in new[] { "Arrow_Result", "Arrow_Type", "Arrow_Vs", "Betting Type", "Betting VS", "Odds_Container" }) Child(form, name);
+		foreach (var name in new[] { "Correct Score", "Match Result", "Panel Handicap" }) Child<UIPanel>(form, name);
+		foreach (var name in new[] { "Slider_Bet", "Slider_CorScoreA", "Slider_CorScoreB" }) Child<UISlider>(form, name);
+		foreach (var name in new[] { "Label_Bet", "Label_Score A", "Label_Score B", "LabelHandicap_odds", "Header_CoinText", "Label_OddsValue" }) Child<UILabel>(form, name);
+		Child<MainSchedule_BettingHandicapOdds>(GameObject.Find("Panel Handicap"), "Handicap_odds").TargetLabel = Get<UILabel>("LabelHandicap_odds");
 		Popup("Popup List Match_Result", form, "Draw");
 		Popup("Popup List Type", form, "Bet Type", "OnSelectionChange");
-		Parts.Make<UILabel>("Label", Popup("Popup List Vs", form, "Server", "OnSelectionChange2").gameObject);
+		Child<UILabel>(Popup("Popup List Vs", form, "Server", "OnSelectionChange2").gameObject, "Label");
 		Popup("Popup Friend", form, "");
 		form.AddComponent<MainSchedule_Betting>();
 		Player.Frame();
@@ -81,17 +53,17 @@ public class BetScreenTests
 	public void BetAgainstTheServerSendsTheChoiceWithTheOddShown(string type, float goalsA, float goalsB, string odd, string choice)
 	{
 		var form = BetForm("7", Odds);
-		Parts.Get<UIPopupList>("Popup List Type").selection = type;
-		Parts.Get<UIPopupList>("Popup List Match_Result").selection = "Team A Win";
-		Parts.Get<UISlider>("Slider_CorScoreA").sliderValue = goalsA;
-		Parts.Get<UISlider>("Slider_CorScoreB").sliderValue = goalsB;
-		Parts.Get<UISlider>("Slider_Bet").sliderValue = 0.25f;
-		Assert.True(Stage.RunUntil(() => Parts.Get<UILabel>("Label_OddsValue").text == odd));
-		Assert.Equal("25", Parts.Get<UILabel>("Label_Bet").text);
+		Get<UIPopupList>("Popup List Type").selection = type;
+		Get<UIPopupList>("Popup List Match_Result").selection = "Team A Win";
+		Get<UISlider>("Slider_CorScoreA").sliderValue = goalsA;
+		Get<UISlider>("Slider_CorScoreB").sliderValue = goalsB;
+		Get<UISlider>("Slider_Bet").sliderValue = 0.25f;
+		Assert.True(Stage.RunUntil(() => Get<UILabel>("Label_OddsValue").text == odd));
+		Assert.Equal("25", Get<UILabel>("Label_Bet").text);
 
 		form.SendMessage("Clicked");
-		Assert.Equal(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=25&odd=" + odd + "&event=setmrbet", Parts.Request("event=setmrbet"));
-		Assert.Equal(0f, Parts.Get<UISlider>("Slider_Bet").sliderValue);
+		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=25&odd=" + odd + "&event=setmrbet");
+		Assert.Equal(0f, Get<UISlider>("Slider_Bet").sliderValue);
 	}
 
 	[Theory]
@@ -101,7 +73,7 @@ public class BetScreenTests
 	public void BetPanelShowsOnlyToASignedInUserWhileTheMatchHasOdds(string userid, string odds, bool shown, string label)
 	{
 		BetForm(userid, odds);
-		var selection = Parts.Get<MainSchedule_Betting_Selection>("Betting");
+		var selection = Get<MainSchedule_Betting_Selection>("Betting");
 		Player.Run(1);
 		Assert.Equal(shown, selection.BetPanel.activeSelf);
 		Assert.Equal(!shown, selection.LabelBet.activeSelf);
@@ -112,14 +84,14 @@ public class BetScreenTests
 	public void FriendBetGoesToTheFriendThePickerReturnsWithTheHandicap()
 	{
 		var form = BetForm("7", Odds);
-		var vs = Parts.Get<UIPopupList>("Popup List Vs");
+		var vs = Get<UIPopupList>("Popup List Vs");
 		vs.selection = "Friend";
 		Player.Frame();
-		var stepper = Parts.Get<MainSchedule_BettingHandicapOdds>("Handicap_odds");
+		var stepper = Get<MainSchedule_BettingHandicapOdds>("Handicap_odds");
 		stepper.SendMessage("ClickedUp");
 		stepper.SendMessage("ClickedUp");
-		Parts.Get<UIPopupList>("Popup List Match_Result").selection = "Team B Win";
-		Parts.Get<UISlider>("Slider_Bet").sliderValue = 0.5f;
+		Get<UIPopupList>("Popup List Match_Result").selection = "Team B Win";
+		Get<UISlider>("Slider_Bet").sliderValue = 0.5f;
 		// The friend picker hands back the friend's id, then the name.
 		form.SendMessage("setFriendID", 1234);
 		form.SendMessage("setFriendName", "Ann");
@@ -127,15 +99,15 @@ public class BetScreenTests
 		Assert.Equal("Ann", vs.selection);
 
 		form.SendMessage("Clicked");
-		Assert.Equal(Api + "betdata.php?event=betfrreq&userid=7&frid=1234&matchid=77&vo=0.75&odd=1&coins=50&choice=Team%20B%20Win&type=Frd_MrReq", Parts.Request("event=betfrreq"));
+		Sent(Api + "betdata.php?event=betfrreq&userid=7&frid=1234&matchid=77&vo=0.75&odd=1&coins=50&choice=Team%20B%20Win&type=Frd_MrReq");
 	}
 
 	[Fact]
 	public void HandicapStepsByAQuarterBetweenAQuarterAndFour()
 	{
 		Stage.Begin();
-		var stepper = Parts.Make<MainSchedule_BettingHandicapOdds>("Handicap_odds");
-		stepper.TargetLabel = Parts.Make<UILabel>("LabelHandicap_odds");
+		var stepper = Child<MainSchedule_BettingHandicapOdds>(null, "Handicap_odds");
+		stepper.TargetLabel = Child<UILabel>(null, "LabelHandicap_odds");
 		Player.Frame();
 		stepper.SendMessage("ClickedDown");
 		Assert.Equal("0.25", stepper.TargetLabel.text);
@@ -156,15 +128,15 @@ public class BetScreenTests
 		Stage.Write("user_request.ongoing.txt", "ONGOING;43,Cid,Ayr - Bath,Lose,1.8,50,1700000000,1699990000,0");
 		foreach (var name in new[] { "item", "Waiting", "OnGoing" })
 		{
-			var row = Parts.Prefab("Schedules/PrefabSchedule_BetStat_" + name);
+			var row = Make("Schedules/PrefabSchedule_BetStat_" + name);
 			row.AddComponent<MainSchedule_BetStatContent>();
-			Parts.Make<UILabel>("Label Bet_Coin", row);
-			Parts.Make("Accept Button", row);
+			Child<UILabel>(row, "Label Bet_Coin");
+			Child(row, "Accept Button");
 		}
-		var lists = new[] { "Bet_1request", "Bet_2waiting", "Bet_3ongoing" }.Select(name => Parts.Make(name)).ToArray();
-		foreach (var list in lists) Parts.Make("Tween", list);
-		var unavailable = Parts.Make("LabelifBetStatUnavailable");
-		Parts.Make<MainSchedule_BetStat>("Table_BetStat");
+		var lists = new[] { "Bet_1request", "Bet_2waiting", "Bet_3ongoing" }.Select(name => Child(null, name)).ToArray();
+		foreach (var list in lists) Child(list, "Tween");
+		var unavailable = Child(null, "LabelifBetStatUnavailable");
+		Child<MainSchedule_BetStat>(null, "Table_BetStat");
 		Assert.True(Stage.RunUntil(() => lists.All(list => list.transform.Find("Tween").childCount == 1)));
 		Player.Frame();
 		return lists.Append(unavailable).ToArray();
@@ -188,7 +160,7 @@ public class BetScreenTests
 	{
 		var lists = BetLists();
 		Stage.Write("user_request.ongoing.txt", "ONGOING;43,Cid,Ayr - Bath,Lose,1.8,50,1700000000,1699990000,0;44,Dan,Ayr - Bath,Win,2,10,1700000000,1699995000,0");
-		Parts.Get<MainSchedule_BetStat>("Table_BetStat").mOkFoWUpdate = true;   // as the BETOK reply does
+		Get<MainSchedule_BetStat>("Table_BetStat").mOkFoWUpdate = true;   // as the BETOK reply does
 		Assert.True(Stage.RunUntil(() => lists[2].transform.Find("Tween").childCount == 2));
 		Assert.Equal(new[] { 1, 1 }, lists.Take(2).Select(list => list.transform.Find("Tween").childCount));
 	}
@@ -203,9 +175,9 @@ public class BetScreenTests
 		request.SendMessage("OnSelectionChange", "Reject");
 		waiting.SendMessage("Clicked");
 
-		Assert.Equal(Api + "user_request.php?betid=41&event=acceptbet", Parts.Request("event=acceptbet"));
-		Assert.Equal(Api + "user_request.php?betid=41&event=rejectbet", Parts.Request("event=rejectbet"));
-		Assert.Equal(Api + "user_request.php?&betid=42&event=cncwaitbet", Parts.Request("event=cncwaitbet"));
+		Sent(Api + "user_request.php?betid=41&event=acceptbet");
+		Sent(Api + "user_request.php?betid=41&event=rejectbet");
+		Sent(Api + "user_request.php?&betid=42&event=cncwaitbet");
 		Assert.True(waiting == null);
 	}
 
@@ -215,20 +187,20 @@ public class BetScreenTests
 		Stage.Begin();
 		PlayerPrefs.SetString("userid", "7");
 		var main = Scene.Build().GetComponent<Main>();
-		var profile = Parts.Make("Profile");
+		var profile = Child(null, "Profile");
 		profile.SetActive(false);
 		main.mProfileUI = profile.AddComponent<Profile_Created>();
 		// The redeem table as RedeemCoin lays it out: table, match, Tween, UIGrid, row.
-		var table = Parts.Make("Table_Redeem");
+		var table = Child(null, "Table_Redeem");
 		table.AddComponent("HttpConnection");
 		table.AddComponent("RedeeemCoins");
-		var row = Parts.Make<Result_Betting>("Row", Parts.Make("UIGrid", Parts.Make("Tween", Parts.Make("Match1", table))));
+		var row = Child<Result_Betting>(Child(Child(Child(table, "Match1"), "Tween"), "UIGrid"), "Row");
 		row.setRedeemID(31);
 		Player.Frame();
 
 		row.SendMessage("SelfDestroy");
-		Assert.Equal(Api + "betdata.php?userid=7&betid=31&event=doredeem", Parts.Request("event=doredeem"));
-		Assert.Equal(Api + "personal_data.php?&userid=7&event=getcoin", Parts.Request("event=getcoin"));
+		Sent(Api + "betdata.php?userid=7&betid=31&event=doredeem");
+		Sent(Api + "personal_data.php?&userid=7&event=getcoin");
 		Assert.True(row == null);
 	}
 }

@@ -56,16 +56,14 @@ public class ButtonAndHeadlineTests
 		Stage.Write("headlines.txt", "<headlines>"
 			+ "<item h=\"Cup final\" u=\"http://x/1\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"http://x/1.png\"/>"
 			+ "<item h=\"Transfer\" u=\"http://x/2\" a=\"Desk\" t=\"1700000100\" b=\"Body\" p=\"http://x/2.png\"/></headlines>");
-		var main = Scene.Build().GetComponent<Main>();
-		Player.Frame();
-		main.mActiveScene = SceneName.SCENE_NEWS;
+		var main = Stage.Start(SceneName.SCENE_NEWS);
 		var grid = new GameObject("UIGridNews_Horizontal");
 		grid.AddComponent<UIGrid>();
 		var headline = grid.AddComponent<Headline>();
 
 		// Headline asks for the headlines itself; its cells need the prefabs, which are not written.
 		Assert.True(Stage.RunUntil(() => headline.numOfHeadlines == 2));
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/headlines.php", Stage.Sent(2));
+		Assert.Contains(Stage.Api + "headlines.php", Stage.Sent(2));
 		Assert.Equal(new[] { false, false }, main.mHeadlineAlreadyHasImage);
 		Assert.True(main.mHeadlineUpdated);
 		Assert.False(headline.IsCreated());

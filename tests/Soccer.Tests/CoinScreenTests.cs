@@ -2,12 +2,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Prefab;
+using static Stage;
 
 /// <summary>The profile's coin screens: bet history, redeeming won coins, sending coins, achievements.</summary>
 public class CoinScreenTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
 	static Main Begin()
 	{
 		Stage.Begin();
@@ -16,8 +15,6 @@ public class CoinScreenTests
 		Player.Run(1);
 		return main;
 	}
-
-	static string Label(Transform row, string name) => row.Find(name).GetComponent<UILabel>().text;
 
 	[Fact]
 	public void BetHistoryShowsRoundedPercentagesPerOpponent()
@@ -44,8 +41,8 @@ public class CoinScreenTests
 		Assert.True(Stage.RunUntil(() => table.childCount == 2));
 
 		string Rows(int who) => string.Join(" | ", table.GetChild(who).Find("TweenHistoryBetting/GridBetting").Cast<Transform>()
-			.Select(row => string.Join(" ", new[] { "WinTime", "LoseTime", "DrawTime" }.Select(name => Label(row, name)))));
-		Assert.Equal("Ann", Label(table.GetChild(0), "VersusHeader"));
+			.Select(row => string.Join(" ", new[] { "WinTime", "LoseTime", "DrawTime" }.Select(name => Text(row, name)))));
+		Assert.Equal("Ann", Text(table.GetChild(0), "VersusHeader"));
 		Assert.Equal("2 1 0 | 67% 33% 0%", Rows(0));
 		Assert.Equal("0 0 3 | 0% 0% 100%", Rows(1));
 		Assert.Empty(Player.Errors);
@@ -78,11 +75,11 @@ public class CoinScreenTests
 
 		var first = screen.transform.GetChild(0);
 		Assert.Equal(new[] { "Matches 10", "Matches 11" }, screen.transform.Cast<Transform>().Select(t => t.name));
-		Assert.Equal("Spain 2 1 Italy", string.Join(" ", new[] { "Team1_Name", "ScoreTeam1", "ScoreTeam2", "Team2_Name" }.Select(name => Label(first, name))));
+		Assert.Equal("Spain 2 1 Italy", string.Join(" ", new[] { "Team1_Name", "ScoreTeam1", "ScoreTeam2", "Team2_Name" }.Select(name => Text(first, name))));
 		var grid = first.Find("Tween/UIGrid");
 		Assert.Equal(new[] { "Info Match 10", "Redeem Coin Bet ID 1", "Redeem Coin Bet ID 2" }, grid.Cast<Transform>().Select(t => t.name));
 		var second = grid.GetChild(2);
-		Assert.Equal((-69f, "Bob", "30", "Draw"), (second.localPosition.y, Label(second, "RedeemCoin/VsWho"), Label(second, "RedeemCoin/CoinValue"), Label(second, "RedeemCoin/RedeemStatus")));
+		Assert.Equal((-69f, "Bob", "30", "Draw"), (second.localPosition.y, Text(second, "RedeemCoin/VsWho"), Text(second, "RedeemCoin/CoinValue"), Text(second, "RedeemCoin/RedeemStatus")));
 		// Each row's button re-lays out its match's grid: the index of the match's first bet.
 		Assert.Equal(0, second.Find("RedeemCoin").GetComponent<UIButtonMessageWithParameter>().intParameter);
 		Assert.Equal(2, screen.transform.GetChild(1).Find("Tween/UIGrid").GetChild(1).Find("RedeemCoin").GetComponent<UIButtonMessageWithParameter>().intParameter);
@@ -145,9 +142,9 @@ public class CoinScreenTests
 		var grid = achievements.mGridListAchievement.transform;
 		Assert.True(Stage.RunUntil(() => grid.childCount == 4));
 
-		Assert.Equal(new[] { "1/1", "0/1", "3/5", "10/10" }, grid.Cast<Transform>().Select(t => Label(t, "AchievementToDo")));
+		Assert.Equal(new[] { "1/1", "0/1", "3/5", "10/10" }, grid.Cast<Transform>().Select(t => Text(t, "AchievementToDo")));
 		Assert.Equal(new[] { 1f, 0f, 0.6f, 1f }, grid.Cast<Transform>().Select(t => t.Find("Progress Bar").GetComponent<UISlider>().sliderValue));
-		Assert.Equal(("Here comes new challengers!", "Invite 5 Facebook friends"), (Label(grid.GetChild(2), "AchievementName"), Label(grid.GetChild(2), "AchievementDetails")));
+		Assert.Equal(("Here comes new challengers!", "Invite 5 Facebook friends"), (Text(grid.GetChild(2), "AchievementName"), Text(grid.GetChild(2), "AchievementDetails")));
 		Assert.Equal("2", achievements.mAchivementCollected.text);
 		Assert.Empty(Player.Errors);
 	}

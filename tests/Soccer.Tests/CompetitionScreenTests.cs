@@ -2,29 +2,27 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Prefab;
+using static Stage;
 
 /// <summary>The competition screens: country tabs with their leagues, opening a league, its fixtures by day and its top scorers.</summary>
 public class CompetitionScreenTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
-	static string Text(Transform t, string child) => t.Find(child).GetComponent<UILabel>().text;
-
 	[Fact]
 	public void CompetitionListGivesEachCountryTabItsLeagues()
 	{
 		Stage.Begin();
 		Stage.Write("competition.txt", "England,Premier League;England,Championship;Spain,La Liga;");
 		Scene.Build();
-		var country = Parts.Prefab("Competition/PrefabCompetition_Country");
-		Parts.Make<UILabel>("Country_Name", country);
-		Parts.Make<UISlicedSprite>("Icon_Flag", country);
-		Parts.Make("Tween", country);
-		var league = Parts.Prefab("Competition/PrefabCompetition_League");
+		var country = Make("Competition/PrefabCompetition_Country");
+		Child<UILabel>(country, "Country_Name");
+		Child<UISlicedSprite>(country, "Icon_Flag");
+		Child(country, "Tween");
+		var league = Make("Competition/PrefabCompetition_League");
 		league.AddComponent<Competition_Content>();
-		Parts.Make<UILabel>("Label", league);
-		var unavailable = Parts.Make("LabelIfCompIsUnavailable");
-		var table = Parts.Make<Competition_Initialized>("Table_Competition");
+		Child<UILabel>(league, "Label");
+		var unavailable = Child(null, "LabelIfCompIsUnavailable");
+		var table = Child<Competition_Initialized>(null, "Table_Competition");
 		Assert.True(Stage.RunUntil(() => !unavailable.activeSelf));
 
 		string Tab(int n)
@@ -42,8 +40,8 @@ public class CompetitionScreenTests
 	{
 		Stage.Begin();
 		var main = Scene.Build().GetComponent<Main>();
-		Parts.Make<SubCompetition_Fixtures>("Table_Fixtures", Parts.Prefab("Competition/sub/Prefab_SubCompetition_object"));
-		var league = Parts.Make<Competition_Content>("League1");
+		Child<SubCompetition_Fixtures>(Make("Competition/sub/Prefab_SubCompetition_object"), "Table_Fixtures");
+		var league = Child<Competition_Content>(null, "League1");
 		league.SetLeagueName("Premier League");
 		Player.Frame();
 
@@ -51,7 +49,7 @@ public class CompetitionScreenTests
 		Assert.Equal(SceneName.SCENE_SUB_COMPETITION, main.mActiveScene);
 		Assert.Equal("Premier League", main.mHeaderText.GetComponent<UILabel>().text);
 		Player.Frame();
-		Assert.Equal(Api + "fixtures.php?league=Premier%20League&tokenkey=", Parts.Request("fixtures.php"));
+		Sent(Api + "fixtures.php?league=Premier%20League&tokenkey=");
 	}
 
 	[Fact]
@@ -62,18 +60,18 @@ public class CompetitionScreenTests
 		Stage.Write("fixtures.txt", "1001,Premier,Ayr,Bath,1699963200,4,2,1,0,1,Finished;1002,Premier,Cork,Dover,1699966800,4,,,1,1,Not started;"
 			+ "1003,Premier,Elche,Fulda,1700049600,5,,,0,0,Not started;");
 		var main = Scene.Build().GetComponent<Main>();
-		var day = Parts.Prefab("Competition/sub/Prefab_Fixtures_Round");
-		Parts.Make<UILabel>("Date_Round", day);
-		Parts.Make<UILabel>("Round", day);
-		Parts.Make("Tween", day);
-		var item = Parts.Prefab("Competition/sub/Prefab_Fixtures_item");
+		var day = Make("Competition/sub/Prefab_Fixtures_Round");
+		Child<UILabel>(day, "Date_Round");
+		Child<UILabel>(day, "Round");
+		Child(day, "Tween");
+		var item = Make("Competition/sub/Prefab_Fixtures_item");
 		item.AddComponent<SubCompetition_FixturesContent>();
-		Parts.Make<UILabel>("Team A", item);
-		Parts.Make<UILabel>("Time", item);
-		Parts.Make<UISlicedSprite>("SlicedSprite (SS_Icons_Favourite_Up)", item);
-		Parts.Make<UISlicedSprite>("SlicedSprite (SS_Icons_Favourite_Up)2", item);
-		Parts.Prefab("Schedules/PanelSchedulesHead4");
-		var table = Parts.Make<SubCompetition_Fixtures>("Table_Fixtures");
+		Child<UILabel>(item, "Team A");
+		Child<UILabel>(item, "Time");
+		Child<UISlicedSprite>(item, "SlicedSprite (SS_Icons_Favourite_Up)");
+		Child<UISlicedSprite>(item, "SlicedSprite (SS_Icons_Favourite_Up)2");
+		Make("Schedules/PanelSchedulesHead4");
+		var table = Child<SubCompetition_Fixtures>(null, "Table_Fixtures");
 		Assert.True(Stage.RunUntil(table.IsFixturesCreated));
 
 		// Each day: its date and round, then per match the home team, FT or the kick-off time, and the red-card icons shown.
@@ -98,11 +96,11 @@ public class CompetitionScreenTests
 		Stage.Begin();
 		PlayerPrefs.SetString("matchidcompetition", "Premier League");
 		Stage.Write("topscorer.txt", "Ayr,Ray,7,0.9,150,gb;Bath,Lee,12,0.5,200,es;Cork,Kim,9,0.7,90,fr");
-		var row = Parts.Prefab("Competition/sub/Prefab_Topscorer_item");
-		Parts.Make<UILabel>("Label_PlayerName", row);
-		Parts.Make<UISlicedSprite>("Flag", row);
-		var selectors = new[] { "Goal_Sel", "AVG_sel", "MG_Sel" }.Select(name => Parts.Make(name)).ToArray();
-		var table = Parts.Make<SubCompetition_TopScorer>("Panel_TopScore_child");
+		var row = Make("Competition/sub/Prefab_Topscorer_item");
+		Child<UILabel>(row, "Label_PlayerName");
+		Child<UISlicedSprite>(row, "Flag");
+		var selectors = new[] { "Goal_Sel", "AVG_sel", "MG_Sel" }.Select(name => Child(null, name)).ToArray();
+		var table = Child<SubCompetition_TopScorer>(null, "Panel_TopScore_child");
 		Assert.True(Stage.RunUntil(table.IsTopScorerLoaded));
 
 		// The rows top down (player/flag), then which selector shows (goals, average, minutes per goal).

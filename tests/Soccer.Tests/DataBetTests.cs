@@ -1,19 +1,12 @@
 using System;
 using System.Linq;
-using System.Threading;
 using SoccerData;
 using UnityEngine;
 using Xunit;
+using static Stage;
 
 public class DataBetTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
-	// The stand-in prints each request line before it answers; the line may reach Stage.Requests a moment after the reply.
-	static void Sent(string query) => Assert.True(SpinWait.SpinUntil(() => Stage.Requests.Contains(Api + query), 5000), query);
-
-	static T Add<T>() where T : Component => new GameObject("Data").AddComponent(typeof(T).Name) as T;
-
 	[Fact]
 	public void OddsOfAMatchAreReadAndNoBetDataLeavesNone()
 	{
@@ -25,7 +18,7 @@ public class DataBetTests
 		bettings.init("77", ref error);
 
 		Assert.True(Stage.RunUntil(bettings.isDone));
-		Sent("betdata.php?matchid=77&event=getbet");
+		Sent(Api + "betdata.php?matchid=77&event=getbet");
 		var result = bettings.filterByBetType("Ftb_Mr3");
 		Assert.Equal(2, result.Count);
 		Assert.Equal(3.2f, bettings.getOdd("Draw", result));
@@ -46,7 +39,7 @@ public class DataBetTests
 		bettings.getMyBet("7", ref error);
 
 		Assert.True(Stage.RunUntil(bettings.isDone));
-		Sent("betdata.php?&userid=7&event=mybet");
+		Sent(Api + "betdata.php?&userid=7&event=mybet");
 		var bet = bettings.getMyBetElementOf(0);
 		Assert.Equal((31, "Ayr", "Bath", 2, 1, "Ftb_Mr3", 77), (bet.getBetId(), bet.getHomeTeamName(), bet.getAwayTeamName(), bet.getHomeGoals(), bet.getAwayGoals(), bet.getBetType(), bet.getFixId()));
 		Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(1700000000).LocalDateTime, bet.getFixtureDate());
@@ -67,7 +60,7 @@ public class DataBetTests
 		// Main.PopUp instantiates the pop-up prefab, which is not shipped, so it throws there.
 		var fault = Record.Exception(() => Stage.RunUntil(bettings.isDone));
 		Assert.Contains("at Main.PopUp(", fault.StackTrace);
-		Sent("betdata.php?matchid=77&userid=7&bettype=Ftb_Mr3&choice=Team%20A%20Win&coins=20&odd=1.5&event=setmrbet");
+		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=Ftb_Mr3&choice=Team%20A%20Win&coins=20&odd=1.5&event=setmrbet");
 	}
 
 	[Fact]
@@ -85,12 +78,12 @@ public class DataBetTests
 
 		// No reply is read: the calls are fire and forget.
 		Assert.Null(error);
-		Sent("betdata.php?event=betfrreq&userid=7&frid=8&matchid=77&vo=0.5&odd=1&coins=20&choice=Team%20A%20Win&type=Frd_MrReq");
-		Sent("user_request.php?betid=41&event=acceptbet");
-		Sent("user_request.php?betid=42&event=rejectbet");
-		Sent("user_request.php?&betid=43&event=cncwaitbet");
-		Sent("user_request.php?request_id=44&counterbet=Y");
-		Sent("user_request.php?from=7&to_user=8&betrequest=Y&request_id=&data=77,0.5,2-1,20,2");
+		Sent(Api + "betdata.php?event=betfrreq&userid=7&frid=8&matchid=77&vo=0.5&odd=1&coins=20&choice=Team%20A%20Win&type=Frd_MrReq");
+		Sent(Api + "user_request.php?betid=41&event=acceptbet");
+		Sent(Api + "user_request.php?betid=42&event=rejectbet");
+		Sent(Api + "user_request.php?&betid=43&event=cncwaitbet");
+		Sent(Api + "user_request.php?request_id=44&counterbet=Y");
+		Sent(Api + "user_request.php?from=7&to_user=8&betrequest=Y&request_id=&data=77,0.5,2-1,20,2");
 	}
 
 	[Theory]
@@ -106,7 +99,7 @@ public class DataBetTests
 		requests.init("7", "77", type, ref error);
 
 		Assert.True(Stage.RunUntil(requests.isDone));
-		Sent("user_request.php?userid=7&event=" + evt + "&matchid=77");
+		Sent(Api + "user_request.php?userid=7&event=" + evt + "&matchid=77");
 		Assert.Equal(2, requests.getSize());
 		var first = requests.getElementOf(0);
 		Assert.Equal((41, "Ann", "Ayr - Bath", "Win", 1.5f, 20, 0.5f), (first.getBetid(), first.getToUserLabel(), first.getBetLabel(), first.getChoice(), first.getOdd(), first.getCoins(), first.getHandicap()));

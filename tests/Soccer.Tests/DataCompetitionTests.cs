@@ -1,19 +1,12 @@
 using System;
 using System.Linq;
-using System.Threading;
 using SoccerData;
 using UnityEngine;
 using Xunit;
+using static Stage;
 
 public class DataCompetitionTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
-	// The stand-in prints each request line before it answers; the line may reach Stage.Requests a moment after the reply.
-	static void Sent(string query) => Assert.True(SpinWait.SpinUntil(() => Stage.Requests.Contains(Api + query), 5000), query);
-
-	static T Add<T>() where T : Component => new GameObject("Data").AddComponent(typeof(T).Name) as T;
-
 	[Fact]
 	public void CompetitionsAreGroupedByCountry()
 	{
@@ -24,7 +17,7 @@ public class DataCompetitionTests
 		competitions.init(ref error);
 
 		Assert.True(Stage.RunUntil(competitions.isDone));
-		Sent("competition.php?tokenkey=");
+		Sent(Api + "competition.php?tokenkey=");
 		Assert.Equal(3, competitions.getSize());
 		Assert.Equal("La Liga", competitions.getElementOf(2).getLeague());
 		Assert.Equal(2, competitions.getCountryCount());
@@ -48,7 +41,7 @@ public class DataCompetitionTests
 		else fixtures.init("Premier League", ref error);
 
 		Assert.True(Stage.RunUntil(fixtures.isDone));
-		Sent(query);
+		Sent(Api + query);
 		Assert.Equal(2, fixtures.getLeagueCount());
 		Assert.Equal(new[] { 2, 1 }, fixtures.getCountContentLeague());
 		var first = fixtures.getElementOf(0);
@@ -67,7 +60,7 @@ public class DataCompetitionTests
 		string[] Names() => Enumerable.Range(0, scorers.getSize()).Select(i => scorers.getElementOf(i).getPlayerName()).ToArray();
 
 		Assert.True(Stage.RunUntil(scorers.isDone));
-		Sent("topscorer.php?league=Premier%20League&event=league");
+		Sent(Api + "topscorer.php?league=Premier%20League&event=league");
 		var ray = scorers.getElementOf(0);
 		Assert.Equal(("Ray", "Ayr", 7, 0.9f, 150f, "gb"), (ray.getPlayerName(), ray.getTeamName(), ray.getTotalGoal(), ray.getAverageGoal(), ray.getMinGoal(), ray.getNationality()));
 		Assert.Equal("", scorers.getElementOf(2).getNationality());
@@ -91,7 +84,7 @@ public class DataCompetitionTests
 		teams.init(country, ref error);
 
 		Assert.True(Stage.RunUntil(teams.isDone));
-		Sent("teams.php?country=" + sent);
+		Sent(Api + "teams.php?country=" + sent);
 		Assert.Equal(2, teams.getSize());
 		var bath = teams.getElementOf(1);
 		Assert.Equal(("502", "Bath", "England"), (bath.getTeamid(), bath.getTeamName(), bath.getTeamCountry()));

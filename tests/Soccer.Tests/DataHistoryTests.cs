@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using SoccerData;
 using UnityEngine;
 using Xunit;
+using static Stage;
 
 public class DataHistoryTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
 	[Fact]
 	public void BetAndCoinHistoriesAreFetchedAndGroupedByOpponent()
 	{

@@ -2,20 +2,16 @@ using Communication;
 using SoccerData;
 using UnityEngine;
 using Xunit;
+using static Stage;
 
 public class DataProfileTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
-	// The data class on an object of its own, added by name as the screens add it.
-	static T Add<T>(string name) where T : Component => new GameObject("Anchor").AddComponent(name) as T;
-
 	[Fact]
 	public void ProfileIsFetchedAndKeptInPlayerPrefs()
 	{
 		Stage.Begin();
 		Stage.Write("personal_data.getuser.txt", "USERDATA,Ann,120,340,55,4,200,100,-,0,11,12,13,14,6,900");
-		var profile = Add<Profile>("Profile");
+		var profile = Add<Profile>();
 		string error = null;
 		profile.init("42", ref error);
 
@@ -34,7 +30,7 @@ public class DataProfileTests
 		Stage.Write("personal_data.getcoin.txt", "GETCOIN,250");
 		Stage.Write("personal_data.addexp.txt", "UPDATEEXP,315,5,400,300");
 		Stage.Write("personal_data.setjug.txt", "OK");
-		var profile = Add<Profile>("Profile");
+		var profile = Add<Profile>();
 		string error = null;
 
 		profile.requestCoinNumber("42", ref error);
@@ -67,7 +63,7 @@ public class DataProfileTests
 		Stage.Write("personal_data.invitenum.txt", "OK");
 		Stage.Write("personal_data.reguser.txt", "42,Ann Lee");
 		Stage.Write("personal_data.regdev.txt", "OK");
-		var profile = Add<Profile>("Profile");
+		var profile = Add<Profile>();
 		string error = null;
 
 		profile.sendCoin("42", "77", "30", ref error);
@@ -95,7 +91,7 @@ public class DataProfileTests
 		Stage.Write("items.getinv.txt", "GETINV;12,1,2;7,3,1");
 		Stage.Write("personal_data.setavatar.txt", "OK");
 		Stage.Write("items.buyinv.txt", "OK");
-		var items = Add<Items>("Items");
+		var items = Add<Items>();
 		string error = null;
 
 		items.init("42", ref error);
@@ -121,7 +117,7 @@ public class DataProfileTests
 		Stage.Begin();
 		Stage.Write("achiev.show.txt", "GETACV;1,3;0,0");
 		Stage.Write("achiev.txt", "OK");
-		var achievements = Add<Achivements>("Achivements");
+		var achievements = Add<Achivements>();
 		string error = null;
 
 		achievements.init("42", ref error);
@@ -141,7 +137,7 @@ public class DataProfileTests
 	{
 		Stage.Begin();
 		Stage.Write("avatar.txt", "42,skin2,hair3,shoe4,pants5,eye6,brow7,nose8,mouth9,top10,bottom11,sock12");
-		var avatar = Add<Avatar>("Avatar");
+		var avatar = Add<Avatar>();
 		string error = null;
 		avatar.init("42", ref error);
 
@@ -155,7 +151,7 @@ public class DataProfileTests
 	{
 		Stage.Begin();
 		Stage.Write("token.txt", "k3y");
-		var token = Add<TokenKeyCommunication>("TokenKeyCommunication");
+		var token = Add<TokenKeyCommunication>();
 		string error = null;
 
 		token.requestTokenKey("42", ref error);

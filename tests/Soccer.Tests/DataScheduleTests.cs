@@ -1,20 +1,13 @@
 using System;
 using System.Linq;
-using System.Threading;
 using SoccerData;
 using UnityEngine;
 using Xunit;
+using static Stage;
 
 public class DataScheduleTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
 	static DateTime Local(double unix) => DateTimeOffset.FromUnixTimeSeconds((long)unix).LocalDateTime;
-
-	// The stand-in prints each request line before it answers; the line may reach Stage.Requests a moment after the reply.
-	static void Sent(string query) => Assert.True(SpinWait.SpinUntil(() => Stage.Requests.Contains(Api + query), 5000), query);
-
-	static T Add<T>() where T : Component => new GameObject("Data").AddComponent(typeof(T).Name) as T;
 
 	[Theory]
 	[InlineData(0)]
@@ -33,7 +26,7 @@ public class DataScheduleTests
 		matches.init("MATCHESTIME", string.Empty, 1700000000, type, ref error);
 
 		Assert.True(Stage.RunUntil(matches.isDone));
-		Sent("matches.php?time=1700000000&type=" + type);
+		Sent(Api + "matches.php?time=1700000000&type=" + type);
 		Assert.Equal(2, matches.getLeagueCount());
 		Assert.Equal(new[] { 2, 1 }, matches.getCountContentLeague());
 		Match first = matches.getElementOf(0), second = matches.getElementOf(1), third = matches.getElementOf(2);
@@ -63,7 +56,7 @@ public class DataScheduleTests
 		string error = null;
 		detail.init(matchid, type, ref error);
 		Assert.True(Stage.RunUntil(detail.isDone));
-		Sent("match.php?matchid=" + matchid + "&type=" + type + "&tokenkey=");
+		Sent(Api + "match.php?matchid=" + matchid + "&type=" + type + "&tokenkey=");
 		return detail;
 	}
 
@@ -108,7 +101,7 @@ public class DataScheduleTests
 		stats.init("77", ref error);
 
 		Assert.True(Stage.RunUntil(stats.isDone));
-		Sent("statistics.php?matchid=77&tokenkey=");
+		Sent(Api + "statistics.php?matchid=77&tokenkey=");
 		Assert.Equal(1, stats.getDataAvailableFlag());
 		Assert.Equal((5, 3, 2, 1, 4, 6, 7, 0), (stats.getHomeShots(), stats.getAwayShots(), stats.getHomeShotsOnGoal(), stats.getAwayShotsOnGoal(), stats.getHomeSaves(), stats.getAwaySaves(), stats.getHomeCorners(), stats.getAwayCorners()));
 
@@ -133,7 +126,7 @@ public class DataScheduleTests
 		else table.byLeague(value, ref error);
 
 		Assert.True(Stage.RunUntil(table.isDone));
-		Sent("livetable.php?" + query);
+		Sent(Api + "livetable.php?" + query);
 		Assert.Equal(2, table.getSize());
 		var bath = table.getElementOf(1);
 		Assert.Equal(("Bath", 10, 6, 3, 1, 15, 9, 21), (bath.getTeamname(), bath.getPlayed(), bath.getWon(), bath.getDraw(), bath.getLost(), bath.getFor(), bath.getAgainst(), bath.getPoint()));
@@ -150,7 +143,7 @@ public class DataScheduleTests
 		charts.init("77", ref error);
 
 		Assert.True(Stage.RunUntil(charts.isDone));
-		Sent("livetable.php?matchid=77&event=matchid");
+		Sent(Api + "livetable.php?matchid=77&event=matchid");
 		Assert.Equal(1, charts.getSize());
 		var ayr = charts.getElementOf(0);
 		Assert.Equal(("Ayr", 501, 10, 5, 5, 7, 2, 1), (ayr.getTeamname(), ayr.getTeamID(), ayr.getPlayed(), ayr.getPlayedAtHome(), ayr.getPlayedAway(), ayr.getWon(), ayr.getDraw(), ayr.getLost()));

@@ -1,18 +1,14 @@
 using System;
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 using static Prefab;
+using static Stage;
 
 /// <summary>The friends screen: the list asked for with the ids the Facebook stand-in gives, and a friend's details.</summary>
 public class FriendTests : IDisposable
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
 	public void Dispose() { Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", null); }
-
-	static string Label(Transform parent, string path) => parent.Find(path).GetComponent<UILabel>().text;
 
 	[Fact]
 	public void TheListIsAskedWithTheFacebookFriendsAndARowShowsTheirAchievementsAndOutfit()
@@ -47,14 +43,14 @@ public class FriendTests : IDisposable
 
 		main.SwitchScene(SceneName.SCENE_FRIENDS);
 		Assert.True(Stage.RunUntil(() => GameObject.Find("Friend_Content1") != null));
-		Assert.True(SpinWait.SpinUntil(() => Stage.Requests.Contains(Api + "facebookfriend.php?fr=1001,1002&event=list"), 2000));
+		Sent(Api + "facebookfriend.php?fr=1001,1002&event=list");
 		var ann = GameObject.Find("Friend_Content0").transform;
-		Assert.Equal(("Ann", "60%", "12", "500"), (Label(ann, "FriendName"), Label(ann, "ValueWinPerc"), Label(ann, "ValueMaxJuggle"), Label(ann, "ValueFriendCoin")));
+		Assert.Equal(("Ann", "60%", "12", "500"), (Text(ann, "FriendName"), Text(ann, "ValueWinPerc"), Text(ann, "ValueMaxJuggle"), Text(ann, "ValueFriendCoin")));
 
 		Click(ann.Find("Background").GetComponent<UIButtonMessageWithParameter>());
 		var shown = GameObject.Find("FriendDetails").transform;
-		Assert.Equal("I'm Here!\nSociable\nGive me more\n", Label(shown, "Body/FriendAchievement/LabelCollectedAchivement"));
-		Assert.Equal(("Ann", "500"), (Label(shown, "Header/FriendName"), Label(shown, "Header/ValueFriendCoin")));
+		Assert.Equal("I'm Here!\nSociable\nGive me more\n", Text(shown, "Body/FriendAchievement/LabelCollectedAchivement"));
+		Assert.Equal(("Ann", "500"), (Text(shown, "Header/FriendName"), Text(shown, "Header/ValueFriendCoin")));
 		Assert.Same(red, shown.Find("Body/Friend_Model/boy_shirt").GetComponent<Renderer>().sharedMaterial.mainTexture);
 		Assert.Null(GameObject.Find("PanelActive/Friend_List"));
 

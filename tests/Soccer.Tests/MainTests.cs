@@ -44,7 +44,7 @@ public class MainTests : IDisposable
 		PlayerPrefs.SetString("userid", "77");
 		var main = Start();
 		Player.Run(1);
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/items.php?userid=77&event=getinv", Stage.Requests);
+		Assert.Contains(Stage.Api + "items.php?userid=77&event=getinv", Stage.Requests);
 		Assert.Empty(main.InventoryList);
 
 		Stage.Write("teams.txt", Teams);
@@ -160,7 +160,7 @@ public class MainTests : IDisposable
 
 		main.SetIsOnce(true);   // a juggle ends
 		Assert.True(Stage.RunUntil(() => Stage.Requests.Any(request => request.Contains("event=addexp"))));
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/personal_data.php?&userid=77&exp=4&event=addexp", Stage.Requests);
+		Assert.Contains(Stage.Api + "personal_data.php?&userid=77&exp=4&event=addexp", Stage.Requests);
 		Assert.Empty(Player.Errors);
 	}
 
@@ -219,7 +219,7 @@ public class MainTests : IDisposable
 			Player.Frame();
 			Assert.Equal("2500", coins.text);
 		}
-		Assert.Equal(3, Stage.Requests.Count(request => request == "GET http://api.scorefeed.example/speedscore/personal_data.php?&userid=77&event=getcoin"));
+		Assert.Equal(3, Stage.Requests.Count(request => request == Stage.Api + "personal_data.php?&userid=77&event=getcoin"));
 		Assert.Empty(Player.Errors);
 	}
 
@@ -255,7 +255,7 @@ public class MainTests : IDisposable
 
 		anchor.SendMessage("procBetNotification");   // the push plug-in
 		Assert.True(Stage.RunUntil(() => log.ToString().Contains("MYBET DATA SIZE: 2")));
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/betdata.php?&userid=77&event=mybet", Stage.Requests);
+		Assert.Contains(Stage.Api + "betdata.php?&userid=77&event=mybet", Stage.Requests);
 		var lines = Log().Split('\n');
 		Assert.Contains("to [77] Bet Notification: Check your bet on match between Arsenal - Everton. Score: 2 - 1. {fixid=555,bettype=Ftb_Mr3}", Assert.Single(lines, line => line.Contains("SendAppRequest")));
 		Assert.Equal(2, lines.Count(line => line.Contains("NativeNotification.CreateNotification")));

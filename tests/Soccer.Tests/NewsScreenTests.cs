@@ -1,9 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using Xunit;
+using static Prefab;
+using static Stage;
 
 /// <summary>The news screens' own rules, through their scripts on plain objects; the prefabs they load are built in code.</summary>
 public class NewsScreenTests
@@ -13,36 +14,6 @@ public class NewsScreenTests
 	static string Items(string root, params (string headline, string author, long time)[] items)
 		=> "<" + root + ">" + string.Concat(items.Select((item, i) => string.Format(Item, item.headline, i, item.author, item.time))) + "</" + root + ">";
 
-	static Main Start(SceneName scene)
-	{
-		var main = Scene.Build().GetComponent<Main>();
-		Player.Frame();
-		main.mActiveScene = scene;
-		return main;
-	}
-
-	static GameObject Child(GameObject parent, string name)
-	{
-		var g = new GameObject(name);
-		if (parent != null) g.transform.parent = parent.transform;
-		return g;
-	}
-
-	static UILabel Label(GameObject parent, string name) => Child(parent, name).AddComponent<UILabel>();
-
-	static string Text(GameObject g, string path) => g.transform.Find(path).GetComponent<UILabel>().text;
-
-	/// <summary>A prefab built in code, kept under an inactive shelf so that only its copies run.</summary>
-	static GameObject Prefab(string path, params string[] labels)
-	{
-		var shelf = new GameObject("Shelf");
-		shelf.SetActive(false);
-		var prefab = Child(shelf, path.Substring(path.LastIndexOf('/') + 1));
-		foreach (var name in labels) Label(prefab, name);
-		Resources.assets[path] = prefab;
-		return prefab;
-	}
-
 	[Fact]
 	public void NewsListIsBuiltOnceNewsAndHeadlinesAreInAndItsArrowOpensTheArticle()
 	{
@@ -50,8 +21,8 @@ public class NewsScreenTests
 		Stage.Write("news.txt", Items("news", ("Derby won late", "Desk", 1700000000), ("Keeper stays", "Ann", 1700000100)));
 		Stage.Write("headlines.txt", "<headlines/>");
 		var main = Start(SceneName.SCENE_NEWS);
-		Child(Prefab("News/Prefab_News", "NewsHeader", "NewsAuthor", "NewsTime"), "NewsArrowButton").AddComponent<UIButtonMessageWithParameter>();
-		Prefab("News/Prefab_SubNews");
+		Child(Make("News/Prefab_News", "NewsHeader", "NewsAuthor", "NewsTime"), "NewsArrowButton").AddComponent<UIButtonMessageWithParameter>();
+		Make("News/Prefab_SubNews");
 		var list = new GameObject("UIGridNews_Vertical");
 		list.AddComponent<UIGrid>();
 		var news = list.AddComponent<News>();
@@ -61,11 +32,11 @@ public class NewsScreenTests
 		main.CreateHeadlines();   // as the headline strip of the screen does
 		Assert.True(Stage.RunUntil(news.IsCreated));
 		Assert.Equal(new[] { false, false }, main.mNewsAlreadyHasImage);
-		var second = list.transform.Find("1.News_Content").gameObject;
+		var second = list.transform.Find("1.News_Content");
 		Assert.Equal(new[] { "Keeper stays", "Ann", main.GetNews().getElementOf(1).getDate().ToString() },
 			new[] { Text(second, "NewsHeader"), Text(second, "NewsAuthor"), Text(second, "NewsTime") });
 
-		second.transform.Find("NewsArrowButton").gameObject.SendMessage("OnClick");
+		second.Find("NewsArrowButton").gameObject.SendMessage("OnClick");
 		Assert.Equal((1, SceneName.SCENE_SUB_NEWS), (main.getIndexNews(), main.GetSceneName()));
 		Assert.Empty(Player.Errors);
 	}
@@ -77,17 +48,17 @@ public class NewsScreenTests
 		Stage.Write("headlines.txt", Items("headlines", ("Cup final", "Desk", 1700000000), ("Transfer", "Ann", 1700000100), ("Injury", "Bo", 1700000200)));
 		var main = Start(SceneName.SCENE_SUB_HEADLINE);
 		main.setIndexNews(1);   // the headline tapped on the news screen
-		var page = Prefab("News/SubNewsContent");
+		var page = Make("News/SubNewsContent");
 		var panelSubNews = Child(Child(page, "SubNewsContent"), "PanelSubNews");
-		foreach (var name in new[] { "NewsHeader", "NewsAuthorTime", "NewsBody" }) Label(panelSubNews, name);
+		foreach (var name in new[] { "NewsHeader", "NewsAuthorTime", "NewsBody" }) Child<UILabel>(panelSubNews, name);
 		var panel = new GameObject("PanelClip").AddComponent<UIPanel>();
 		var grid = Child(panel.gameObject, "UIGridSubNews").AddComponent<UIGrid>();
 		grid.cellWidth = 480;
 		var view = new GameObject("SubHeadline").AddComponent<SubHeadline_NewsView>();
-		(view.mUIGridSubNews, view.mUIPanelParent, view.mCurrentPage, view.mMaxPage) = (grid, panel, Label(null, "Current"), Label(null, "Max"));
+		(view.mUIGridSubNews, view.mUIPanelParent, view.mCurrentPage, view.mMaxPage) = (grid, panel, Child<UILabel>(null, "Current"), Child<UILabel>(null, "Max"));
 
 		Assert.True(Stage.RunUntil(view.IsCreated));
-		var second = grid.transform.Find("SubNews1/SubNewsContent/PanelSubNews").gameObject;
+		var second = grid.transform.Find("SubNews1/SubNewsContent/PanelSubNews");
 		Assert.Equal(new[] { "Transfer", "By Ann posted " + main.GetHeadlines().getElementOf(1).getDate(), "Body 1" },
 			new[] { Text(second, "NewsHeader"), Text(second, "NewsAuthorTime"), Text(second, "NewsBody") });
 		Assert.Equal(("2", "/ 3", -480f, 480f), (view.mCurrentPage.text, view.mMaxPage.text, panel.transform.localPosition.x, panel.clipRange.x));
@@ -104,7 +75,7 @@ public class NewsScreenTests
 	{
 		Stage.Write("news.txt", "<news/>");
 		Stage.Write("headlines.txt", "<headlines/>");
-		var screen = Prefab("News/PrefabNews_Headline");
+		var screen = Make("News/PrefabNews_Headline");
 		var created = screen.AddComponent<News_Created>();
 		var list = Child(screen, "UIGridNews_Vertical");
 		list.AddComponent<UIGrid>();
@@ -113,14 +84,11 @@ public class NewsScreenTests
 		strip.AddComponent<UIGrid>();
 		created.mHeadline = strip.AddComponent<Headline>();
 		(created.mPanelVertical, created.mPullDownToRefresh, created.mReleaseToRefresh) = (Child(screen, "PanelVertical"), Child(screen, "PullDown"), Child(screen, "Release"));
-		Child(Prefab("Shared/Prefab_PopUpNotification", "Text_Notification"), "Image_Button").AddComponent<UIButtonMessageWithParameter>();
+		Child(Make("Shared/Prefab_PopUpNotification", "Text_Notification"), "Image_Button").AddComponent<UIButtonMessageWithParameter>();
 		main.mActiveScene = SceneName.SCENE_NONE;
 		main.SwitchScene(SceneName.SCENE_NEWS);
 		return main.mActiveObject.GetComponent<News_Created>();
 	}
-
-	/// <summary>Waits (in real time: a request line can come in just after its reply) until path was fetched this often.</summary>
-	static bool Fetched(string path, int count) => SpinWait.SpinUntil(() => Stage.Requests.Count(request => request.Contains("/" + path)) == count, 2000);
 
 	[Fact]
 	public void NoNewsShowsTheOfflineNoticeWhoseButtonFetchesTheListsAgain()
@@ -131,12 +99,14 @@ public class NewsScreenTests
 
 		GameObject popUp = null;
 		Assert.True(Stage.RunUntil(() => (popUp = GameObject.Find("Prefab_PopUpNotification(Clone)")) != null));
-		Assert.Equal("No internet connection !", Text(popUp, "Text_Notification"));
+		Assert.Equal("No internet connection !", Text(popUp.transform, "Text_Notification"));
 
-		Assert.True(Fetched("news.php", 1) && Fetched("headlines.php", 1));
+		Sent("/news.php", 1);
+		Sent("/headlines.php", 1);
 		popUp.transform.Find("Image_Button").gameObject.SendMessage("OnClick");
 		Player.Run(1);
-		Assert.True(Fetched("news.php", 2) && Fetched("headlines.php", 2));
+		Sent("/news.php", 2);
+		Sent("/headlines.php", 2);
 		Assert.Empty(Player.Errors);
 	}
 
@@ -164,6 +134,7 @@ public class NewsScreenTests
 		Assert.False(screen);   // replaced by a new news screen
 		Assert.False(File.Exists(picture));
 		Player.Run(1);
-		Assert.True(Fetched("news.php", 2) && Fetched("headlines.php", 2));
+		Sent("/news.php", 2);
+		Sent("/headlines.php", 2);
 	}
 }

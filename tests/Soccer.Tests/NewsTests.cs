@@ -22,7 +22,7 @@ public class NewsTests
 		Assert.Equal("Derby won late", news.getElementOf(0).getHeadline());
 		Assert.Equal("Ann", news.getElementOf(1).getAuthor());
 		Assert.Equal("http://x/2.png", news.getElementOf(1).getPhoto());
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/news.php", Stage.Sent(1));
+		Assert.Contains(Stage.Api + "news.php", Stage.Sent(1));
 	}
 
 	[Fact]

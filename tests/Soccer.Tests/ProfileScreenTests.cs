@@ -2,24 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 using static Prefab;
+using static Stage;
 
 /// <summary>The profile screen (Profile_Created) on the active panel, with the plain objects it finds by name: sign-in, stats, juggling record, invites.</summary>
 public class ProfileScreenTests : IDisposable
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
 	const string Ann = "USERDATA,Ann,175,340,55,4,250,100,60,1,11,12,13,14,6,900";
 	readonly TextWriter stdout = Console.Out;
 	readonly StringWriter log = new StringWriter();
 
 	public ProfileScreenTests() { Console.SetOut(log); }
 	public void Dispose() { Console.SetOut(stdout); Environment.SetEnvironmentVariable("FACEBOOK_USER", null); }
-
-	static bool Sent(string line) => SpinWait.SpinUntil(() => Stage.Requests.Contains(line), 2000);
-	static string Label(string name) => GameObject.Find(name).GetComponent<UILabel>().text;
 
 	/// <summary>Main on "Anchor", the objects the screen finds, then the profile prefab opened by SwitchScene; the screen starts with the next frame.</summary>
 	static Profile_Created Screen(out Main main)
@@ -60,12 +56,12 @@ public class ProfileScreenTests : IDisposable
 
 		Environment.SetEnvironmentVariable("FACEBOOK_USER", "Ann");
 		screen.SendMessage("LoginFB");
-		Assert.True(Stage.RunUntil(() => Label("LabelCoinValue") == "340"));
+		Assert.True(Stage.RunUntil(() => Text("LabelCoinValue") == "340"));
 		Assert.Equal("42", PlayerPrefs.GetString("userid"));
-		Assert.True(Sent(Api + "personal_data.php?event=reguser&userid=Ann&fbname=Ann&email="));
-		Assert.True(Sent(Api + "personal_data.php?userid=42&event=getuser"));
+		Sent(Api + "personal_data.php?event=reguser&userid=Ann&fbname=Ann&email=");
+		Sent(Api + "personal_data.php?userid=42&event=getuser");
 		// Progress within the level: (175 - 100) of (250 - 100).
-		Assert.Equal(("Ann", "4", "55", "75 / 150", "60 %"), (Label("LabelNickValue"), Label("LabelLevelValue"), Label("LabelMaxJugglingValue"), Label("LabelExpValue"), Label("LabelWinPercValue")));
+		Assert.Equal(("Ann", "4", "55", "75 / 150", "60 %"), (Text("LabelNickValue"), Text("LabelLevelValue"), Text("LabelMaxJugglingValue"), Text("LabelExpValue"), Text("LabelWinPercValue")));
 		Assert.Equal(0.5f, GameObject.Find("Progress Bar").GetComponent<UISlider>().sliderValue);
 		Assert.Equal(("11", "12", "13", "14"), (main.mShirtEquipedID, main.mShortEquipedID, main.mSocksEquipedID, main.mShoesEquipedID));
 		Assert.False(GameObject.Find("Boy_Model").animation.IsPlaying("LevelUp"));
@@ -81,21 +77,21 @@ public class ProfileScreenTests : IDisposable
 		PlayerPrefs.SetString("userid", "42");
 		var screen = Screen(out _);
 		var boy = GameObject.Find("Boy_Model").animation;
-		Assert.True(Stage.RunUntil(() => Label("LabelCoinValue") == "340"));
+		Assert.True(Stage.RunUntil(() => Text("LabelCoinValue") == "340"));
 
 		PlayerPrefs.SetInt("level", 5);   // as Main's experience reply (UPDATEEXP) leaves it
 		screen.mJugglingCount = 60;
 		screen.isJuggling = true;   // the ball has stopped: the run is over
 		Player.Frame();
-		Assert.Equal(("60", 60), (Label("LabelMaxJugglingValue"), PlayerPrefs.GetInt("maxjuggle")));
+		Assert.Equal(("60", 60), (Text("LabelMaxJugglingValue"), PlayerPrefs.GetInt("maxjuggle")));
 		Assert.True(Stage.RunUntil(() => boy.IsPlaying("LevelUp")));
-		Assert.True(Sent(Api + "personal_data.php?&userid=42&jug=60&event=setjug"));
+		Sent(Api + "personal_data.php?&userid=42&jug=60&event=setjug");
 
 		screen.mJugglingCount = 20;
 		screen.isJuggling = true;
 		Player.Frame();
 		Assert.Equal(60, PlayerPrefs.GetInt("maxjuggle"));
-		Assert.True(Sent(Api + "personal_data.php?&userid=42&jug=20&event=setjug"));
+		Sent(Api + "personal_data.php?&userid=42&jug=20&event=setjug");
 		Assert.Empty(Player.Errors);
 	}
 
@@ -113,7 +109,7 @@ public class ProfileScreenTests : IDisposable
 		Assert.Contains("FacebookSNS.ShowFriendPicker multiSelect=True", log.ToString());
 		screen.SendMessage("inviteSelectedFriend", new List<string> { "1001", "1002" });   // the picker's answer
 		Assert.Contains("FacebookSNS.InviteFriends [1001,1002]", log.ToString());
-		Assert.True(Sent(Api + "personal_data.php?event=invitenum&userid=42&invnum=2"));
+		Sent(Api + "personal_data.php?event=invitenum&userid=42&invnum=2");
 		Assert.Empty(Player.Errors);
 	}
 

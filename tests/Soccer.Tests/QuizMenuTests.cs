@@ -31,8 +31,8 @@ public class QuizMenuTests
 		Assert.True(menu.mGOPageMenuLevel.activeSelf);
 		Assert.True(Stage.RunUntil(() => menu.mLabelAnsweredNum.text == "12/48" && Quiz().Length == 2));
 		string query = "?userid=7&id=" + string.Join(",", Enumerable.Range(17, 48));
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/quiz.php" + query + "&event=getstat", Quiz());
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/quiz.php" + query.Replace("&id=", "&ids=") + "&event=getallstat", Quiz());
+		Assert.Contains(Stage.Api + "quiz.php" + query + "&event=getstat", Quiz());
+		Assert.Contains(Stage.Api + "quiz.php" + query.Replace("&id=", "&ids=") + "&event=getallstat", Quiz());
 
 		// As SubQuizGame.BackToMenu does after an answer.
 		menu._getAnswer = true;

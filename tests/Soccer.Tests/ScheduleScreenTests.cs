@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading;
 using UnityEngine;
 using Xunit;
+using static Prefab;
 
 /// <summary>
 /// The match lists and the match info screen, through their scripts on plain objects named as the scene names
@@ -15,43 +15,17 @@ public class ScheduleScreenTests
 
 	static Main Start()
 	{
-		var main = Scene.Build().GetComponent<Main>();
-		Player.Frame();
+		var main = Stage.Start(SceneName.SCENE_SCHEDULES);
 		main.mReadyforUpdate = false;   // the first heartbeat; the tests beat themselves
 		return main;
 	}
-
-	static GameObject Child(GameObject parent, string name)
-	{
-		var g = new GameObject(name);
-		if (parent != null) g.transform.parent = parent.transform;
-		return g;
-	}
-
-	static UILabel Label(GameObject parent, string name) => Child(parent, name).AddComponent<UILabel>();
-
-	static string Text(string name) => GameObject.Find(name).GetComponent<UILabel>().text;
-
-	/// <summary>A prefab built in code, kept under an inactive shelf so that only its copies run.</summary>
-	static GameObject Prefab(string path, params string[] labels)
-	{
-		var shelf = new GameObject("Shelf");
-		shelf.SetActive(false);
-		var prefab = Child(shelf, path.Substring(path.LastIndexOf('/') + 1));
-		foreach (var name in labels) Label(prefab, name);
-		Resources.assets[path] = prefab;
-		return prefab;
-	}
-
-	/// <summary>Waits (in real time: a request line can come in just after its reply) until this many requests contain part.</summary>
-	static bool Sent(string part, int count) => SpinWait.SpinUntil(() => Stage.Requests.Count(request => request.Contains(part)) == count, 2000);
 
 	static string Match(string league, string home, string away, long time, int id, string hs, string @as, string status)
 		=> $"<m l=\"{league}\" h=\"{home}\" a=\"{away}\" t=\"{time}\" id=\"{id}\" hs=\"{hs}\" as=\"{@as}\" s=\"{status}\" x=\"\"/>";
 
 	static (MainSchedule, MainScheduleTomorrow, MainScheduleYesterday) Lists()
 	{
-		foreach (var day in new[] { "Today", "Tomorrow", "Yesterday" }) Label(null, "Label_IfNoMatch" + day);
+		foreach (var day in new[] { "Today", "Tomorrow", "Yesterday" }) Child<UILabel>(null, "Label_IfNoMatch" + day);
 		return (new GameObject("Table_Matches").AddComponent<MainSchedule>(),
 			new GameObject("Table_MatchesTomorrow").AddComponent<MainScheduleTomorrow>(),
 			new GameObject("Table_Matches_Yesterday").AddComponent<MainScheduleYesterday>());
@@ -67,7 +41,7 @@ public class ScheduleScreenTests
 
 		// No reply file: each day comes back empty.
 		Player.Run(1);
-		Assert.True(Sent("matches.php", 3));
+		Stage.Sent("matches.php", 3);
 		var days = Stage.Requests.Select(r => Regex.Match(r, @"matches\.php\?time=(\d+)&type=(\d)$")).Where(m => m.Success).ToArray();
 		Assert.Equal(new[] { "0", "1", "2" }, days.Select(m => m.Groups[2].Value).OrderBy(t => t));
 		Assert.All(days, m => Assert.InRange(long.Parse(m.Groups[1].Value), now - 5, now + 5));
@@ -80,7 +54,7 @@ public class ScheduleScreenTests
 		var header = table.transform.Find("League" + league)?.gameObject ?? Child(table.gameObject, "League" + league);
 		var tween = header.transform.Find("Tween")?.gameObject ?? Child(header, "Tween");
 		var row = Child(tween, "Match" + match);
-		foreach (var name in RowLabels) Label(row, name);
+		foreach (var name in RowLabels) Child<UILabel>(row, name);
 		return row;
 	}
 
@@ -110,7 +84,7 @@ public class ScheduleScreenTests
 		Assert.Equal(new[] { "Gent", "", "Hove", "", "ABX" }, Texts(rows[3]));
 		Assert.Equal(new[] { "Iona", "0", "Jena", "0", "Postponed" }, Texts(rows[4]));   // yesterday shows the status itself
 		Assert.False(today.mDoneUpdatingTodayMatch || tomorrow.mDoneUpdatingTomorrowMatch || yesterday.mDoneUpdatingYesterdayMatch);
-		Assert.True(Sent("matches.php", 6));   // each day asked again
+		Stage.Sent("matches.php", 6);   // each day asked again
 		Assert.Empty(Player.Errors);
 	}
 
@@ -119,7 +93,7 @@ public class ScheduleScreenTests
 	{
 		Stage.Begin();
 		var main = Start();
-		Prefab("Schedules/PanelSchedulesHead4");
+		Make("Schedules/PanelSchedulesHead4");
 		var row = new GameObject("Match1").AddComponent<Schedules_Content>();
 		row.SetIndexNumber(1001);   // as the list build does with the match id
 
@@ -135,8 +109,8 @@ public class ScheduleScreenTests
 	{
 		Stage.Begin();
 		var main = Start();
-		Prefab("Schedules/PrefabSchedules_Object").AddComponent<Schedules_Created>();
-		Prefab("Schedules/PrefabSchedules_Header");
+		Make("Schedules/PrefabSchedules_Object").AddComponent<Schedules_Created>();
+		Make("Schedules/PrefabSchedules_Header");
 		main.mActiveScene = SceneName.SCENE_NONE;
 		main.SwitchScene(SceneName.SCENE_SCHEDULES);
 		var lists = main.mActiveObject.GetComponent<Schedules_Created>();
@@ -169,10 +143,10 @@ public class ScheduleScreenTests
 	static MainSchedule_H2H Header()
 	{
 		Child(null, "UIGrid_LineUp");
-		Label(null, "LabelCDIfEventNotAvailable");
-		Label(null, "LabelTimeIfEventNotAvailable");
+		Child<UILabel>(null, "LabelCDIfEventNotAvailable");
+		Child<UILabel>(null, "LabelTimeIfEventNotAvailable");
 		var panel = new GameObject("Panel_H2H");
-		foreach (var name in new[] { "TeamA_name", "Team_B_name", "TeamA_score", "TeamB_score", "Time_kickOff", "Score_-" }) Label(panel, name);
+		foreach (var name in new[] { "TeamA_name", "Team_B_name", "TeamA_score", "TeamB_score", "Time_kickOff", "Score_-" }) Child<UILabel>(panel, name);
 		Child(panel, "TeamA_icon").AddComponent<UISprite>();
 		Child(panel, "TeamB_icon").AddComponent<UISprite>();
 		return panel.AddComponent<MainSchedule_H2H>();
@@ -212,7 +186,7 @@ public class ScheduleScreenTests
 		Stage.Write("match.HEAD2HEAD.txt", "HEAD2HEAD,Premier,537,Porto,548,Zenit,67',1700000000,2,0");
 		Stage.Write("match.EVENT.txt", "EVENT,23': Ray;67': Lee,,,12': Kim,,");
 		Stage.Write("statistics.txt", "MATCHID NOT FOUND");
-		var row = Prefab("Schedules/PrefabSchedule_Events", "Label", "Label_MinsHome", "Label_MinsAway");
+		var row = Make("Schedules/PrefabSchedule_Events", "Label", "Label_MinsHome", "Label_MinsAway");
 		Child(row, "HomeTeamIcon").AddComponent<UISprite>();
 		Child(row, "AwayTeamIcon").AddComponent<UISprite>();
 		Header();
@@ -237,7 +211,8 @@ public class ScheduleScreenTests
 		main.mReadyforUpdate = true;   // the heartbeat: events and statistics ask again, then clear it
 		Assert.True(Stage.RunUntil(() => !main.mReadyforUpdate, 1));
 		Assert.True(Stage.RunUntil(() => shown().Length == 3));
-		Assert.True(Sent("type=EVENT", 2) && Sent("statistics.php", 2));
+		Stage.Sent("type=EVENT", 2);
+		Stage.Sent("statistics.php", 2);
 		Assert.Equal(expected, shown());
 		Assert.True(fullTime && fullTime.activeSelf);
 		Assert.Empty(Player.Errors);
@@ -249,7 +224,7 @@ public class ScheduleScreenTests
 		StartWithMatch();
 		Stage.Write("match.HEAD2HEAD.txt", "HEAD2HEAD,Premier,537,Porto,548,Zenit,Finished,1700000000,2,0");
 		Stage.Write("statistics.txt", "MATCHSTAT,3,7,0,4,1,2,0,0");
-		Child(Prefab("Schedules/PrefabSchedule_Statistics_Item", "Stats_Name_Label", "TeamA_Label", "TeamB_Label"), "Progress Bar").AddComponent<UISlider>();
+		Child(Make("Schedules/PrefabSchedule_Statistics_Item", "Stats_Name_Label", "TeamA_Label", "TeamB_Label"), "Progress Bar").AddComponent<UISlider>();
 		Header();
 		Child(null, "LabelIfStatisticUnavailable");
 		var statistics = new GameObject("UIGridStatistic").AddComponent<MainSchedule_Statistics>();
@@ -269,8 +244,8 @@ public class ScheduleScreenTests
 		StartWithMatch();
 		// Names after the first of a list come with the space that followed the ';': those are shortened.
 		Stage.Write("match.LINEUP.txt", "LINEUP,4-4-2,4-4-2,Ann,Bob,Al Ak; Ryan Giggs; Cy Ck; Di Dk,B1;B2;B3;B4,Em Ek; Fa Fk; Gil Gk; Hu Hk,B5;B6;B7;B8,Ix Ik; Jo Jk,B9;B10");
-		Prefab("Schedules/PrefabSchedules_LineUpItem", "PlayerName");
-		foreach (var keeper in new[] { "Team1Player1_GK", "Team2Player1_GK" }) Label(Child(null, keeper), "PlayerName");
+		Make("Schedules/PrefabSchedules_LineUpItem", "PlayerName");
+		foreach (var keeper in new[] { "Team1Player1_GK", "Team2Player1_GK" }) Child<UILabel>(Child(null, keeper), "PlayerName");
 		Child(null, "LabelIfLineUpUnavailable");
 		var pitch = new GameObject("Panel_LineUp");
 		pitch.AddComponent<UIDraggablePanel>();
@@ -298,7 +273,7 @@ public class ScheduleScreenTests
 		new GameObject("UIGrid_LiveTable").AddComponent<MainSchedule_LiveTable>();
 
 		Player.Run(0.5f);
-		Assert.True(Sent("livetable.php?" + query, 1));
+		Stage.Sent("livetable.php?" + query, 1);
 		Assert.Equal(1, Stage.Requests.Count(request => request.Contains("livetable.php")));
 	}
 }

@@ -2,32 +2,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Prefabs built in code for Resources.Load, kept under an inactive holder so that the originals never run nor are found.</summary>
-static class Prefab
-{
-	static GameObject holder;
-
-	public static GameObject Make(string path)
-	{
-		if (!holder) { holder = new GameObject("Prefabs"); holder.SetActive(false); }
-		var prefab = Child(holder, path.Substring(path.LastIndexOf('/') + 1));
-		Resources.assets[path] = prefab;
-		return prefab;
-	}
-
-	public static GameObject Child(GameObject parent, string name)
-	{
-		var child = new GameObject(name);
-		child.transform.parent = parent.transform;
-		return child;
-	}
-
-	public static T Child<T>(GameObject parent, string name) where T : Component => Child(parent, name).AddComponent<T>();
-
-	/// <summary>A tap on a button, as the touch screen gives it.</summary>
-	public static void Click(Component button) => button.gameObject.SendMessage("OnClick");
-}
-
 /// <summary>The kit shop (Backpack) on Main's inventory: unlock rules, equipping, tabs and buying a locked item.</summary>
 public class ShopTests
 {

@@ -2,9 +2,12 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using UnityEngine;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -19,6 +22,9 @@ public static class Stage
 	static readonly string folder = Directory.CreateDirectory(Path.Combine(root, "data")).FullName;
 	static readonly Process server;
 	static int runs;
+
+	/// <summary>The start of the request lines to the app's data server.</summary>
+	public const string Api = "GET http://api.scorefeed.example/speedscore/";
 
 	/// <summary>The request lines ("GET http://host/path?query") the server stand-in received, in order.</summary>
 	public static readonly ConcurrentQueue<string> Requests = new ConcurrentQueue<string>();
@@ -71,6 +77,58 @@ public static class Stage
 		return Requests.ToArray();
 	}
 
+	/// <summary>Asserts that this request line comes in (waiting in real time, as Sent(count)).</summary>
+	public static void Sent(string line) => Assert.True(SpinWait.SpinUntil(() => Requests.Contains(line), 5000), line);
+
+	/// <summary>Asserts that exactly count request lines holding part come in.</summary>
+	public static void Sent(string part, int count) => Assert.True(SpinWait.SpinUntil(() => Requests.Count(r => r.Contains(part)) == count, 5000), part);
+
 	/// <summary>Runs frames until cond holds (true) or the stand-in time runs out (false).</summary>
 	public static bool RunUntil(Func<bool> cond, float seconds = 10) => UnityEngine.Player.RunUntil(cond, seconds);
+
+	/// <summary>Main on the built scene after its first frame, on this scene.</summary>
+	public static Main Start(SceneName scene)
+	{
+		var main = Scene.Build().GetComponent<Main>();
+		Player.Frame();
+		main.mActiveScene = scene;
+		return main;
+	}
+
+	/// <summary>The data class on an object of its own, added by name as the screens add it.</summary>
+	public static T Add<T>() where T : Component => new GameObject("Data").AddComponent(typeof(T).Name) as T;
+}
+
+/// <summary>Objects built in code: prefabs for Resources.Load, kept under an inactive holder so that the originals never run
+/// nor are found; plain objects; a tap; the text a label shows.</summary>
+static class Prefab
+{
+	static GameObject holder;
+
+	/// <summary>The prefab at path, with a UILabel child for each of labels.</summary>
+	public static GameObject Make(string path, params string[] labels)
+	{
+		if (!holder) { holder = new GameObject("Prefabs"); holder.SetActive(false); }
+		var prefab = Child(holder, path.Substring(path.LastIndexOf('/') + 1));
+		foreach (var name in labels) Child<UILabel>(prefab, name);
+		Resources.assets[path] = prefab;
+		return prefab;
+	}
+
+	/// <summary>A new object under parent (at the top where parent is null).</summary>
+	public static GameObject Child(GameObject parent, string name)
+	{
+		var child = new GameObject(name);
+		if (parent != null) child.transform.parent = parent.transform;
+		return child;
+	}
+
+	public static T Child<T>(GameObject parent, string name) where T : Component => Child(parent, name).AddComponent<T>();
+
+	/// <summary>A tap on a button, as the touch screen gives it.</summary>
+	public static void Click(Component button) => button.gameObject.SendMessage("OnClick");
+
+	/// <summary>The text of the label at path below parent, or in the scene.</summary>
+	public static string Text(Component parent, string path) => parent.transform.Find(path).GetComponent<UILabel>().text;
+	public static string Text(string path) => GameObject.Find(path).GetComponent<UILabel>().text;
 }

@@ -1,18 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 using static Prefab;
+using static Stage;
 
 /// <summary>The favourite-team screens reached through Main.SwitchScene, with their prefabs built in code.</summary>
 public class TeamScreenTests
 {
-	const string Api = "GET http://api.scorefeed.example/speedscore/";
-
-	static bool Sent(string line) => SpinWait.SpinUntil(() => Stage.Requests.Contains(line), 2000);
-
 	/// <summary>Main with the server's team list in.</summary>
 	static Main Begin()
 	{
@@ -55,7 +51,7 @@ public class TeamScreenTests
 		Assert.Equal(("Everton", 20), (main.mHeaderText.GetComponent<UILabel>().text, PlayerPrefs.GetInt("teamidreq")));
 
 		Assert.True(Stage.RunUntil(() => Rows<SubCompetition_FixturesContent>(main).Length == 1));
-		Assert.True(Sent(Api + "fixtures2.php?teamid=20&event=list"));
+		Sent(Api + "fixtures2.php?teamid=20&event=list");
 		var fixture = Rows<SubCompetition_FixturesContent>(main)[0];
 		Assert.Equal(701, fixture.GetIndexNumber());
 		Assert.Equal("15:45", fixture.transform.Find("Time").GetComponent<UILabel>().text);
@@ -115,7 +111,7 @@ public class TeamScreenTests
 
 		main.SwitchScene(SceneName.SCENE_ADD_TEAMS_LEAGUE);
 		Assert.True(Stage.RunUntil(() => Rows<UICheckbox>(main).Length == 2));
-		Assert.True(Sent(Api + "teams.php?country=England"));
+		Sent(Api + "teams.php?country=England");
 		var ticks = Rows<UICheckbox>(main);
 		Assert.Equal(new[] { true, false }, ticks.Select(tick => tick.isChecked));   // Arsenal is a favourite already
 		Player.Frame();

@@ -46,20 +46,21 @@ public class DataBetTests
 	}
 
 	[Theory]
-	[InlineData("BETOK")]
-	[InlineData("NOTENOUGHMONEY")]
-	public void BetAgainstTheServerIsSentAndItsReplyGoesToMainsPopUp(string reply)
+	[InlineData("BETOK", "BET REGISTERED")]
+	[InlineData("NOTENOUGHMONEY", "NOT ENOUGH MONEY")]
+	public void BetAgainstTheServerIsSentAndItsReplyIsShown(string reply, string shown)
 	{
 		Stage.Begin();
 		Scene.Build();
+		Prefab.Make("Shared/Prefab_PopUpNotification", "Text_Notification");
 		Stage.Write("betdata.setmrbet.txt", reply);
 		var bettings = Add<Bettings>();
 		string error = null;
 		bettings.betRequest("7", "77", "Ftb_Mr3", "Team A Win", 20, 1.5f, ref error);
 
-		// Main.PopUp instantiates the pop-up prefab, which is not shipped, so it throws there.
-		var fault = Record.Exception(() => Stage.RunUntil(bettings.isDone));
-		Assert.Contains("at Main.PopUp(", fault.StackTrace);
+		// After its pop-up, BETOK marks the betting screen's bet list, a prefab that is not built here.
+		Record.Exception(() => Stage.RunUntil(bettings.isDone));
+		Assert.Equal(shown, Prefab.Text("Text_Notification"));
 		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=Ftb_Mr3&choice=Team%20A%20Win&coins=20&odd=1.5&event=setmrbet");
 	}
 

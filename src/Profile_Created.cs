@@ -844,6 +844,7 @@ public class Profile_Created : MonoBehaviour
     public void setUsernameFacebook(string name)
     {
         labelNameFB.text = name;
+        // The plug-in hands over the name alone, so it also stands for the Facebook id.
         mProfile.register(name, name, "", ref mErrorMessage);
     }
 

@@ -75,7 +75,7 @@ namespace Communication
                     url_content += "&tokenkey=";
                     url_content += tokenKey;
                 }
-                else if (string.Compare(requestType, "LIVETABLE") == 0)
+                else if (string.Compare(requestType, "LIVETABLE") == 0 || string.Compare(requestType, "LEAGUECHART") == 0)
                 {
                     if (aList.Count < 1)
                     {
@@ -592,12 +592,6 @@ namespace Communication
                     url_content += ((string)aList[0]).Replace(" ","%20");
                     url_content += "&";
                     url_content += "event=league";
-                }
-                else if (string.Compare(requestType, "LEAGUECHART") == 0)
-                {
-                    url_content = "http://api.scorefeed.example/speedscore/livetable.php?matchid=";
-                    url_content += (string)aList[0];
-                    url_content += "&event=matchid";
                 }
                 else if (string.Compare(requestType, "REGDEVICE") == 0)
                 {

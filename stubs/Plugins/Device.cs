@@ -77,7 +77,7 @@ public class AdmobAd
 	public void Init(string publisherId) { PluginLog.Print("AdmobAd.Init " + publisherId); }
 	public void LoadBannerAd(BannerAdType type, AdLayout layout) { PluginLog.Print("AdmobAd.LoadBannerAd " + type + " " + layout); }
 	// Whether the banner is up; a call that leaves it as it was prints nothing (the app asks to show it every frame).
-	public bool shown;
+	bool shown;
 
 	public void ShowBannerAd() { if (!shown) PluginLog.Print("AdmobAd.ShowBannerAd"); shown = true; }
 	public void HideBannerAd() { if (shown) PluginLog.Print("AdmobAd.HideBannerAd"); shown = false; }

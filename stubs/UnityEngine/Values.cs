@@ -33,7 +33,6 @@ namespace UnityEngine
 		public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
 
 		public static float Dot(Vector3 a, Vector3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
-		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Clamp01(t);
 		public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
@@ -121,8 +120,6 @@ namespace UnityEngine
 
 		public static float Abs(float f) => Math.Abs(f);
 		public static float Acos(float f) => (float)Math.Acos(f);
-		public static float Clamp01(float f) => f < 0 ? 0 : f > 1 ? 1 : f;
-		public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
 		public static float Round(float f) => (float)Math.Round(f);
 		public static int RoundToInt(float f) => (int)Math.Round(f);
 	}

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	/// <summary>Starts a GET (a POST when a form is given) at once in the background; a coroutine that yields it waits until isDone.</summary>
+	/// <summary>Starts a GET (a POST when a form is given; a file:// URL reads the file) at once in the background; a coroutine that yields it waits until isDone.</summary>
 	public class WWW
 	{
 		static readonly HttpClient client = new HttpClient();
@@ -24,7 +24,8 @@ namespace UnityEngine
 			{
 				try
 				{
-					using var reply = form == null ? await client.GetAsync(url) : await client.PostAsync(url, new FormUrlEncodedContent(form.fields));
+					if (url.StartsWith("file://")) { data = File.ReadAllBytes(url.Substring(7)); done = true; return; }
+					using var reply = form == null ? await client.GetAsync(url) : await client.PostAsync(url, new ByteArrayContent(new byte[0]));
 					data = await reply.Content.ReadAsByteArrayAsync();
 					if (!reply.IsSuccessStatusCode) fault = (int)reply.StatusCode + " " + reply.ReasonPhrase;
 				}
@@ -56,10 +57,5 @@ namespace UnityEngine
 		public Texture2D texture => new Texture2D(bytes);
 	}
 
-	public sealed class WWWForm
-	{
-		internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
-
-		public void AddField(string fieldName, string value) => fields.Add(new KeyValuePair<string, string>(fieldName, value));
-	}
+	public sealed class WWWForm { }
 }

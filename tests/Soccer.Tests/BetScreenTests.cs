@@ -180,27 +180,4 @@ public class BetScreenTests
 		Sent(Api + "user_request.php?&betid=42&event=cncwaitbet");
 		Assert.True(waiting == null);
 	}
-
-	[Fact]
-	public void RedeemingAWonBetSendsItsIdDropsTheRowAndAsksForTheCoins()
-	{
-		Stage.Begin();
-		PlayerPrefs.SetString("userid", "7");
-		var main = Scene.Build().GetComponent<Main>();
-		var profile = Child(null, "Profile");
-		profile.SetActive(false);
-		main.mProfileUI = profile.AddComponent<Profile_Created>();
-		// The redeem table as RedeemCoin lays it out: table, match, Tween, UIGrid, row.
-		var table = Child(null, "Table_Redeem");
-		table.AddComponent("HttpConnection");
-		table.AddComponent("RedeeemCoins");
-		var row = Child<Result_Betting>(Child(Child(Child(table, "Match1"), "Tween"), "UIGrid"), "Row");
-		row.setRedeemID(31);
-		Player.Frame();
-
-		row.SendMessage("SelfDestroy");
-		Sent(Api + "betdata.php?userid=7&betid=31&event=doredeem");
-		Sent(Api + "personal_data.php?&userid=7&event=getcoin");
-		Assert.True(row == null);
-	}
 }

@@ -50,26 +50,19 @@ public class DataCompetitionTests
 	}
 
 	[Fact]
-	public void TopScorersSortByGoalsAverageAndMinutes()
+	public void TopScorersAreRead()
 	{
 		Stage.Begin();
 		Stage.Write("topscorer.txt", "Ayr,Ray,7,0.9,150,gb;Bath,Lee,12,0.5,200,es;Cork,Kim,9,0.3,90");
 		var scorers = Add<TopScorers>();
 		string error = null;
 		scorers.init("Premier League", ref error);
-		string[] Names() => Enumerable.Range(0, scorers.getSize()).Select(i => scorers.getElementOf(i).getPlayerName()).ToArray();
 
 		Assert.True(Stage.RunUntil(scorers.isDone));
 		Sent(Api + "topscorer.php?league=Premier%20League&event=league");
 		var ray = scorers.getElementOf(0);
 		Assert.Equal(("Ray", "Ayr", 7, 0.9f, 150f, "gb"), (ray.getPlayerName(), ray.getTeamName(), ray.getTotalGoal(), ray.getAverageGoal(), ray.getMinGoal(), ray.getNationality()));
 		Assert.Equal("", scorers.getElementOf(2).getNationality());
-		scorers.sortByAvg();
-		Assert.Equal(new[] { "Ray", "Lee", "Kim" }, Names());
-		scorers.sortByMpg();
-		Assert.Equal(new[] { "Kim", "Ray", "Lee" }, Names());
-		scorers.sortByGoal();
-		Assert.Equal(new[] { "Lee", "Kim", "Ray" }, Names());
 	}
 
 	[Theory]

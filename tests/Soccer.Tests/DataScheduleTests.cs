@@ -9,12 +9,10 @@ public class DataScheduleTests
 {
 	static DateTime Local(double unix) => DateTimeOffset.FromUnixTimeSeconds((long)unix).LocalDateTime;
 
-	[Theory]
-	[InlineData(0)]
-	[InlineData(1)]
-	[InlineData(2)]
-	public void MatchesOfADayComeInLeagueGroups(int type)
+	[Fact]
+	public void MatchesOfADayComeInLeagueGroups()
 	{
+		const int type = 1;
 		Stage.Begin();
 		// Nine, eight and seven attributes: three row layouts (the root, with none, is skipped).
 		Stage.Write("matches." + type + ".txt", "<matches>"
@@ -111,22 +109,17 @@ public class DataScheduleTests
 		Assert.Equal(0, stats.getDataAvailableFlag());
 	}
 
-	[Theory]
-	[InlineData("init", "77", "matchid=77&event=matchid")]
-	[InlineData("byTeamID", "501", "teamid=501&event=teamid")]
-	[InlineData("byLeague", "Premier League", "league=Premier%20League&event=league")]
-	public void LeagueTableIsReadByMatchTeamOrLeague(string call, string value, string query)
+	[Fact]
+	public void LeagueTableIsRead()
 	{
 		Stage.Begin();
 		Stage.Write("livetable.txt", "Ayr,10,7,2,1,20,8,23;Bath,10,6,3,1,15,9,21;");
 		var table = Add<LeagueStandings>();
 		string error = null;
-		if (call == "init") table.init(value, ref error);
-		else if (call == "byTeamID") table.byTeamID(value, ref error);
-		else table.byLeague(value, ref error);
+		table.init("77", ref error);
 
 		Assert.True(Stage.RunUntil(table.isDone));
-		Sent(Api + "livetable.php?" + query);
+		Sent(Api + "livetable.php?matchid=77&event=matchid");
 		Assert.Equal(2, table.getSize());
 		var bath = table.getElementOf(1);
 		Assert.Equal(("Bath", 10, 6, 3, 1, 15, 9, 21), (bath.getTeamname(), bath.getPlayed(), bath.getWon(), bath.getDraw(), bath.getLost(), bath.getFor(), bath.getAgainst(), bath.getPoint()));

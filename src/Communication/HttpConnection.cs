@@ -75,7 +75,7 @@ namespace Communication
                     url_content += "&tokenkey=";
                     url_content += tokenKey;
                 }
-                else if (string.Compare(requestType, "LIVETABLE") == 0 || string.Compare(requestType, "LEAGUECHART") == 0)
+                else if (string.Compare(requestType, "LIVETABLE") == 0)
                 {
                     if (aList.Count < 1)
                     {

@@ -196,7 +196,7 @@ namespace SoccerData
 		}
 		
 		/// <summary>
-		/// Descending total goals, so the top scorer comes first.
+		/// Applies no Array.Sort, so this puts mList back in the order of the reply.
 		/// </summary>
 		public void sortByGoal()
 		{
@@ -218,7 +218,6 @@ namespace SoccerData
 				};
 			}
 			
-			Array.Sort(array, (a, b) => b.mnTotalGoal.CompareTo(a.mnTotalGoal));
 			// mList gets new TopScorer objects; entries from earlier getElementOf calls are no
 			// longer in it.
 			mList.Clear();

@@ -1007,10 +1007,11 @@ namespace SoccerData
 	public class ESPNNewss : MonoBehaviour {
 		
 		/// <summary>
-		/// This connection is added by init and is never reset after a reply. isDone() therefore
-		/// keeps returning true and deserializes the same content on every call.
+		/// This connection is created with new, not AddComponent, unlike the other loaders, and is
+		/// never reset after a reply. isDone() therefore keeps returning true and deserializes the
+		/// same content on every call.
 		/// </summary>
-		private HttpConnection httpConnection;
+		private HttpConnection httpConnection = new HttpConnection();
 		private SoccerDatas soccerDatas = new SoccerDatas();
 		
 		public ESPNNewss() {
@@ -1021,7 +1022,6 @@ namespace SoccerData
 			string errmessage = string.Empty;
 			string paramValue = string.Empty;
 			ArrayList parameter = new ArrayList();
-			httpConnection = gameObject.AddComponent("HttpConnection") as HttpConnection;
 			// Any error text written into errmessage is discarded because it is local.
 			httpConnection.getRequest("NEWS", parameter, ref errmessage, paramValue);
 		}

@@ -128,9 +128,8 @@ public class BetScreenTests
 		Stage.Write("user_request.ongoing.txt", "ONGOING;43,Cid,Ayr - Bath,Lose,1.8,50,1700000000,1699990000,0");
 		foreach (var name in new[] { "item", "Waiting", "OnGoing" })
 		{
-			var row = Make("Schedules/PrefabSchedule_BetStat_" + name);
+			var row = Make("Schedules/PrefabSchedule_BetStat_" + name, "Label Bet_Coin", "Label Bet_Name", "Label BetValue", "Label_BetType");
 			row.AddComponent<MainSchedule_BetStatContent>();
-			Child<UILabel>(row, "Label Bet_Coin");
 			Child(row, "Accept Button");
 		}
 		var lists = new[] { "Bet_1request", "Bet_2waiting", "Bet_3ongoing" }.Select(name => Child(null, name)).ToArray();
@@ -149,6 +148,7 @@ public class BetScreenTests
 	{
 		var lists = BetLists();
 		Assert.Equal(new[] { true, true, true, false }, lists.Select(list => list.activeSelf));
+		Assert.Equal(("Vs Ann", "Win (0.5)", "Ayr - Bath"), (Text(Row(lists[0]), "Label Bet_Name"), Text(Row(lists[0]), "Label BetValue"), Text(Row(lists[0]), "Label_BetType")));
 		Assert.Equal(new Vector3(150, -180, 2), Row(lists[0]).Find("Accept Button").localPosition);
 		Assert.False(Row(lists[1]).Find("Accept Button").gameObject.activeSelf);
 		Assert.Equal("30", Row(lists[1]).Find("Label Bet_Coin").GetComponent<UILabel>().text);

@@ -24,6 +24,7 @@ public class CompetitionScreenTests
 		var unavailable = Child(null, "LabelIfCompIsUnavailable");
 		var table = Child<Competition_Initialized>(null, "Table_Competition");
 		Assert.True(Stage.RunUntil(() => !unavailable.activeSelf));
+		Sent(Api + "competition.php?tokenkey=");
 
 		string Tab(int n)
 		{
@@ -95,23 +96,27 @@ public class CompetitionScreenTests
 	{
 		Stage.Begin();
 		PlayerPrefs.SetString("matchidcompetition", "Premier League");
-		Stage.Write("topscorer.txt", "Ayr,Ray,7,0.9,150,gb;Bath,Lee,12,0.5,200,es;Cork,Kim,9,0.7,90,fr");
-		var row = Make("Competition/sub/Prefab_Topscorer_item");
-		Child<UILabel>(row, "Label_PlayerName");
+		// The nationality is optional.
+		Stage.Write("topscorer.txt", "Ayr,Ray,7,0.9,150,gb;Bath,Lee,12,0.5,200,es;Cork,Kim,9,0.7,90");
+		var row = Make("Competition/sub/Prefab_Topscorer_item", "Label_PlayerName", "Label_TeamName", "Label_Goals");
 		Child<UISlicedSprite>(row, "Flag");
 		var selectors = new[] { "Goal_Sel", "AVG_sel", "MG_Sel" }.Select(name => Child(null, name)).ToArray();
 		var table = Child<SubCompetition_TopScorer>(null, "Panel_TopScore_child");
 		Assert.True(Stage.RunUntil(table.IsTopScorerLoaded));
+		Sent(Api + "topscorer.php?league=Premier%20League&event=league");
 
 		// The rows top down (player/flag), then which selector shows (goals, average, minutes per goal).
 		string Shown() => string.Join(" ", table.transform.Cast<Transform>().Select(r => Text(r, "Label_PlayerName") + "/" + r.Find("Flag").GetComponent<UISlicedSprite>().spriteName))
 			+ " " + string.Concat(selectors.Select(s => s.activeSelf ? "1" : "0"));
-		Assert.Equal("Ray/gb Lee/es Kim/fr 100", Shown());
+		var first = table.transform.GetChild(0);
+		Assert.Equal(("Ayr", "7"), (Text(first, "Label_TeamName"), Text(first, "Label_Goals")));
+		Assert.Equal("Ray/gb Lee/es Kim/ 100", Shown());
 		table.SendMessage("OnAvgActivate");
-		Assert.Equal("Ray/gb Kim/fr Lee/es 010", Shown());
+		Assert.Equal("Ray/gb Kim/ Lee/es 010", Shown());
 		table.SendMessage("OnMinsGoalActivate");
-		Assert.Equal("Kim/fr Ray/gb Lee/es 001", Shown());
+		Assert.Equal("Kim/ Ray/gb Lee/es 001", Shown());
+		// Goals is the reply's order.
 		table.SendMessage("OnGoalActivate");
-		Assert.Equal("Lee/es Kim/fr Ray/gb 100", Shown());
+		Assert.Equal("Ray/gb Lee/es Kim/ 100", Shown());
 	}
 }

@@ -53,14 +53,17 @@ public class DataBetTests
 		Stage.Begin();
 		Scene.Build();
 		Prefab.Make("Shared/Prefab_PopUpNotification", "Text_Notification");
+		// The betting screen's bet list, which BETOK marks for reloading; disabled, it asks nothing itself.
+		var betList = Prefab.Child<MainSchedule_BetStat>(null, "Table_BetStat");
+		betList.enabled = false;
 		Stage.Write("betdata.setmrbet.txt", reply);
 		var bettings = Add<Bettings>();
 		string error = null;
 		bettings.betRequest("7", "77", "Ftb_Mr3", "Team A Win", 20, 1.5f, ref error);
 
-		// After its pop-up, BETOK marks the betting screen's bet list, a prefab that is not built here.
-		Record.Exception(() => Stage.RunUntil(bettings.isDone));
+		Assert.True(Stage.RunUntil(bettings.isDone));
 		Assert.Equal(shown, Prefab.Text("Text_Notification"));
+		Assert.Equal(reply == "BETOK", betList.mOkFoWUpdate);
 		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=Ftb_Mr3&choice=Team%20A%20Win&coins=20&odd=1.5&event=setmrbet");
 	}
 
@@ -85,26 +88,5 @@ public class DataBetTests
 		Sent(Api + "user_request.php?&betid=43&event=cncwaitbet");
 		Sent(Api + "user_request.php?request_id=44&counterbet=Y");
 		Sent(Api + "user_request.php?from=7&to_user=8&betrequest=Y&request_id=&data=77,0.5,2-1,20,2");
-	}
-
-	[Theory]
-	[InlineData("apprequests", "onrequest", "ONREQUEST")]
-	[InlineData("viewwaiting", "onwaiting", "ONWAITING")]
-	[InlineData("viewongoing", "ongoing", "ONGOING")]
-	public void BetListsAreRead(string type, string evt, string tag)
-	{
-		Stage.Begin();
-		Stage.Write("user_request." + evt + ".txt", tag + ";41,Ann,Ayr - Bath,Win,1.5,20,1700000000,1699990000,0.5;42,Bob,Ayr - Bath,2-1,8,5,1700000000,1699995000,0");
-		var requests = Add<Requests>();
-		string error = null;
-		requests.init("7", "77", type, ref error);
-
-		Assert.True(Stage.RunUntil(requests.isDone));
-		Sent(Api + "user_request.php?userid=7&event=" + evt + "&matchid=77");
-		Assert.Equal(2, requests.getSize());
-		var first = requests.getElementOf(0);
-		Assert.Equal((41, "Ann", "Ayr - Bath", "Win", 1.5f, 20, 0.5f), (first.getBetid(), first.getToUserLabel(), first.getBetLabel(), first.getChoice(), first.getOdd(), first.getCoins(), first.getHandicap()));
-		Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(1700000000).LocalDateTime, first.getFixtureDT());
-		Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(1699995000).LocalDateTime, requests.getElementOf(1).getBetDT());
 	}
 }

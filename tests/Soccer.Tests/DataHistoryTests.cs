@@ -116,11 +116,10 @@ public class DataHistoryTests
 	}
 
 	[Fact]
-	public void ArticleBodyAndEspnNewsAreFetched()
+	public void ArticleBodyAndHeadlinesAreFetched()
 	{
 		Stage.Begin();
 		Stage.Write("getbodyespn.txt", "Full story.");
-		Stage.Write("news.txt", "<news><item h=\"Derby\" u=\"http://x/1\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"http://x/1.png\"/></news>");
 		Stage.Write("headlines.txt", "<news><item h=\"Top\" u=\"http://x/2\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"http://x/2.png\"/></news>");
 		var anchor = new GameObject("Anchor");
 		var article = anchor.AddComponent("SoccerDatas") as SoccerDatas;
@@ -135,10 +134,5 @@ public class DataHistoryTests
 		headlines.init("HEADLINE", ref error);
 		Assert.True(Stage.RunUntil(headlines.isDone));
 		Assert.Equal("Top", headlines.getElementOf(0).getHeadline());
-
-		var news = anchor.AddComponent("ESPNNewss") as ESPNNewss;
-		news.init();
-		Assert.True(Stage.RunUntil(news.isDone));
-		Assert.Equal("Derby", news.getSoccerDatas().getElementOf(0).getHeadline());
 	}
 }

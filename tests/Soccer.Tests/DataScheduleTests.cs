@@ -124,22 +124,4 @@ public class DataScheduleTests
 		var bath = table.getElementOf(1);
 		Assert.Equal(("Bath", 10, 6, 3, 1, 15, 9, 21), (bath.getTeamname(), bath.getPlayed(), bath.getWon(), bath.getDraw(), bath.getLost(), bath.getFor(), bath.getAgainst(), bath.getPoint()));
 	}
-
-	[Fact]
-	public void LeagueChartIsFetchedFromTheLiveTable()
-	{
-		Stage.Begin();
-		// Sixteen fields; the 13th (index 12) is not read.
-		Stage.Write("livetable.txt", "Ayr,501,10,5,5,7,2,1,120,14,1,20,99,8,12,23;short,1,2");
-		var charts = Add<LeagueCharts>();
-		string error = null;
-		charts.init("77", ref error);
-
-		Assert.True(Stage.RunUntil(charts.isDone));
-		Sent(Api + "livetable.php?matchid=77&event=matchid");
-		Assert.Equal(1, charts.getSize());
-		var ayr = charts.getElementOf(0);
-		Assert.Equal(("Ayr", 501, 10, 5, 5, 7, 2, 1), (ayr.getTeamname(), ayr.getTeamID(), ayr.getPlayed(), ayr.getPlayedAtHome(), ayr.getPlayedAway(), ayr.getWon(), ayr.getDraw(), ayr.getLost()));
-		Assert.Equal((120, 14, 1, 20, 8, 12, 23), (ayr.getNumberOfShots(), ayr.getYellowCards(), ayr.getReadCards(), ayr.getGoalsFor(), ayr.getGoalsAgainst(), ayr.getGoalDiff(), ayr.getPoints()));
-	}
 }

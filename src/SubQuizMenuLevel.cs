@@ -10,27 +10,16 @@ using SoccerData;
 /// </summary>
 public class SubQuizMenuLevel : MonoBehaviour
 {
-	/// <summary>
-	/// What a question cell shows, under the names of the cell's fields.
-	/// </summary>
-	public class QuestionState
-	{
-		public int mCurrentQuestion;
-		public int mAlreadyAnswered;
-		public int mUsedZoomHelp;
-		public int mUsedReduceHelp;
-		public int mRewardCoin;
-	}
-	
 	public GameObject mGOPageMenuLevel;
 	public UILabel mLabelAnsweredNum;
 	
 	// The answer panel reads Level1 for level 1, Level3 for level 2, Level4 for level 3 and Level5
-	// for level 4, at the question's random image number - 1.
-	public Vector3[] mPosRandomImageLevel1;
-	public Vector3[] mPosRandomImageLevel3;
-	public Vector3[] mPosRandomImageLevel4;
-	public Vector3[] mPosRandomImageLevel5;
+	// for level 4, at the question's random image number - 1: as many offsets as the highest random
+	// image number of the level's questions. A prefab's values replace these zeros.
+	public Vector3[] mPosRandomImageLevel1 = new Vector3[8];
+	public Vector3[] mPosRandomImageLevel3 = new Vector3[18];
+	public Vector3[] mPosRandomImageLevel4 = new Vector3[28];
+	public Vector3[] mPosRandomImageLevel5 = new Vector3[40];
 	public float mScaleImageLevel_1 = 300f;
 	public float mScaleImageLevel_3 = 400f;
 	public float mScaleImageLevel_4 = 500f;
@@ -48,15 +37,6 @@ public class SubQuizMenuLevel : MonoBehaviour
 	private Main mScriptMain;
 	private SubQuizGame_Created mScriptSubQuizCreated;
 	private string errorMessage;
-	
-	void Awake()
-	{
-		// As many positions as the highest random image number of the level's questions.
-		mPosRandomImageLevel1 = SpreadPositions(8, mScaleImageLevel_1);
-		mPosRandomImageLevel3 = SpreadPositions(18, mScaleImageLevel_3);
-		mPosRandomImageLevel4 = SpreadPositions(28, mScaleImageLevel_4);
-		mPosRandomImageLevel5 = SpreadPositions(40, mScaleImageLevel_5);
-	}
 	
 	void Start()
 	{
@@ -84,7 +64,7 @@ public class SubQuizMenuLevel : MonoBehaviour
 		// An error reply parses to no records and leaves the cells and the label as they are.
 		if(mGameQuizsStat.isDone() && mGameQuizsStat.getSize() > 0)
 		{
-			ShowQuestionStates(GetQuestionStates(_levelselected, mGameQuizsStat));
+			ShowQuestionStates(_levelselected);
 		}
 		if(mGameQuizsAnsNum.isDone() && mGameQuizsAnsNum.getSize() > 0)
 		{
@@ -101,6 +81,8 @@ public class SubQuizMenuLevel : MonoBehaviour
 		_levelselected = level;
 		_getAnswer = true;
 		_firstAnsNum = true;
+		// Until the level's own reply comes, no count shows.
+		mLabelAnsweredNum.text = string.Empty;
 		
 		mScriptSubQuizCreated.mPanelChooseLevel.SetActive(false);
 		// Level 1 fits on one page, so it has no page menu.
@@ -122,48 +104,18 @@ public class SubQuizMenuLevel : MonoBehaviour
 		mScriptSubQuizCreated.mGridLevel.GetComponent<UIGrid>().Reposition();
 		
 		// Until the reply comes, the cells show what the last reply said (untried if none).
-		ShowQuestionStates(GetQuestionStates(level, mGameQuizsStat));
+		ShowQuestionStates(level);
 	}
 	
 	/// <summary>
-	/// The state of each question of the level from the records of a GETSTAT reply
-	/// ("quizid,tries,reduce,zoom", quizid being the question index + 1). A question without a record
-	/// is untried. Tries is the answered state of the answer panel: 0 untried, -n after n wrong
-	/// answers, n when answered at the n-th try. The reward is what the answer pays, won or still to
-	/// win: 250, less 50 for each wrong answer, at least 50.
+	/// Fills the cells of the level's pages in order with the state of each question from the records
+	/// of the last GETSTAT reply ("quizid,tries,reduce,zoom", quizid being the question index + 1), and
+	/// marks them as SubQuizGame.BackToMenu does. A question without a record is untried. Tries is the
+	/// answered state of the answer panel: 0 untried, -n after n wrong answers, n when answered at the
+	/// n-th try. The reward is what the answer pays, won or still to win: 250, less 50 for each wrong
+	/// answer, at least 50. Pages destroyed by going back to the level choice are skipped.
 	/// </summary>
-	public static QuestionState[] GetQuestionStates(int level, GameQuizs stat)
-	{
-		int first = LevelFirstQuestion(level);
-		QuestionState[] states = new QuestionState[LevelCount(level)];
-		for(int i = 0; i < states.Length; i++)
-		{
-			states[i] = new QuestionState();
-			states[i].mCurrentQuestion = first + i;
-		}
-		for(int i = 0; i < stat.getSize(); i++)
-		{
-			GameQuiz quiz = stat.getElementOf(i);
-			int index = quiz.getId() - 1 - first;
-			if(index < 0 || index >= states.Length)
-				continue;
-			states[index].mAlreadyAnswered = quiz.getTries();
-			states[index].mUsedReduceHelp = quiz.getReduce();
-			states[index].mUsedZoomHelp = quiz.getZoom();
-		}
-		for(int i = 0; i < states.Length; i++)
-		{
-			int wrong = states[i].mAlreadyAnswered >= 1 ? states[i].mAlreadyAnswered - 1 : -states[i].mAlreadyAnswered;
-			states[i].mRewardCoin = wrong >= 4 ? 50 : 250 - 50 * wrong;
-		}
-		return states;
-	}
-	
-	/// <summary>
-	/// Fills the cells of the pages in order, and marks them as SubQuizGame.BackToMenu does. Pages
-	/// destroyed by going back to the level choice are skipped.
-	/// </summary>
-	void ShowQuestionStates(QuestionState[] states)
+	void ShowQuestionStates(int level)
 	{
 		for(int p = 0; p < mPages.Length; p++)
 		{
@@ -173,17 +125,27 @@ public class SubQuizMenuLevel : MonoBehaviour
 			foreach(Transform child in mPages[p].transform)
 			{
 				SubQuizContentMenuLevel cell = child.GetComponent<SubQuizContentMenuLevel>();
-				if(cell == null || i >= states.Length)
+				if(cell == null || i >= LevelCount(level))
 					continue;
-				cell.mCurrentQuestion = states[i].mCurrentQuestion;
-				cell.mAlreadyAnswered = states[i].mAlreadyAnswered;
-				cell.mUsedZoomHelp = states[i].mUsedZoomHelp;
-				cell.mUsedReduceHelp = states[i].mUsedReduceHelp;
-				cell.mLabelRewardCoin.text = states[i].mRewardCoin.ToString();
-				cell.mIconAnswer.enabled = states[i].mAlreadyAnswered < 0;
-				if(states[i].mAlreadyAnswered < 0)
+				cell.mCurrentQuestion = LevelFirstQuestion(level) + i;
+				cell.mAlreadyAnswered = 0;
+				cell.mUsedZoomHelp = 0;
+				cell.mUsedReduceHelp = 0;
+				for(int r = 0; r < mGameQuizsStat.getSize(); r++)
+				{
+					GameQuiz quiz = mGameQuizsStat.getElementOf(r);
+					if(quiz.getId() - 1 != cell.mCurrentQuestion)
+						continue;
+					cell.mAlreadyAnswered = quiz.getTries();
+					cell.mUsedReduceHelp = quiz.getReduce();
+					cell.mUsedZoomHelp = quiz.getZoom();
+				}
+				int wrong = cell.mAlreadyAnswered >= 1 ? cell.mAlreadyAnswered - 1 : -cell.mAlreadyAnswered;
+				cell.mLabelRewardCoin.text = (wrong >= 4 ? 50 : 250 - 50 * wrong).ToString();
+				cell.mIconAnswer.enabled = cell.mAlreadyAnswered < 0;
+				if(cell.mAlreadyAnswered < 0)
 					cell.mIconAnswer.spriteName = "SS_Icons_Cross";
-				if(states[i].mAlreadyAnswered >= 1)
+				if(cell.mAlreadyAnswered >= 1)
 					cell.mCropBackground.color = Color.white;
 				i++;
 			}
@@ -200,27 +162,6 @@ public class SubQuizMenuLevel : MonoBehaviour
 		if(maxHeight / height < ratio)
 			ratio = maxHeight / height;
 		return new Vector3(width * ratio, height * ratio, 1);
-	}
-	
-	/// <summary>
-	/// Spreads count offsets evenly over a square grid. The answer panel moves the picture (fitted
-	/// into size x size) by the offset and centres the clip on the opposite point, twice the offset
-	/// away from the picture's centre; within a quarter of (size - 200) even the widest clip (200)
-	/// stays on the picture.
-	/// </summary>
-	static Vector3[] SpreadPositions(int count, float size)
-	{
-		int side = 2;
-		while(side * side < count)
-			side++;
-		float reach = (size - 200f) / 4f;
-		float step = 2f * reach / (side - 1);
-		Vector3[] positions = new Vector3[count];
-		for(int i = 0; i < count; i++)
-		{
-			positions[i] = new Vector3(-reach + (i % side) * step, reach - (i / side) * step, 0);
-		}
-		return positions;
 	}
 	
 	/// <summary>

@@ -1,4 +1,4 @@
-// Stand-ins for the device plug-ins (Facebook sign-in, AdMob ads, native dialogs and e-mail, notifications, push registration): each call prints what it was asked and returns; the Facebook sign-in and friend list answer from settings.
+// Stand-ins for the device plug-ins (Facebook sign-in, AdMob ads, native dialogs and e-mail, notifications, push registration): each call prints what it was asked and returns; the Facebook sign-in, friend list and friend picker answer from settings.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,12 +28,18 @@ public class FacebookSNS
 		if (!string.IsNullOrEmpty(user)) Answer("setUsernameFacebook", user);
 	}
 
-	/// <summary>The friend list ("getfriendlist") is the ids that FACEBOOK_FRIENDS names (id,id), handed to setFriendList.</summary>
+	// The friends that FACEBOOK_FRIENDS names, each "id" or "id:Name", comma-separated.
+	static string[] Friends() { return (Environment.GetEnvironmentVariable("FACEBOOK_FRIENDS") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries); }
+	static string Id(string friend) { return friend.Split(':')[0]; }
+
+	/// <summary>The friend list ("getfriendlist") is the friends' ids, handed to setFriendList; a friend's name ("getfbname" of an id) is handed to setFriendName.</summary>
 	public void RequestGraph(string requestId, string method, string path, Dictionary<string, string> parameters)
 	{
 		PluginLog.Print("FacebookSNS.RequestGraph " + requestId + " " + method + " " + path + " {" + PluginLog.Map(parameters) + "}");
 		if (requestId == "getfriendlist")
-			Answer("setFriendList", new List<string>((Environment.GetEnvironmentVariable("FACEBOOK_FRIENDS") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries)));
+			Answer("setFriendList", Friends().Select(Id).ToList());
+		string name = requestId == "getfbname" ? Friends().Where(f => Id(f) == parameters["id"] && f.Contains(':')).Select(f => f.Substring(f.IndexOf(':') + 1)).FirstOrDefault() : null;
+		if (name != null) Answer("setFriendName", name);
 	}
 
 	// The answer reaches the script that asked, by message on a later frame, as the plug-in calls the app's methods by name.
@@ -54,9 +60,14 @@ public class FacebookSNS
 		PluginLog.Print("FacebookSNS.SendAppRequest to [" + PluginLog.List(toIds) + "] " + title + ": " + message + " {" + PluginLog.Map(data) + "}");
 	}
 
+	/// <summary>Picks every friend for a multi-select (their ids to inviteSelectedFriend), else the first one (his id to setFriendID); with no friends the picker is closed.</summary>
 	public void ShowFriendPicker(bool multiSelect, int maxFriends, FacebookFriendFilter filter)
 	{
 		PluginLog.Print("FacebookSNS.ShowFriendPicker multiSelect=" + multiSelect + " max=" + maxFriends + " " + filter);
+		List<string> ids = Friends().Select(Id).ToList();
+		if (ids.Count == 0) return;
+		if (multiSelect) Answer("inviteSelectedFriend", ids);
+		else Answer("setFriendID", int.Parse(ids[0]));
 	}
 
 	public void InviteFriends(List<string> friendIds, string title, string message, bool frictionless)

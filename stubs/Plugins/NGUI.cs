@@ -1,4 +1,4 @@
-// Stand-in for NGUI 2 (the UI plug-in): widgets keep their values; grids lay out; buttons, checkboxes, pop-up lists and tweens send their messages.
+// Stand-in for NGUI 2 (the UI plug-in): widgets keep their values; grids lay out; buttons, checkboxes, sliders, pop-up lists and tweens send their messages.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -10,16 +10,45 @@ public class UIWidget : MonoBehaviour
 	public Pivot pivot = Pivot.Center;
 	public Material material;
 
-	// No atlas or texture sizes stand here, so there is nothing to fit.
-	public void MakePixelPerfect() { }
+	// No atlas sizes stand here, so a sprite has nothing to fit.
+	public virtual void MakePixelPerfect() { }
 }
 
 public class UILabel : UIWidget { public string text = ""; }
 public class UISprite : UIWidget { public string spriteName; }
 public class UISlicedSprite : UISprite { }
-public class UITexture : UIWidget { }
+
+public class UITexture : UIWidget
+{
+	// Takes the size of its texture.
+	public override void MakePixelPerfect()
+	{
+		Texture2D texture = material != null ? material.mainTexture as Texture2D : null;
+		if (texture != null) transform.localScale = new Vector3(texture.width, texture.height, 1f);
+	}
+}
+
 public class UIPanel : MonoBehaviour { public Vector4 clipRange; }
-public class UISlider : MonoBehaviour { public float sliderValue; }
+
+public class UISlider : MonoBehaviour
+{
+	public GameObject eventReceiver;
+	public string functionName = "OnSliderChange";
+	float mValue;
+
+	// Moving the slider sends functionName to eventReceiver when the value changes.
+	public float sliderValue
+	{
+		get { return mValue; }
+		set
+		{
+			if (mValue == value) return;
+			mValue = value;
+			if (eventReceiver != null && !string.IsNullOrEmpty(functionName)) eventReceiver.SendMessage(functionName, value);
+		}
+	}
+}
+
 public class UIRoot : MonoBehaviour { }
 public class UIButtonPlayAnimation : MonoBehaviour { }
 
@@ -58,17 +87,10 @@ public static class NGUITools
 
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement { Horizontal, Vertical }
-
-	public Arrangement arrangement = Arrangement.Horizontal;
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
 
-	public void Reposition()
-	{
-		if (arrangement == Arrangement.Horizontal) NGUITools.LayOut(transform, cellWidth, 0f);
-		else NGUITools.LayOut(transform, 0f, -cellHeight);
-	}
+	public void Reposition() { NGUITools.LayOut(transform, cellWidth, 0f); }
 }
 
 public class UITable : MonoBehaviour
@@ -113,6 +135,9 @@ public class UICheckbox : MonoBehaviour
 				(eventReceiver != null ? eventReceiver : gameObject).SendMessage(functionName, value);
 		}
 	}
+
+	// A tap toggles the checkbox; one under a radioButtonRoot is only checked.
+	void OnClick() { isChecked = radioButtonRoot != null || !isChecked; }
 
 	void UncheckOthers(Transform root)
 	{

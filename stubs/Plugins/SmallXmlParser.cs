@@ -22,22 +22,20 @@ namespace Mono.Xml
 		public interface IAttrList
 		{
 			int Length { get; }
-			string GetName(int i);
 			string GetValue(int i);
 		}
 
 		class AttrList : IAttrList
 		{
-			public readonly List<string> Names = new List<string>();
 			public readonly List<string> Values = new List<string>();
-			public int Length { get { return Names.Count; } }
-			public string GetName(int i) { return Names[i]; }
+			public int Length { get { return Values.Count; } }
 			public string GetValue(int i) { return Values[i]; }
 		}
 
 		public void Parse(TextReader input, IContentHandler handler)
 		{
-			XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore };
+			// A fragment lets plain text (an error reply) stand outside elements: it goes to OnChars.
+			XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, ConformanceLevel = ConformanceLevel.Fragment };
 			using (XmlReader reader = XmlReader.Create(input, settings))
 			{
 				handler.OnStartParsing(this);
@@ -52,7 +50,6 @@ namespace Mono.Xml
 							for (int i = 0; i < reader.AttributeCount; i++)
 							{
 								reader.MoveToAttribute(i);
-								attrs.Names.Add(reader.Name);
 								attrs.Values.Add(reader.Value);
 							}
 							handler.OnStartElement(name, attrs);

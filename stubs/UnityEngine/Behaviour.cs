@@ -49,19 +49,9 @@ namespace UnityEngine
 		}
 
 		public Coroutine StartCoroutine(IEnumerator routine) => Player.Begin(this, routine, null);
-		public Coroutine StartCoroutine(string methodName) => StartByName(methodName, null, false);
-		public Coroutine StartCoroutine(string methodName, object value) => StartByName(methodName, value, true);
-
-		Coroutine StartByName(string methodName, object value, bool hasArg)
-		{
-			int before = Player.routines.Count;
-			if (!Player.Call(this, methodName, value, hasArg, methodName)) Debug.Log("Coroutine '" + methodName + "' couldn't be started!");
-			return Player.routines.Skip(before).FirstOrDefault(r => ReferenceEquals(r.owner, this) && r.name == methodName);
-		}
 
 		/// <summary>Stops the coroutines of this script that were started by this name.</summary>
 		public void StopCoroutine(string methodName) => Player.StopRoutines(this, methodName, false);
-		public void StopAllCoroutines() => Player.StopRoutines(this, null, true);
 
 		public static void print(object message) => Debug.Log(message);
 	}

@@ -33,7 +33,6 @@ namespace UnityEngine
 		}
 
 		public static void DestroyObject(Object o) => Destroy(o);
-		public static void DestroyImmediate(Object o) => Destroy(o);
 
 		static void Kill(GameObject g)
 		{
@@ -121,14 +120,7 @@ namespace UnityEngine
 		public override string name { get => go.name; set => go.name = value; }
 
 		public T GetComponent<T>() where T : Component => go.GetComponent<T>();
-		public Component GetComponent(string type) => go.GetComponent(type);
-		public T GetComponentInChildren<T>() where T : Component => go.GetComponentInChildren<T>();
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component => go.GetComponentsInChildren<T>(includeInactive);
-		public Animation animation => go.animation;
 		public Collider collider => go.collider;
-		public Renderer renderer => go.renderer;
-		public GUIText guiText => go.guiText;
-		public GUITexture guiTexture => go.guiTexture;
 		public void SendMessage(string methodName) => go.SendMessage(methodName);
 		public void SendMessage(string methodName, object value) => go.SendMessage(methodName, value);
 	}
@@ -323,8 +315,6 @@ namespace UnityEngine
 			parentT = p;
 			p?.children.Add(this);
 		}
-
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 
 		public void Rotate(Vector3 eulerAngles) => localRotation = localRotation * Quaternion.Euler(eulerAngles);
 		public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));

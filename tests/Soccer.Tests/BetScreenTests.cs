@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -85,6 +86,7 @@ public class BetScreenTests
 	{
 		var form = BetForm("7", Odds);
 		var vs = Get<UIPopupList>("Popup List Vs");
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", "1234:Ann,55:Bob");
 		vs.selection = "Friend";
 		Player.Frame();
 		var stepper = Get<MainSchedule_BettingHandicapOdds>("Handicap_odds");
@@ -93,10 +95,8 @@ public class BetScreenTests
 		Get<UIPopupList>("Popup List Match_Result").selection = "Team B Win";
 		Get<UISlider>("Slider_Bet").sliderValue = 0.5f;
 		// The friend picker hands back the friend's id, then the name.
-		form.SendMessage("setFriendID", 1234);
-		form.SendMessage("setFriendName", "Ann");
-		Player.Frame();
-		Assert.Equal("Ann", vs.selection);
+		Assert.True(Stage.RunUntil(() => vs.selection == "Ann"));
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", null);
 
 		form.SendMessage("Clicked");
 		Sent(Api + "betdata.php?event=betfrreq&userid=7&frid=1234&matchid=77&vo=0.75&odd=1&coins=50&choice=Team%20B%20Win&type=Frd_MrReq");

@@ -109,12 +109,12 @@ public class CoinScreenTests
 		var friends = new GameObject("Popup List_SelFriend").AddComponent<UIPopupList>();
 		var screen = new GameObject("Send_Coin");
 		screen.AddComponent<SendCoin>();
+		slider.eventReceiver = screen;
 		Assert.True(Stage.RunUntil(() => friends.items.Count == 2));
 		Assert.Equal(new[] { "Ann", "Bob" }, friends.items);
 
 		friends.selection = "Ann";
 		slider.sliderValue = 0.25f;
-		screen.SendMessage("OnSliderChange");   // as the slider reports its change
 		Assert.Equal("1250", amount.text);
 		int sent = Stage.Requests.Count;
 		screen.SendMessage("clicked");

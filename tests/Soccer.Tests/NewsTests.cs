@@ -26,6 +26,43 @@ public class NewsTests
 	}
 
 	[Fact]
+	public void AnErrorReplyGivesNoNewsAndTheNextFetchBuildsTheList()
+	{
+		Stage.Begin();
+		var main = Stage.Start(SceneName.SCENE_NEWS);
+		main.CreateNews();   // as the news screen starts; no news.txt: "ERROR:404 Not Found"
+		Assert.True(Stage.RunUntil(main.NewsIsReady));
+		Assert.Equal(0, main.GetNumOfNews());
+
+		Stage.Write("news.txt", "<news><item h=\"Derby won late\" u=\"http://x/1\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"\"/></news>");
+		main.CreateNews();   // as a reload does
+		Assert.True(Stage.RunUntil(main.NewsIsReady));
+		Assert.Equal("Derby won late", main.GetNews().getElementOf(0).getHeadline());
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void AnArticlePictureIsFittedFromItsOwnSize()
+	{
+		Stage.Begin();
+		Stage.Write("news.txt", "<news><item h=\"Derby\" u=\"http://x/1\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"http://x/wide.png\"/></news>");
+		Stage.Write("headlines.txt", "<headlines/>");
+		// A PNG header of a 350 x 100 picture: signature, then the IHDR chunk's length, name, width and height.
+		Stage.Write("wide.png", new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R', 0, 0, 1, 94, 0, 0, 0, 100, 8, 6 });
+		var main = Stage.Start(SceneName.SCENE_NEWS);
+		Prefab.Child(Prefab.Make("News/Prefab_News", "NewsHeader", "NewsAuthor", "NewsTime"), "PanelImage");
+		var list = new GameObject("UIGridNews_Vertical");
+		list.AddComponent<UIGrid>();
+		list.AddComponent<News>();
+		main.CreateHeadlines();
+
+		UITexture picture = null;
+		Assert.True(Stage.RunUntil(() => (picture = list.GetComponentInChildren<UITexture>()) != null && picture.material != null));
+		Assert.Equal(new Vector3(175, 50, 1), picture.transform.localScale);
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
 	public void MissingReplyComesBackAsError()
 	{
 		Stage.Begin();

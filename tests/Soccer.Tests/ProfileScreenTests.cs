@@ -105,9 +105,10 @@ public class ProfileScreenTests : IDisposable
 		Player.Frame();
 		Assert.Equal("Invite Friends", screen.mFacebookText.text);
 
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", "1001,1002:Bob");
 		screen.SendMessage("LoginFB");
-		Assert.Contains("FacebookSNS.ShowFriendPicker multiSelect=True", log.ToString());
-		screen.SendMessage("inviteSelectedFriend", new List<string> { "1001", "1002" });   // the picker's answer
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", null);
+		Player.Frame();   // the picker answers
 		Assert.Contains("FacebookSNS.InviteFriends [1001,1002]", log.ToString());
 		Sent(Api + "personal_data.php?event=invitenum&userid=42&invnum=2");
 		Assert.Empty(Player.Errors);

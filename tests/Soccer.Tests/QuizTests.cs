@@ -93,7 +93,7 @@ public class QuizTests
 
 	static void Answer(SubQuizGame quiz, string text)
 	{
-		quiz.answer[Array.FindIndex(quiz.label_answer, l => l.text == text)].isChecked = true;
+		Click(quiz.answer[Array.FindIndex(quiz.label_answer, l => l.text == text)]);
 		quiz.SendMessage("submitAnswer");
 	}
 

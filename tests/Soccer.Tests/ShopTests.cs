@@ -103,13 +103,13 @@ public class ShopTests
 			Item("1003", Main.ItemType.JerseyBottom, 0, -1, -1));
 		Assert.Equal("img1002", Icon(Slot(backpack, 0)));
 
-		backpack.mCheckTypeTeam[2].isChecked = true;   // 3_EnglishLeague: LeagueChange reads UICheckbox.current
+		Prefab.Click(backpack.mCheckTypeTeam[2]);   // 3_EnglishLeague: LeagueChange reads UICheckbox.current
 		Assert.Equal("img2002", Icon(Slot(backpack, 0)));
 		Assert.False(Slot(backpack, 1).gameObject.activeSelf);
 		Assert.Equal(340, backpack.mPanelGroupTeam.clipRange.x);
 
-		backpack.mCheckTypeTeam[0].isChecked = true;
-		backpack.mCheckTypeItem[2].isChecked = true;   // 3.ButtonShort
+		Prefab.Click(backpack.mCheckTypeTeam[0]);
+		Prefab.Click(backpack.mCheckTypeItem[2]);   // 3.ButtonShort
 		Assert.Equal("img1003", Icon(Slot(backpack, 0)));
 		Assert.Equal("ChangeJerseyBottom", Slot(backpack, 0).functionName_target2);
 		Assert.Empty(Player.Errors);

@@ -116,9 +116,9 @@ public class TeamScreenTests
 		Assert.Equal(new[] { true, false }, ticks.Select(tick => tick.isChecked));   // Arsenal is a favourite already
 		Player.Frame();
 
-		ticks[1].isChecked = true;
+		Click(ticks[1]);
 		Player.Frame();
-		ticks[0].isChecked = false;
+		Click(ticks[0]);
 		Player.Frame();
 		var favourites = new System.Collections.Generic.List<TeamData>();
 		main.GetFavoriteTeamDataList(ref favourites);

@@ -248,8 +248,9 @@ public class MainSchedule_Betting : MonoBehaviour {
 		if (mTeamASliderScore != null && mTeamBSliderScore != null && mScoreAText != null && mScoreBText != null	)
 		{
 			// Slider values run 0..1. Multiplying gives a bet of 0..100 coins and scores of 0..10,
-			// so a slider at 0.37 shows 37. These are floats, and their text can carry decimals.
-			mBettingValue = mBetAmount.sliderValue * 100;
+			// so a slider at 0.37 shows 37. The bet is rounded to whole coins; the scores are
+			// floats, and their text can carry decimals.
+			mBettingValue = Mathf.Round(mBetAmount.sliderValue * 100);
 			mBetText.text = mBettingValue.ToString ();
 
 			mScoreAVal = mTeamASliderScore.sliderValue * 10;
@@ -439,7 +440,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 		string userID = PlayerPrefs.GetString("userid");
 		string matchID = PlayerPrefs.GetString ("matchid");
 		int convertedBettingValue = 0;
-		// This parse fails for a fractional value such as "37.5", and the amount then becomes 0.
+		// The bet is a whole number of coins, so its text parses as an int.
 		int.TryParse (mBettingValue.ToString(), out convertedBettingValue);
 
 		if(mVsWhoSelect.selection.CompareTo("Server") == 0)

@@ -58,12 +58,12 @@ public class BetScreenTests
 		Get<UIPopupList>("Popup List Match_Result").selection = "Team A Win";
 		Get<UISlider>("Slider_CorScoreA").sliderValue = goalsA;
 		Get<UISlider>("Slider_CorScoreB").sliderValue = goalsB;
-		Get<UISlider>("Slider_Bet").sliderValue = 0.25f;
+		Get<UISlider>("Slider_Bet").sliderValue = 0.6f;   // 0.6 x 100 is 60.000004 in floats: the stake is whole coins
 		Assert.True(Stage.RunUntil(() => Get<UILabel>("Label_OddsValue").text == odd));
-		Assert.Equal("25", Get<UILabel>("Label_Bet").text);
+		Assert.Equal("60", Get<UILabel>("Label_Bet").text);
 
 		form.SendMessage("Clicked");
-		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=25&odd=" + odd + "&event=setmrbet");
+		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=60&odd=" + odd + "&event=setmrbet");
 		Assert.Equal(0f, Get<UISlider>("Slider_Bet").sliderValue);
 	}
 

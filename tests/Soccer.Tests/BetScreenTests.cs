@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -57,12 +58,12 @@ public class BetScreenTests
 		Get<UIPopupList>("Popup List Match_Result").selection = "Team A Win";
 		Get<UISlider>("Slider_CorScoreA").sliderValue = goalsA;
 		Get<UISlider>("Slider_CorScoreB").sliderValue = goalsB;
-		Get<UISlider>("Slider_Bet").sliderValue = 0.25f;
+		Get<UISlider>("Slider_Bet").sliderValue = 0.6f;   // 0.6 x 100 is 60.000004 in floats: the stake is whole coins
 		Assert.True(Stage.RunUntil(() => Get<UILabel>("Label_OddsValue").text == odd));
-		Assert.Equal("25", Get<UILabel>("Label_Bet").text);
+		Assert.Equal("60", Get<UILabel>("Label_Bet").text);
 
 		form.SendMessage("Clicked");
-		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=25&odd=" + odd + "&event=setmrbet");
+		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=60&odd=" + odd + "&event=setmrbet");
 		Assert.Equal(0f, Get<UISlider>("Slider_Bet").sliderValue);
 	}
 
@@ -85,6 +86,7 @@ public class BetScreenTests
 	{
 		var form = BetForm("7", Odds);
 		var vs = Get<UIPopupList>("Popup List Vs");
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", "1234:Ann,55:Bob");
 		vs.selection = "Friend";
 		Player.Frame();
 		var stepper = Get<MainSchedule_BettingHandicapOdds>("Handicap_odds");
@@ -93,10 +95,8 @@ public class BetScreenTests
 		Get<UIPopupList>("Popup List Match_Result").selection = "Team B Win";
 		Get<UISlider>("Slider_Bet").sliderValue = 0.5f;
 		// The friend picker hands back the friend's id, then the name.
-		form.SendMessage("setFriendID", 1234);
-		form.SendMessage("setFriendName", "Ann");
-		Player.Frame();
-		Assert.Equal("Ann", vs.selection);
+		Assert.True(Stage.RunUntil(() => vs.selection == "Ann"));
+		Environment.SetEnvironmentVariable("FACEBOOK_FRIENDS", null);
 
 		form.SendMessage("Clicked");
 		Sent(Api + "betdata.php?event=betfrreq&userid=7&frid=1234&matchid=77&vo=0.75&odd=1&coins=50&choice=Team%20B%20Win&type=Frd_MrReq");

@@ -31,6 +31,7 @@ public static class Scene
 		main.mHeaderObjectButtonL = Make("ButtonLeft", header);
 		main.mIconButtonL = Sprite("IconLeft", main.mHeaderObjectButtonL).gameObject;
 		main.mHeaderObjectButtonR = Make("ButtonRight", header);
+		main.mHeaderObjectButtonR.AddComponent<Header_ButtonRight>();
 		main.mIconButtonR = Sprite("IconRight", main.mHeaderObjectButtonR).gameObject;
 		main.SidebarButton = Sprite("SidebarButton", header);
 		main.SidebarIcon = Sprite("SidebarIcon", header);
@@ -41,10 +42,12 @@ public static class Scene
 		main.mBackground = Make("Background");
 		main.mActiveObject = Make("PanelActive", anchor);
 
-		main.mCharacter3D = Make("Character3D");
+		main.mCharacter3D = Make("Scene");
 		main.mModel3D = Make("Model3D", main.mCharacter3D);
+		main.SpinModel = main.mModel3D.AddComponent<CapsuleCollider>();
 		main.BoyCharAnim = Make("Boy_Model", main.mModel3D).AddComponent<Animation>();
 		main.BallAnim = Make("Ball_Model", main.mModel3D).AddComponent<Animation>();
+		Make("soccerball_joint", main.BallAnim.gameObject).AddComponent<BallDirection>();
 		main.Shirt_Material = new Material(null);
 		main.Short_Material = new Material(null);
 		main.Socks_Material = new Material(null);

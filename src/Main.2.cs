@@ -98,7 +98,7 @@ public partial class Main : MonoBehaviour {
 	
 	/// <summary>
 	/// loadingcount is a counter, not a flag. Every set must be matched by a sub, or Update keeps
-	/// the loading overlay on (count above zero) or hides it too early.
+	/// the loading overlay on (count above zero).
 	/// </summary>
 	public void setLoadingCount()
 	{
@@ -192,6 +192,14 @@ public partial class Main : MonoBehaviour {
 			SwitchScene(SceneName.SCENE_PROFILE);
 		}
 		
+		// After a sign-in: the profile and the items of the new user, as Awake and Start load them.
+		if(mbProfileUpdate)
+		{
+			mbProfileUpdate = false;
+			mProfile.initOther(PlayerPrefs.GetString("userid"), ref mErrorMessage);
+			mInventoryData.init(PlayerPrefs.GetString("userid"), ref mErrorMessage);
+		}
+		
 		
 		
 		// The quiz answer and edit avatar screens hide the banner. It is hidden only when it was
@@ -205,9 +213,9 @@ public partial class Main : MonoBehaviour {
 			AdmobAd.Instance().ShowBannerAd();
 		}
 		
-		// The coin label refreshes only on these three scenes, and only after the profile request
+		// The coin label refreshes only on these four scenes, and only after the profile request
 		// has finished.
-		if(mActiveScene == SceneName.SCENE_REDEEM_COIN || mActiveScene == SceneName.SCENE_HEAD2HEAD || mActiveScene == SceneName.SCENE_QUIZ_ANSWER)
+		if(mActiveScene == SceneName.SCENE_REDEEM_COIN || mActiveScene == SceneName.SCENE_HEAD2HEAD || mActiveScene == SceneName.SCENE_HEAD2HEADFIXTURES || mActiveScene == SceneName.SCENE_QUIZ_ANSWER)
 		{
 			if(_updateCoin && mProfile.isDone())
 			{
@@ -218,8 +226,6 @@ public partial class Main : MonoBehaviour {
 		}
 		if(loadingcount>0){
 			SetLoading(true);
-		}else{
-			SetLoading(false);	
 		}
 		
 		// Open notification

@@ -352,6 +352,7 @@ public partial class Main : MonoBehaviour
 		// destroyed.
 		mPassiveObject.name = "PanelActive";
 		Destroy(mActiveObject);
+		Destroy(mHeaderSpawnedObjectButton);
 		mActiveObject = mPassiveObject;
 	}
 

@@ -339,9 +339,13 @@ public class Profile_Created : MonoBehaviour
         }
 
         // A guest's only request is the sign-in's registeruser (setUsernameFacebook): its reply is the
-        // user id, kept by isComplete, and the profile of that user is loaded on the next frame.
+        // user id, kept by isComplete, and the profile of that user is loaded on the next frame, here
+        // and in Main (with the user's items).
         if (string.Compare(PlayerPrefs.GetString("userid"), "0") == 0 && mProfile.isComplete())
+        {
             doUpdateProfile();
+            mScriptMain.doProfileUpdate();
+        }
 
         // This block runs on every frame in which isDone() returns true, so the labels, avatar ids
         // and button text are rewritten from PlayerPrefs each time, not just once per load.

@@ -175,6 +175,7 @@ public class SubTeams_Fixtures : MonoBehaviour {
 				}
 			// Set only after every group is built; callers use IsFixturesCreated to check this.
 			mFixturesCreated = true;
+			GameObject.Find("Anchor").GetComponent<Main>().SetLoading(false);
 		}
 
 

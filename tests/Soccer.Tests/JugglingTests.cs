@@ -19,10 +19,8 @@ public class JugglingTests
 		for (int i = 1; i <= 4; i++)
 			Child<UISlicedSprite>(board, "Tutorial_Ball_trail" + i);
 		// The profile screen, as SwitchScene(SCENE_PROFILE) leaves it.
-		var joint = new GameObject("soccerball_joint");
-		joint.AddComponent<BallDirection>();
+		var joint = GameObject.Find("soccerball_joint");
 		new GameObject("Panel_Soccer_Ball").AddComponent<UISprite>();
-		Child(new GameObject("Scene"), "Model3D");
 		var stats = new GameObject("StatsContent");
 		foreach (var name in new[] { "LabelCoinValue", "LabelExpValue", "LabelLevelValue", "LabelMaxJugglingValue", "LabelNickValue", "LabelWinPercValue" })
 			Child<UILabel>(stats, name);

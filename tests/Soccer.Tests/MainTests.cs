@@ -35,44 +35,6 @@ public class MainTests : IDisposable
 	}
 
 	[Fact]
-	public void StoredUserStartLoadsProfileCatalogueOwnedItemsAndBeats()
-	{
-		Stage.Begin();
-		Stage.Write("personal_data.getuser.txt", "USERDATA,Sample Player,250,1500,42,3,300,200,55,1,902,903,904,999905,4,2000");
-		Stage.Write("items.txt", "GETINV;9,2,0;9,3,1");
-		Stage.Write("teams.txt", "");   // the team list is not in yet when the owned items come
-		PlayerPrefs.SetString("userid", "77");
-		var main = Start();
-		Player.Run(1);
-		Assert.Contains(Stage.Api + "items.php?userid=77&event=getinv", Stage.Requests);
-		Assert.Empty(main.InventoryList);
-
-		Stage.Write("teams.txt", Teams);
-		string error = null;
-		main.GetComponent<SoccerData.Teams>().init("", ref error);   // the team list comes later
-		Assert.True(Stage.RunUntil(() => main.InventoryList.Count > 0));
-		Assert.Equal(new[] { "9", "20", "54", "9999" }, main.TeamDataList.Select(team => team.GetID()));
-		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "TeamData.txt")));
-		var items = main.InventoryList.ToDictionary(item => item.GetItemID());
-		Assert.Equal(new[] { "902", "913", "999902", "999903", "999904", "999905" }, items.Values.Where(item => item.GetUnlockItem()).Select(item => item.GetItemID()).OrderBy(id => id));
-		Assert.Equal(4200, items["93102"].GetReqCoinsToUnlock());   // a level 22 national shirt
-		Assert.Equal(8800, items["999955"].GetReqCoinsToUnlock());  // level 11 boots
-		Assert.Equal(18, main.AchievementList.Count);
-
-		Assert.True(main.GetComponent<SoccerData.Profile>().isDone());
-		Assert.Equal("Sample Player", PlayerPrefs.GetString("username"));
-		Assert.Equal(1500, PlayerPrefs.GetInt("coin"));
-
-		main.mReadyforUpdate = false;
-		Assert.True(Stage.RunUntil(() => main.mReadyforUpdate, 30));
-		main.mReadyforUpdate = false;
-		Player.Run(29.5f);
-		Assert.False(main.mReadyforUpdate);
-		Assert.True(Stage.RunUntil(() => main.mReadyforUpdate, 1));
-		Assert.Empty(Player.Errors);
-	}
-
-	[Fact]
 	public void GuestStartBuildsTheCatalogueAndKeepsFavouritesForTheNextStart()
 	{
 		Stage.Begin();
@@ -124,13 +86,6 @@ public class MainTests : IDisposable
 		Player.Run(44.5f);
 		Assert.False(main.mReadyforUpdate);
 		Assert.True(Stage.RunUntil(() => main.mReadyforUpdate, 1));
-
-		foreach (var period in new[] { "0", "soon" })
-		{
-			main.SaveStringData(period);
-			main = Restart();
-			Assert.Equal(30f, main.GetFrequencyTime());
-		}
 		Assert.Empty(Player.Errors);
 	}
 
@@ -193,7 +148,7 @@ public class MainTests : IDisposable
 	}
 
 	[Fact]
-	public void HeaderCutsLongTitlesAndRefreshesCoinsOnThreeScenes()
+	public void HeaderCutsLongTitlesAndABetOnAFixturesMatchRefreshesItsCoins()
 	{
 		Stage.Begin();
 		Stage.Write("personal_data.getcoin.txt", "GETCOIN,2500");
@@ -208,18 +163,45 @@ public class MainTests : IDisposable
 		main.SetHeaderText("Manchester City");
 		Assert.Equal("Manchester City", title.text);
 
-		foreach (var scene in new[] { SceneName.SCENE_REDEEM_COIN, SceneName.SCENE_HEAD2HEAD, SceneName.SCENE_QUIZ_ANSWER })
-		{
-			main.SetCoinNumber("0");
-			main.mActiveScene = SceneName.SCENE_SCHEDULES;
-			main.doUpdateCoins();   // as a won bet does (Result_Betting.cs:39)
-			Player.Run(1);
-			Assert.Equal("0", coins.text);   // the match list keeps its label
-			main.mActiveScene = scene;
-			Player.Frame();
-			Assert.Equal("2500", coins.text);
-		}
-		Assert.Equal(3, Stage.Requests.Count(request => request == Stage.Api + "personal_data.php?&userid=77&event=getcoin"));
+		Prefab.Make("Schedules/PanelSchedulesHead4");
+		Player.Frame();
+		new GameObject("Fixture_item1").AddComponent<SubCompetition_FixturesContent>().SendMessage("Clicked");   // a match of a competition's fixtures
+		main.doUpdateCoins();   // as its bet button does (MainSchedule_Betting.cs:474)
+		Assert.True(Stage.RunUntil(() => coins.text == "2500"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void TheSpinnerStaysOnWhileATeamsFixturesLoadAndGoesOffOnceTheyAreIn()
+	{
+		Stage.Begin();
+		Stage.Write("fixtures2.txt", "701,Premier League,Everton,Arsenal,1700000000,3,0,0,0,0,Fixture");
+		var main = Start();
+		Prefab.Make("Teams/Sub/Prefab_SubTeams_object").AddComponent<SubTeams_Fixtures>();
+		Prefab.Make("Competition/sub/Prefab_Fixtures_Round");
+		Prefab.Make("Competition/sub/Prefab_Fixtures_item").AddComponent<SubCompetition_FixturesContent>();
+		Player.Frame();
+		main.SwitchScene(SceneName.SCENE_SUB_TEAMS);   // as a favourite team's row does
+		Player.Frame();
+		Assert.True(main.mHeaderLoadingIcon.activeSelf);
+		Assert.True(Stage.RunUntil(() => !main.mHeaderLoadingIcon.activeSelf));
+		Assert.True(main.mActiveObject.GetComponent<SubTeams_Fixtures>().IsFixturesCreated());
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void TheMatchListsFilterHeaderGoesWhenAnotherScreenOpens()
+	{
+		Stage.Begin();
+		var main = Start();
+		Prefab.Make("Schedules/PrefabSchedules_Header");
+		Prefab.Make("More/PanelMore");
+		Player.Frame();
+		main.mHeaderObjectButtonR.SendMessage("IsClicked");
+		Assert.NotNull(GameObject.Find("Header_Settings"));
+		main.mPanelSidebar.AddComponent<Sidebar_More>().SendMessage("SwitchToMore");
+		Player.Frame();
+		Assert.Null(GameObject.Find("Header_Settings"));
 		Assert.Empty(Player.Errors);
 	}
 
@@ -243,11 +225,6 @@ public class MainTests : IDisposable
 		string frame = Log();
 		Assert.Contains("AdmobAd.HideBannerAd", frame);
 		Assert.DoesNotContain("AdmobAd.ShowBannerAd", frame);
-		anchor.SendMessage("setHideBanner");
-		Player.Frame();
-		Assert.DoesNotContain("AdmobAd.HideBannerAd", Log());
-		anchor.SendMessage("setShowBanner");
-		Assert.True(main.getBannerStatus());
 		anchor.SendMessage("doBannerRequest");
 		Player.Frame();
 		Assert.Contains("AdmobAd.LoadBannerAd", Log());

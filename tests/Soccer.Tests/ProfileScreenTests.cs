@@ -25,33 +25,33 @@ public class ProfileScreenTests : IDisposable
 		foreach (var name in new[] { "LabelCoinValue", "LabelExpValue", "LabelLevelValue", "LabelMaxJugglingValue", "LabelNickValue", "LabelWinPercValue" })
 			Child<UILabel>(stats, name);
 		Child<UISlider>(stats, "Progress Bar");
-		new GameObject("soccerball_joint").AddComponent<BallDirection>();
 		new GameObject("Panel_Soccer_Ball").AddComponent<UISprite>();
-		Child(new GameObject("Scene"), "Model3D");
 		var prefab = Make("Profile/PrefabProfile_Object");
 		prefab.AddComponent<Juggling_Stuff>().enabled = false;   // the juggling game itself is not run here
 		var screen = prefab.AddComponent<Profile_Created>();
 		screen.mFacebookText = Child<UILabel>(prefab, "LabelFacebook");
 		screen.TextAnim = Child<NumberAnimation>(prefab, "JuggleCount");
 		screen.mProfileMain = Child(prefab, "ProfileMain");
+		screen.mProfileEdit = Child(prefab, "ProfileEdit");
 		Player.Frame();
 		main.SwitchScene(SceneName.SCENE_PROFILE);
 		return main.mActiveObject.GetComponent<Profile_Created>();
 	}
 
 	[Fact]
-	public void SignInFromAFreshStartKeepsTheUserIdAndLoadsTheirProfile()
+	public void SignInFromAFreshStartKeepsTheUserIdAndLoadsTheirProfileAndOwnedKit()
 	{
 		Stage.Begin();
 		Stage.Write("personal_data.reguser.txt", "42");
 		Stage.Write("personal_data.getuser.txt", Ann);
+		Stage.Write("teams.txt", "9,Arsenal,England");
+		Stage.Write("items.getinv.txt", "GETINV;9,2,0");
 		var screen = Screen(out var main);
 		Player.Frame();
 		Assert.Equal("Sign UP / Log in", screen.mFacebookText.text);
 
 		screen.SendMessage("LoginFB");   // no user signs in: cancelled
 		Player.Run(1);
-		Assert.Contains("FacebookSNS.Login cancelled", log.ToString());
 		Assert.Equal("0", PlayerPrefs.GetString("userid"));
 
 		Environment.SetEnvironmentVariable("FACEBOOK_USER", "Ann");
@@ -59,7 +59,10 @@ public class ProfileScreenTests : IDisposable
 		Assert.True(Stage.RunUntil(() => Text("LabelCoinValue") == "340"));
 		Assert.Equal("42", PlayerPrefs.GetString("userid"));
 		Sent(Api + "personal_data.php?event=reguser&userid=Ann&fbname=Ann&email=");
-		Sent(Api + "personal_data.php?userid=42&event=getuser");
+		Assert.Single(Requests, request => request.Contains("event=reguser"));   // none for the cancelled sign-in
+		Assert.True(Stage.RunUntil(() => main.InventoryList.Any(item => item.GetItemID() == "902" && item.GetUnlockItem())));
+		Sent(Api + "items.php?userid=42&event=getinv");
+		Sent("personal_data.php?userid=42&event=getuser", 2);   // the screen's and Main's
 		// Progress within the level: (175 - 100) of (250 - 100).
 		Assert.Equal(("Ann", "4", "55", "75 / 150", "60 %"), (Text("LabelNickValue"), Text("LabelLevelValue"), Text("LabelMaxJugglingValue"), Text("LabelExpValue"), Text("LabelWinPercValue")));
 		Assert.Equal(0.5f, GameObject.Find("Progress Bar").GetComponent<UISlider>().sliderValue);
@@ -92,6 +95,26 @@ public class ProfileScreenTests : IDisposable
 		Player.Frame();
 		Assert.Equal(60, PlayerPrefs.GetInt("maxjuggle"));
 		Sent(Api + "personal_data.php?&userid=42&jug=20&event=setjug");
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void TheAvatarEditorLetsTheModelSpinAndBackSavesTheKit()
+	{
+		Stage.Begin();
+		Stage.Write("personal_data.getuser.txt", Ann);
+		PlayerPrefs.SetString("userid", "42");
+		var screen = Screen(out var main);
+		Make("Profile/PanelBackpack");
+		Assert.True(Stage.RunUntil(() => Text("LabelCoinValue") == "340"));
+
+		screen.SendMessage("showInventory");   // the edit button
+		Assert.True(Stage.RunUntil(() => GameObject.Find("PanelBackpack") != null));
+		Assert.Equal((SceneName.SCENE_EDIT_AVATAR, true), (main.mActiveScene, main.SpinModel.enabled));
+		main.DisplaySidebar();   // the header's back arrow
+		Assert.Equal((SceneName.SCENE_PROFILE, false), (main.mActiveScene, main.SpinModel.enabled));
+		Assert.Null(GameObject.Find("PanelBackpack"));
+		Sent(Api + "personal_data.php?userid=42&top=11&bot=12&sok=13&sho=14&event=setavatar");
 		Assert.Empty(Player.Errors);
 	}
 

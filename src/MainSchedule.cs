@@ -169,7 +169,7 @@ public class MainSchedule : MonoBehaviour {
                                 }
                                 else if (string.Compare(matches.getElementOf(count).getTimeFixture(), "Abandoned") == 0)
                                 {
-                                    Time.text = "ABX";
+                                    Time.text = "ABD";
                                 }
                                 else if (string.Compare(matches.getElementOf(count).getTimeFixture(), "Not started") == 0)
                                 {

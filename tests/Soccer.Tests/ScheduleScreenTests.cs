@@ -79,7 +79,7 @@ public class ScheduleScreenTests
 		main.mReadyforUpdate = true;
 		Assert.True(Stage.RunUntil(() => !main.mReadyforUpdate, 1));
 		Assert.Equal(new[] { "Ayr", "2", "Bath", "1", "FT" }, Texts(rows[0]));
-		Assert.Equal(new[] { "Cork", "", "Dover", "", "ABX" }, Texts(rows[1]));
+		Assert.Equal(new[] { "Cork", "", "Dover", "", "ABD" }, Texts(rows[1]));
 		Assert.Equal(new[] { "Elche", "1", "Fulda", "0", time }, Texts(rows[2]));   // today shows a live match's kick-off
 		Assert.Equal(new[] { "Gent", "", "Hove", "", "ABX" }, Texts(rows[3]));
 		Assert.Equal(new[] { "Iona", "0", "Jena", "0", "Postponed" }, Texts(rows[4]));   // yesterday shows the status itself

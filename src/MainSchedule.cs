@@ -70,13 +70,17 @@ public class MainSchedule : MonoBehaviour {
 
             matches.init("MATCHESTIME", string.Empty, mnUnixTime, mnReqType, ref errMessage);
 
+		    // Set at once so a refresh request is sent only once. The flag is cleared only by the
+		    // reset block below.
+		    mDoneUpdatingTodayMatch = true;
+        }
+
+        // Once the new reply is in, the rows the build step made are rewritten from it.
+        if (transform.childCount > 0 && matches.isDone())
+        {
             mMaxLeagueToday = matches.getLeagueCount();
 
             int count = 0;
-		
-		    // Set before the loop so a refresh request rewrites the rows only once. The flag is
-		    // cleared only by the reset block below.
-		    mDoneUpdatingTodayMatch = true;
 
             // Rewrites rows already on screen without creating any. This assumes the league and
             // match counts still match what the build step created.

@@ -64,13 +64,17 @@ public class MainScheduleTomorrow : MonoBehaviour {
 		{
 		
 			print ("Update TOMORROW");
-			// This second init refreshes the data and then rewrites labels on rows already built.
-			// It assumes the header and row objects exist with the same names and counts;
-			// FindChild returns null for a missing league or match and the chained .transform then
-			// throws.
+			// This second init refreshes the data; the labels on rows already built are rewritten
+			// once its reply is in.
 			matches.init( "MATCHESTIME", string.Empty, mnUnixTime, mnReqType, ref errMessage);
 			mDoneUpdatingTomorrowMatch = true;
-			
+		}
+		
+		// The rewrite assumes the header and row objects exist with the same names and counts;
+		// FindChild returns null for a missing league or match and the chained .transform then
+		// throws.
+		if(transform.childCount > 0 && matches.isDone())
+		{
 			// IndexIncreaser walks the flat match list while the two loops walk league then row,
 			// so getCountContentLeague must sum to the list size in the same league order.
 			mMaxLeagueToday = matches.getLeagueCount();
@@ -198,7 +202,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 				
 			}
 			
-		}//if(!mDoneUpdatingTomorrowMatch)
+		}//if(transform.childCount > 0 && matches.isDone())
 		
 		// set profile coin
 		if(mProfile.isDone())

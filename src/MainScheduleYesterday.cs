@@ -58,12 +58,15 @@ public class MainScheduleYesterday : MonoBehaviour {
 		if(!mDoneUpdatingYesterdayMatch)
 		{
 			print ("Update Yesterday");
-			// Refreshes data then rewrites labels on existing rows found by name; a missing
-			// League, Tween or Match child makes FindChild return null and the chained access
-			// throw.
+			// Refreshes data; once its reply is in, the labels on existing rows are rewritten.
 			matches2.init( "MATCHESTIME", string.Empty, mnUnixTime, mnReqType, ref errMessage);
 			mDoneUpdatingYesterdayMatch = true;
-			
+		}
+		
+		// Rows are found by name; a missing League, Tween or Match child makes FindChild return
+		// null and the chained access throw.
+		if(transform.childCount > 0 && matches2.isDone())
+		{
 			// IndexIncreaser follows the flat list, so per-league counts must add up to it in the
 			// same league order.
 			mMaxLeagueToday = matches2.getLeagueCount();
@@ -186,7 +189,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 				
 			}
 			
-		}//if(!mDoneUpdatingYesterdayMatch)
+		}//if(transform.childCount > 0 && matches2.isDone())
 			
 		// set profile coin
 		if(mProfile.isDone())

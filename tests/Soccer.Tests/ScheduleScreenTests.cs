@@ -61,30 +61,33 @@ public class ScheduleScreenTests
 	static string[] Texts(GameObject row) => RowLabels.Select(name => row.transform.Find(name).GetComponent<UILabel>().text).ToArray();
 
 	[Fact]
-	public void HeartbeatRewritesTheRowsOfEachDayAndIsClearedOnceAllThreeAreDone()
+	public void HeartbeatRewritesTheRowsOfEachDayFromItsNewReplyAndIsClearedOnceAllThreeAsked()
 	{
 		Stage.Begin();
 		const long kickOff = 1700000000;
 		string time = DateTimeOffset.FromUnixTimeSeconds(kickOff).LocalDateTime.ToString("HH:mm");
-		Stage.Write("matches.0.txt", "<matches>" + Match("Premier", "Ayr", "Bath", kickOff, 11, "2", "1", "Finished")
-			+ Match("Premier", "Cork", "Dover", kickOff, 12, "1", "1", "Abandoned") + Match("Liga", "Elche", "Fulda", kickOff, 13, "1", "0", "45'") + "</matches>");
-		Stage.Write("matches.1.txt", "<matches>" + Match("Cup", "Gent", "Hove", kickOff, 14, "", "", "Abandoned") + "</matches>");
-		Stage.Write("matches.2.txt", "<matches>" + Match("Cup", "Iona", "Jena", kickOff, 15, "0", "0", "Postponed") + "</matches>");
+		var replies = new[] { "<matches>" + Match("Premier", "Ayr", "Bath", kickOff, 11, "2", "1", "Finished")
+			+ Match("Premier", "Cork", "Dover", kickOff, 12, "1", "1", "Abandoned") + Match("Liga", "Elche", "Fulda", kickOff, 13, "1", "0", "45'") + "</matches>",
+			"<matches>" + Match("Cup", "Gent", "Hove", kickOff, 14, "", "", "Abandoned") + "</matches>",
+			"<matches>" + Match("Cup", "Iona", "Jena", kickOff, 15, "0", "0", "Postponed") + "</matches>" };
+		for (int day = 0; day < 3; day++) Stage.Write($"matches.{day}.txt", replies[day].Replace("h=\"", "h=\"Old"));
 		var main = Start();
 		var (today, tomorrow, yesterday) = Lists();
 		var rows = new[] { Row(today, 1, 1), Row(today, 1, 2), Row(today, 2, 1), Row(tomorrow, 1, 1), Row(yesterday, 1, 1) };
 		Player.Frame();   // Start: each day asks
 		Assert.True(Stage.RunUntil(() => today.matches.getSize() == 3 && tomorrow.matches.getSize() == 1 && yesterday.matches2.getSize() == 1));
 
+		for (int day = 0; day < 3; day++) Stage.Write($"matches.{day}.txt", replies[day]);
 		main.mReadyforUpdate = true;
 		Assert.True(Stage.RunUntil(() => !main.mReadyforUpdate, 1));
+		Stage.Sent("matches.php", 6);   // each day asked again
+		Assert.True(Stage.RunUntil(() => !rows.Any(row => Texts(row)[0].StartsWith("Old")), 1));
 		Assert.Equal(new[] { "Ayr", "2", "Bath", "1", "FT" }, Texts(rows[0]));
 		Assert.Equal(new[] { "Cork", "", "Dover", "", "ABD" }, Texts(rows[1]));
 		Assert.Equal(new[] { "Elche", "1", "Fulda", "0", time }, Texts(rows[2]));   // today shows a live match's kick-off
 		Assert.Equal(new[] { "Gent", "", "Hove", "", "ABX" }, Texts(rows[3]));
 		Assert.Equal(new[] { "Iona", "0", "Jena", "0", "Postponed" }, Texts(rows[4]));   // yesterday shows the status itself
 		Assert.False(today.mDoneUpdatingTodayMatch || tomorrow.mDoneUpdatingTomorrowMatch || yesterday.mDoneUpdatingYesterdayMatch);
-		Stage.Sent("matches.php", 6);   // each day asked again
 		Assert.Empty(Player.Errors);
 	}
 

@@ -3,7 +3,7 @@ using SoccerData;
 
 /// <summary>
 /// Keeps the live-only and settings flags for the schedule list; Awake resets both to false so
-/// every load starts with all matches shown.
+/// every load starts with all matches shown. Update applies the live-only flag to the day tables.
 /// </summary>
 public class Schedules_Created : MonoBehaviour {
 
@@ -44,5 +44,17 @@ public class Schedules_Created : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// The live-only filter: while it is on, the day tables below show only the rows of matches
+		// under way, those whose status is none of the ones the tables name.
+		foreach (Matches matches in GetComponentsInChildren<Matches>(false)) {
+			int count = 0;
+			for (int Lea = 0; Lea < matches.getLeagueCount(); Lea++) {
+				for (int Con = 0; Con < matches.getCountContentLeague()[Lea]; Con++) {
+					string status = matches.getElementOf(count++).getTimeFixture();
+					bool underWay = !(string.IsNullOrEmpty(status) || status == "Finished" || status == "Not started" || status == "Abandoned" || status == "Canceled");
+					matches.transform.Find("League" + (Lea + 1) + "/Tween/Match" + (Con + 1)).gameObject.SetActive(!mShowLiveOnly || underWay);
+				}
+			}
+		}
 	}
 }

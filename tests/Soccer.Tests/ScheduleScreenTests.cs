@@ -131,6 +131,38 @@ public class ScheduleScreenTests
 		Assert.Empty(Player.Errors);
 	}
 
+	[Fact]
+	public void LiveOnlyFilterShowsOnlyTheMatchesUnderWayInEachDayUntilItIsOff()
+	{
+		Stage.Begin();
+		const long kickOff = 1700000000;
+		Stage.Write("matches.0.txt", "<matches>" + Match("Liga", "Ayr", "Bath", kickOff, 11, "1", "0", "45'") + Match("Liga", "Cork", "Dover", kickOff, 12, "", "", "") + "</matches>");
+		Stage.Write("matches.1.txt", "<matches>" + Match("Cup", "Elche", "Fulda", kickOff, 13, "", "", "Not started") + Match("Cup", "Gent", "Hove", kickOff, 14, "0", "0", "HT") + "</matches>");
+		Stage.Write("matches.2.txt", "<matches>" + Match("Cup", "Iona", "Jena", kickOff, 15, "2", "0", "Finished") + Match("Cup", "Kent", "Leeds", kickOff, 16, "", "", "Abandoned")
+			+ Match("Serie A", "Mainz", "Nice", kickOff, 17, "", "", "Canceled") + Match("Serie A", "Oslo", "Pisa", kickOff, 18, "1", "1", "ET") + "</matches>");
+		var main = Start();
+		Child(Make("Schedules/PrefabSchedule_Header"), "Tween");
+		Make("Schedules/PrefabSchedule_Content", RowLabels).AddComponent<Schedules_Content>();
+		var screen = Make("Schedules/PrefabSchedules_Object");
+		screen.AddComponent<Schedules_Created>();
+		Child(screen, "Table_Matches").AddComponent<MainSchedule>();
+		Child(screen, "Table_MatchesTomorrow").AddComponent<MainScheduleTomorrow>();
+		Child(screen, "Table_Matches_Yesterday").AddComponent<MainScheduleYesterday>();
+		main.mActiveScene = SceneName.SCENE_NONE;
+		main.SwitchScene(SceneName.SCENE_SCHEDULES);
+		var left = new GameObject("ButtonLeft").AddComponent<Header_ButtonLeft>();
+		string[] Shown() => main.mActiveObject.GetComponentsInChildren<Schedules_Content>(false).Select(row => Text(row, "Label_TeamA")).ToArray();
+		Assert.True(Stage.RunUntil(() => Shown().Length == 8));
+
+		left.SendMessage("IsClicked");
+		Player.Frame();
+		Assert.Equal(new[] { "Ayr", "Gent", "Oslo" }, Shown());
+		left.SendMessage("IsClicked");
+		Player.Frame();
+		Assert.Equal(8, Shown().Length);
+		Assert.Empty(Player.Errors);
+	}
+
 	/// <summary>Main with two teams whose logos it knows, and the match id the list row stored.</summary>
 	static Main StartWithMatch()
 	{

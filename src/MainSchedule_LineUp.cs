@@ -85,27 +85,6 @@ public class MainSchedule_LineUp : MonoBehaviour {
 				GameObject.Find("Team2Player1_GK").transform.FindChild("PlayerName").GetComponent<UILabel>().text = mMatchDetail.getAwayLineupGoalkeeper()[0];
 				
 				//collecting data per team dgn sequence yg bener
-				for(int i = 0; i < mMatchDetail.getHomeLineupDefense().Length; i++){
-					listTeam1.Add(mMatchDetail.getHomeLineupDefense()[i]);
-				}
-				for(int i = 0; i < mMatchDetail.getAwayLineupDefense().Length; i++){
-					listTeam2.Add(mMatchDetail.getAwayLineupDefense()[i]);
-				}
-				
-				for(int i = 0; i < mMatchDetail.getHomeLineupMidfield().Length; i++){
-					listTeam1.Add(mMatchDetail.getHomeLineupMidfield()[i]);
-				}
-				for(int i = 0; i < mMatchDetail.getAwayLineupMidfield().Length; i++){
-					listTeam2.Add(mMatchDetail.getAwayLineupMidfield()[i]);
-				}
-				
-				for(int i = 0; i < mMatchDetail.getHomeLineupFoward().Length; i++){
-					listTeam1.Add(mMatchDetail.getHomeLineupFoward()[i]);
-				}
-				for(int i = 0; i < mMatchDetail.getAwayLineupFoward().Length; i++){
-					listTeam2.Add(mMatchDetail.getAwayLineupFoward()[i]);
-				}
-				
 				for(int i = 0; i < aDefLength; i++){
 					listTeam1.Add(mMatchDetail.getHomeLineupDefense()[i]);
 				}
@@ -133,14 +112,15 @@ public class MainSchedule_LineUp : MonoBehaviour {
 					listTeam1.Add("Player");
 					print(i);
 				}
-				// Reverse runs after padding, so the placeholders end up at the front of the list.
-				listTeam1.Reverse();	
+				// Two placeholders lead, for slots 0 and 1 (the keeper is a scene object), so slots 2
+				// to 11 keep the reply's order: defence, midfield, attack.
+				listTeam1.InsertRange(0, new string[] { "Player", "Player" });	
 				
 				for(int i = listTeam2.Count; i < 13; i++){
 					listTeam2.Add("Player");
 					print(i);
 				}
-				listTeam2.Reverse();
+				listTeam2.InsertRange(0, new string[] { "Player", "Player" });
 				
 				
 				
@@ -383,16 +363,14 @@ public class MainSchedule_LineUp : MonoBehaviour {
 				case "4-2-2-2":
 				case "4-4-2":
 					foreach(Transform t in this.transform){
-						// In this layout the 4-4-2 rows are swapped compared with the other away
-						// layouts: slots 2 to 5 sit at -620 and slots 6 to 9 at -730.
-						if(t.name == "Team2Player2"){ t.transform.localPosition = new Vector3(150f, -620f, 1f); }   
-						if(t.name == "Team2Player3"){ t.transform.localPosition = new Vector3(60f, -620f, 1f); }   
-						if(t.name == "Team2Player4"){ t.transform.localPosition = new Vector3(-60f, -620f, 1f); }   
-						if(t.name == "Team2Player5"){ t.transform.localPosition = new Vector3(-150f, -620f, 1f); }   
-						if(t.name == "Team2Player6"){ t.transform.localPosition = new Vector3(150f, -730f, 1f); } 
-						if(t.name == "Team2Player7"){ t.transform.localPosition = new Vector3(60f, -730f, 1f); }   
-						if(t.name == "Team2Player8"){ t.transform.localPosition = new Vector3(-60f, -730f, 1f); }   
-						if(t.name == "Team2Player9"){ t.transform.localPosition = new Vector3(-150f, -730f, 1f); }   
+						if(t.name == "Team2Player2"){ t.transform.localPosition = new Vector3(150f, -730f, 1f); }   
+						if(t.name == "Team2Player3"){ t.transform.localPosition = new Vector3(60f, -730f, 1f); }   
+						if(t.name == "Team2Player4"){ t.transform.localPosition = new Vector3(-60f, -730f, 1f); }   
+						if(t.name == "Team2Player5"){ t.transform.localPosition = new Vector3(-150f, -730f, 1f); }   
+						if(t.name == "Team2Player6"){ t.transform.localPosition = new Vector3(150f, -620f, 1f); } 
+						if(t.name == "Team2Player7"){ t.transform.localPosition = new Vector3(60f, -620f, 1f); }   
+						if(t.name == "Team2Player8"){ t.transform.localPosition = new Vector3(-60f, -620f, 1f); }   
+						if(t.name == "Team2Player9"){ t.transform.localPosition = new Vector3(-150f, -620f, 1f); }   
 						if(t.name == "Team2Player10"){ t.transform.localPosition = new Vector3(100f, -516f, 1f); }
 						if(t.name == "Team2Player11"){ t.transform.localPosition = new Vector3(-100f, -516f, 1f); }
 					}

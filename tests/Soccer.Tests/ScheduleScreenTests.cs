@@ -273,25 +273,47 @@ public class ScheduleScreenTests
 		Assert.False(GameObject.Find("LabelIfStatisticUnavailable"));
 	}
 
-	[Fact]
-	public void LineUpShowsTheKeepersAndEveryPlayerWithAShortName()
+	/// <summary>The line-up grid on its pitch, with the keepers' objects of the scene, once the reply is drawn.</summary>
+	static MainSchedule_LineUp LineUp(string reply)
 	{
 		StartWithMatch();
-		// Names after the first of a list come with the space that followed the ';': those are shortened.
-		Stage.Write("match.LINEUP.txt", "LINEUP,4-4-2,4-4-2,Ann,Bob,Al Ak; Ryan Giggs; Cy Ck; Di Dk,B1;B2;B3;B4,Em Ek; Fa Fk; Gil Gk; Hu Hk,B5;B6;B7;B8,Ix Ik; Jo Jk,B9;B10");
+		Stage.Write("match.LINEUP.txt", reply);
 		Make("Schedules/PrefabSchedules_LineUpItem", "PlayerName");
 		foreach (var keeper in new[] { "Team1Player1_GK", "Team2Player1_GK" }) Child<UILabel>(Child(null, keeper), "PlayerName");
 		Child(null, "LabelIfLineUpUnavailable");
 		var pitch = new GameObject("Panel_LineUp");
 		pitch.AddComponent<UIDraggablePanel>();
 		var lineUp = Child(pitch, "UIGrid_LineUp").AddComponent<MainSchedule_LineUp>();
-
 		Assert.True(Stage.RunUntil(lineUp.IsLineUpLoaded));
+		return lineUp;
+	}
+
+	[Fact]
+	public void LineUpShowsTheKeepersAndEveryPlayerWithAShortName()
+	{
+		// Names after the first of a list come with the space that followed the ';': those are shortened.
+		var lineUp = LineUp("LINEUP,4-4-2,4-4-2,Ann,Bob,Al Ak; Ryan Giggs; Cy Ck; Di Dk,B1;B2;B3;B4,Em Ek; Fa Fk; Gil Gk; Hu Hk,B5;B6;B7;B8,Ix Ik; Jo Jk,B9;B10");
 		Assert.Equal(("Ann", "Bob"), (Text("Team1Player1_GK/PlayerName"), Text("Team2Player1_GK/PlayerName")));
 		string[] Names(string team) => lineUp.transform.Cast<Transform>().Where(t => t.name.StartsWith(team)).Select(t => t.Find("PlayerName").GetComponent<UILabel>().text).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 		Assert.Equal(new[] { "Al Ak", "C. Ck", "D. Dk", "Em Ek", "F. Fk", "G. Gk", "H. Hk", "Ix Ik", "J. Jk", "R. Giggs" }, Names("Team1Player"));
 		Assert.Equal(Enumerable.Range(1, 10).Select(i => "B" + i).OrderBy(n => n, StringComparer.Ordinal), Names("Team2Player"));
 		Assert.False(GameObject.Find("LabelIfLineUpUnavailable"));
+	}
+
+	[Theory]
+	[InlineData("4-4-2", "4-3-3")]
+	[InlineData("4-3-3", "4-4-2")]
+	public void LineUpPutsEachPlayerOnTheRowOfHisLine(string home, string away)
+	{
+		// Players named by side and line (HD1 is the home side's first defender).
+		string Line(string side, string formation, int line) => string.Join(";", Enumerable.Range(1, int.Parse(formation.Split('-')[line])).Select(i => side + "DMF"[line] + i));
+		var lineUp = LineUp($"LINEUP,{home},{away},HK,AK,{Line("H", home, 0)},{Line("A", away, 0)},{Line("H", home, 1)},{Line("A", away, 1)},{Line("H", home, 2)},{Line("A", away, 2)}");
+		// Home from the back row down the pitch, away from the back row up it.
+		var rows = new System.Collections.Generic.Dictionary<string, float> { ["HD"] = -200, ["HM"] = -310, ["HF"] = -420, ["AD"] = -730, ["AM"] = -620, ["AF"] = -516 };
+
+		var players = lineUp.transform.Cast<Transform>().Select(t => (t.Find("PlayerName").GetComponent<UILabel>().text, t.localPosition.y)).ToArray();
+		Assert.Equal(20, players.Length);
+		Assert.All(players, player => Assert.Equal(rows[player.text.Substring(0, 2)], player.y));
 	}
 
 	[Theory]

@@ -104,8 +104,8 @@ public class UtopiaInputManager
 
 	public void Update()
 	{
-		// Stationary phases do not call Update, so the frame count and status only advance on
-		// movement.
+		// A resting finger is updated as a moving one, so its frame count and status advance every
+		// frame and a still touch turns into a hold.
 		foreach (Touch touch in Input.touches)
 		{
 			switch (touch.phase)
@@ -114,9 +114,8 @@ public class UtopiaInputManager
 					AddTouch(touch);
 					break;
 				case TouchPhase.Moved:
-					UpdateTouch(touch);
-					break;
 				case TouchPhase.Stationary:
+					UpdateTouch(touch);
 					break;
 				case TouchPhase.Ended:
 				case TouchPhase.Canceled:

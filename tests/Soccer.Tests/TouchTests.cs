@@ -23,12 +23,11 @@ public class TouchTests
 		Stage.Begin();
 		new GameObject("Main").AddComponent<UtopiaMain>();
 
-		// A still finger is tapped from its first frame, stays a tap for two frames, then is held.
+		// A finger at rest or barely moving is tapped from its first frame, stays a tap for two frames, then is held.
 		Assert.True(Touch(TouchPhase.Began, 100, 100).IsTapped());
-		Assert.True(Touch(TouchPhase.Stationary, 100, 100).IsTapped());
+		Assert.Equal(TOUCH_STATUS_TAP, Touch(TouchPhase.Stationary, 100, 100).GetTouchStatus());
 		Assert.Equal(TOUCH_STATUS_TAP, Touch(TouchPhase.Moved, 101, 101).GetTouchStatus());
-		Assert.Equal(TOUCH_STATUS_TAP, Touch(TouchPhase.Moved, 102, 101).GetTouchStatus());
-		Assert.Equal(TOUCH_STATUS_HOLD, Touch(TouchPhase.Moved, 102, 102).GetTouchStatus());
+		Assert.Equal(TOUCH_STATUS_HOLD, Touch(TouchPhase.Stationary, 101, 101).GetTouchStatus());
 		Touch(TouchPhase.Ended, 102, 102);
 		Assert.Equal(0, GameObject.Find("Main").GetComponent<UtopiaMain>().GetInputManager().GetNumOfCurrentTouchIndex());
 		Assert.False(Touch(TouchPhase.Ended, 102, 102).IsTapped());

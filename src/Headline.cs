@@ -48,14 +48,25 @@ public class Headline : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		UIInfiniteScroll recycler = GetComponent<UIInfiniteScroll>();
+		
 		// Build runs once, after Main reports the headlines ready.
 		if(MainScript.HeadlinesIsReady() == true && mIsCreated == false)
 		{
 			numOfHeadlines = MainScript.GetNumOfHeadlines();
 			
-			mHeadline_Textures = new UITexture[numOfHeadlines];
+			// With the strip's recycler, only the pool it moves along is built (seenItems + 2
+			// cells, no more than there are headlines) and it is told how many headlines there are.
+			int numOfCells = numOfHeadlines;
+			if(recycler != null)
+			{
+				numOfCells = System.Math.Min(numOfHeadlines, recycler.seenItems + 2);
+				recycler.totalItems = numOfHeadlines;
+			}
 			
-			mHeadlineItem = new GameObject[numOfHeadlines];
+			mHeadline_Textures = new UITexture[numOfCells];
+			
+			mHeadlineItem = new GameObject[numOfCells];
 			
 			// Main's picture flags are sized once per load; ReloadNews clears mHeadlineUpdated so
 			// the next build sizes them again.
@@ -65,66 +76,80 @@ public class Headline : MonoBehaviour {
 				MainScript.mHeadlineUpdated = true;
 			}
 			
-			for(int i = 0; i < numOfHeadlines; i++)
+			for(int i = 0; i < numOfCells; i++)
 			{
 				mHeadlineItem[i]	= (GameObject)Instantiate(Resources.Load("News/Prefab_Headline"));
 				mHeadlineItem[i].transform.name = i + ".Headline_Content";
 				mHeadlineItem[i].transform.parent = transform;
 				mHeadlineItem[i].transform.localScale	= new Vector3(1, 1, 1);
 				mHeadlineItem[i].transform.localPosition	= new Vector3(0, 0, 0);
-
-				foreach(Transform child in mHeadlineItem[i].transform)
-				{
-					if(child.name == "PanelImage")
-					{
-						if(mHeadline_Textures[i] == null)
-						{
-							mHeadline_Textures[i] = NGUITools.AddWidget<UITexture>(child.gameObject);
-						}
-						
-						imageUrl = MainScript.GetHeadlines().getElementOf(i).getPhoto();
-						
-						// Pictures already cached for this index (here or by the headline pages)
-						// are read from disk; otherwise they are downloaded, or the default image
-						// is shown when the headline has no photo URL.
-						if(MainScript.getHeadlineAlreadyHasImage(i) == false)
-						{
-							if(imageUrl != null)
-								StartCoroutine(LoadImage(imageUrl, i));
-							else
-								SetImage(defaultimage, i);
-						}
-						else if(File.Exists(LocalFilePath(i)))
-						{
-							WWW www = new WWW("file://" + LocalFilePath(i));
-							SetImage(www.texture, i);
-						}
-						mHeadline_Textures[i].gameObject.transform.localPosition = new Vector3(0, 0, 0);
-					}
-					else if(child.name == "NewsHeader")
-					{
-						UILabel mHeadlineHeader = child.GetComponent<UILabel>();
-				
-						if(mHeadlineHeader != null)
-						{
-							mHeadlineHeader.text = MainScript.GetHeadlines().getElementOf(i).getHeadline();
-						}
-					}
-				}
-				
-				UIButtonMessageWithParameter mMsgParam = mHeadlineItem[i].GetComponent<UIButtonMessageWithParameter>();
-				if(mMsgParam != null)
-				{
-					// Tapping the cell calls ViewHeadline on this object with the headline index.
-					mMsgParam.target2 = gameObject;
-					mMsgParam.functionName_target2 = "ViewHeadline";
-					mMsgParam.passInt = true;
-					mMsgParam.intParameter = i;
-				}
+				Fill(i, i);
 			}
 			
 			GetComponent<UIGrid>().Reposition();
 			mIsCreated = true;
+		}
+		
+		// The recycler reports the cell it moved to the other end in this frame or the last; the
+		// cell then shows the headline GetNewDisplayIndex counts from 1.
+		if(mIsCreated && recycler != null && recycler.GetSwappedObject() != null)
+		{
+			Fill(System.Array.IndexOf(mHeadlineItem, recycler.GetSwappedObject()), recycler.GetNewDisplayIndex() - 1);
+		}
+	}
+	
+	/// <summary>
+	/// Shows headline index in cell i: its header, the index a tap opens, and its picture.
+	/// </summary>
+	private void Fill(int i, int index)
+	{
+		foreach(Transform child in mHeadlineItem[i].transform)
+		{
+			if(child.name == "PanelImage")
+			{
+				if(mHeadline_Textures[i] == null)
+				{
+					mHeadline_Textures[i] = NGUITools.AddWidget<UITexture>(child.gameObject);
+				}
+				
+				imageUrl = MainScript.GetHeadlines().getElementOf(index).getPhoto();
+				
+				// Pictures already cached for this index (here or by the headline pages)
+				// are read from disk; otherwise they are downloaded, or the default image
+				// is shown when the headline has no photo URL.
+				if(MainScript.getHeadlineAlreadyHasImage(index) == false)
+				{
+					if(imageUrl != null)
+						StartCoroutine(LoadImage(imageUrl, index, i));
+					else
+						SetImage(defaultimage, i);
+				}
+				else if(File.Exists(LocalFilePath(index)))
+				{
+					WWW www = new WWW("file://" + LocalFilePath(index));
+					SetImage(www.texture, i);
+				}
+				mHeadline_Textures[i].gameObject.transform.localPosition = new Vector3(0, 0, 0);
+			}
+			else if(child.name == "NewsHeader")
+			{
+				UILabel mHeadlineHeader = child.GetComponent<UILabel>();
+		
+				if(mHeadlineHeader != null)
+				{
+					mHeadlineHeader.text = MainScript.GetHeadlines().getElementOf(index).getHeadline();
+				}
+			}
+		}
+		
+		UIButtonMessageWithParameter mMsgParam = mHeadlineItem[i].GetComponent<UIButtonMessageWithParameter>();
+		if(mMsgParam != null)
+		{
+			// Tapping the cell calls ViewHeadline on this object with the headline index.
+			mMsgParam.target2 = gameObject;
+			mMsgParam.functionName_target2 = "ViewHeadline";
+			mMsgParam.passInt = true;
+			mMsgParam.intParameter = index;
 		}
 	}
 	
@@ -153,9 +178,9 @@ public class Headline : MonoBehaviour {
 	
 	/// <summary>
 	/// Downloads one picture, saves it as PNG to the cache path, marks the index cached in Main,
-	/// then shows it. On a download error the default image is shown and nothing is cached.
+	/// then shows it in the cell. On a download error the default image is shown and nothing is cached.
 	/// </summary>
-	public IEnumerator LoadImage(string imageUrl, int i)
+	public IEnumerator LoadImage(string imageUrl, int i, int cell)
 	{
 		WWW loader = new WWW(imageUrl);
 		yield return loader;
@@ -164,11 +189,11 @@ public class Headline : MonoBehaviour {
 		{
 			File.WriteAllBytes(LocalFilePath(i), loader.texture.EncodeToPNG());
 			MainScript.setHeadlineAlreadyHasImage(i);
-			SetImage(loader.texture, i);
+			SetImage(loader.texture, cell);
 		}
 		else
 		{
-			SetImage(defaultimage, i);
+			SetImage(defaultimage, cell);
 		}
 	}
 	

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -67,5 +68,38 @@ public class ButtonAndHeadlineTests
 		Assert.Equal(new[] { false, false }, main.mHeadlineAlreadyHasImage);
 		Assert.True(main.mHeadlineUpdated);
 		Assert.False(headline.IsCreated());
+	}
+
+	[Fact]
+	public void TheHeadlineStripRefillsTheCellItsRecyclerMovesWithTheHeadlineComingIntoSight()
+	{
+		Stage.Begin();
+		Stage.Write("headlines.txt", "<headlines>" + string.Concat(Enumerable.Range(1, 6).Select(i =>
+			$"<item h=\"News {i}\" u=\"http://x/{i}\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"http://x/{i}.png\"/>")) + "</headlines>");
+		Stage.Write("5.png", new byte[] { 5 });   // the only picture the server has
+		Stage.Start(SceneName.SCENE_NEWS);
+		var cell = Prefab.Make("News/Prefab_Headline", "NewsHeader");
+		Prefab.Child(cell, "PanelImage");
+		cell.AddComponent<UIButtonMessageWithParameter>();
+		// The strip in the panel that is dragged, two headlines in sight.
+		var panel = new GameObject("Panel");
+		var grid = Prefab.Child<UIGrid>(panel, "UIGridNews_Horizontal");
+		grid.cellWidth = 100;
+		var recycler = grid.gameObject.AddComponent<UIInfiniteScroll>();
+		recycler.isHorizontal = true;
+		recycler.seenItems = 2;
+		grid.gameObject.AddComponent<Headline>();
+		Assert.True(Stage.RunUntil(() => recycler.totalItems == 6));
+		Player.Frame();   // the recycler measures the cells
+		Assert.Equal(4, grid.transform.childCount);
+
+		// Headline 3 first in sight: the first cell goes after the last one and shows headline 5.
+		panel.transform.localPosition = new Vector3(-200, 0, 0);
+		Player.Frame();
+		var moved = grid.transform.GetChild(0);
+		Assert.Equal(("News 5", 4, 400f), (Prefab.Text(moved, "NewsHeader"), moved.GetComponent<UIButtonMessageWithParameter>().intParameter, moved.localPosition.x));
+		var picture = moved.Find("PanelImage/UITexture").GetComponent<UITexture>();
+		Assert.True(Stage.RunUntil(() => picture.material?.mainTexture != null));
+		Assert.Empty(Player.Errors);
 	}
 }

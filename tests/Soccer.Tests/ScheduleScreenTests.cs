@@ -61,30 +61,33 @@ public class ScheduleScreenTests
 	static string[] Texts(GameObject row) => RowLabels.Select(name => row.transform.Find(name).GetComponent<UILabel>().text).ToArray();
 
 	[Fact]
-	public void HeartbeatRewritesTheRowsOfEachDayAndIsClearedOnceAllThreeAreDone()
+	public void HeartbeatRewritesTheRowsOfEachDayFromItsNewReplyAndIsClearedOnceAllThreeAsked()
 	{
 		Stage.Begin();
 		const long kickOff = 1700000000;
 		string time = DateTimeOffset.FromUnixTimeSeconds(kickOff).LocalDateTime.ToString("HH:mm");
-		Stage.Write("matches.0.txt", "<matches>" + Match("Premier", "Ayr", "Bath", kickOff, 11, "2", "1", "Finished")
-			+ Match("Premier", "Cork", "Dover", kickOff, 12, "1", "1", "Abandoned") + Match("Liga", "Elche", "Fulda", kickOff, 13, "1", "0", "45'") + "</matches>");
-		Stage.Write("matches.1.txt", "<matches>" + Match("Cup", "Gent", "Hove", kickOff, 14, "", "", "Abandoned") + "</matches>");
-		Stage.Write("matches.2.txt", "<matches>" + Match("Cup", "Iona", "Jena", kickOff, 15, "0", "0", "Postponed") + "</matches>");
+		var replies = new[] { "<matches>" + Match("Premier", "Ayr", "Bath", kickOff, 11, "2", "1", "Finished")
+			+ Match("Premier", "Cork", "Dover", kickOff, 12, "1", "1", "Abandoned") + Match("Liga", "Elche", "Fulda", kickOff, 13, "1", "0", "45'") + "</matches>",
+			"<matches>" + Match("Cup", "Gent", "Hove", kickOff, 14, "", "", "Abandoned") + "</matches>",
+			"<matches>" + Match("Cup", "Iona", "Jena", kickOff, 15, "0", "0", "Postponed") + "</matches>" };
+		for (int day = 0; day < 3; day++) Stage.Write($"matches.{day}.txt", replies[day].Replace("h=\"", "h=\"Old"));
 		var main = Start();
 		var (today, tomorrow, yesterday) = Lists();
 		var rows = new[] { Row(today, 1, 1), Row(today, 1, 2), Row(today, 2, 1), Row(tomorrow, 1, 1), Row(yesterday, 1, 1) };
 		Player.Frame();   // Start: each day asks
 		Assert.True(Stage.RunUntil(() => today.matches.getSize() == 3 && tomorrow.matches.getSize() == 1 && yesterday.matches2.getSize() == 1));
 
+		for (int day = 0; day < 3; day++) Stage.Write($"matches.{day}.txt", replies[day]);
 		main.mReadyforUpdate = true;
 		Assert.True(Stage.RunUntil(() => !main.mReadyforUpdate, 1));
+		Stage.Sent("matches.php", 6);   // each day asked again
+		Assert.True(Stage.RunUntil(() => !rows.Any(row => Texts(row)[0].StartsWith("Old")), 1));
 		Assert.Equal(new[] { "Ayr", "2", "Bath", "1", "FT" }, Texts(rows[0]));
-		Assert.Equal(new[] { "Cork", "", "Dover", "", "ABX" }, Texts(rows[1]));
+		Assert.Equal(new[] { "Cork", "", "Dover", "", "ABD" }, Texts(rows[1]));
 		Assert.Equal(new[] { "Elche", "1", "Fulda", "0", time }, Texts(rows[2]));   // today shows a live match's kick-off
 		Assert.Equal(new[] { "Gent", "", "Hove", "", "ABX" }, Texts(rows[3]));
 		Assert.Equal(new[] { "Iona", "0", "Jena", "0", "Postponed" }, Texts(rows[4]));   // yesterday shows the status itself
 		Assert.False(today.mDoneUpdatingTodayMatch || tomorrow.mDoneUpdatingTomorrowMatch || yesterday.mDoneUpdatingYesterdayMatch);
-		Stage.Sent("matches.php", 6);   // each day asked again
 		Assert.Empty(Player.Errors);
 	}
 
@@ -125,6 +128,38 @@ public class ScheduleScreenTests
 		right.SendMessage("IsClicked");
 		Assert.False(lists.IsShowLiveOnly());
 		Assert.Null(GameObject.Find("Header_Settings"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void LiveOnlyFilterShowsOnlyTheMatchesUnderWayInEachDayUntilItIsOff()
+	{
+		Stage.Begin();
+		const long kickOff = 1700000000;
+		Stage.Write("matches.0.txt", "<matches>" + Match("Liga", "Ayr", "Bath", kickOff, 11, "1", "0", "45'") + Match("Liga", "Cork", "Dover", kickOff, 12, "", "", "") + "</matches>");
+		Stage.Write("matches.1.txt", "<matches>" + Match("Cup", "Elche", "Fulda", kickOff, 13, "", "", "Not started") + Match("Cup", "Gent", "Hove", kickOff, 14, "0", "0", "HT") + "</matches>");
+		Stage.Write("matches.2.txt", "<matches>" + Match("Cup", "Iona", "Jena", kickOff, 15, "2", "0", "Finished") + Match("Cup", "Kent", "Leeds", kickOff, 16, "", "", "Abandoned")
+			+ Match("Serie A", "Mainz", "Nice", kickOff, 17, "", "", "Canceled") + Match("Serie A", "Oslo", "Pisa", kickOff, 18, "1", "1", "ET") + "</matches>");
+		var main = Start();
+		Child(Make("Schedules/PrefabSchedule_Header"), "Tween");
+		Make("Schedules/PrefabSchedule_Content", RowLabels).AddComponent<Schedules_Content>();
+		var screen = Make("Schedules/PrefabSchedules_Object");
+		screen.AddComponent<Schedules_Created>();
+		Child(screen, "Table_Matches").AddComponent<MainSchedule>();
+		Child(screen, "Table_MatchesTomorrow").AddComponent<MainScheduleTomorrow>();
+		Child(screen, "Table_Matches_Yesterday").AddComponent<MainScheduleYesterday>();
+		main.mActiveScene = SceneName.SCENE_NONE;
+		main.SwitchScene(SceneName.SCENE_SCHEDULES);
+		var left = new GameObject("ButtonLeft").AddComponent<Header_ButtonLeft>();
+		string[] Shown() => main.mActiveObject.GetComponentsInChildren<Schedules_Content>(false).Select(row => Text(row, "Label_TeamA")).ToArray();
+		Assert.True(Stage.RunUntil(() => Shown().Length == 8));
+
+		left.SendMessage("IsClicked");
+		Player.Frame();
+		Assert.Equal(new[] { "Ayr", "Gent", "Oslo" }, Shown());
+		left.SendMessage("IsClicked");
+		Player.Frame();
+		Assert.Equal(8, Shown().Length);
 		Assert.Empty(Player.Errors);
 	}
 
@@ -238,25 +273,47 @@ public class ScheduleScreenTests
 		Assert.False(GameObject.Find("LabelIfStatisticUnavailable"));
 	}
 
-	[Fact]
-	public void LineUpShowsTheKeepersAndEveryPlayerWithAShortName()
+	/// <summary>The line-up grid on its pitch, with the keepers' objects of the scene, once the reply is drawn.</summary>
+	static MainSchedule_LineUp LineUp(string reply)
 	{
 		StartWithMatch();
-		// Names after the first of a list come with the space that followed the ';': those are shortened.
-		Stage.Write("match.LINEUP.txt", "LINEUP,4-4-2,4-4-2,Ann,Bob,Al Ak; Ryan Giggs; Cy Ck; Di Dk,B1;B2;B3;B4,Em Ek; Fa Fk; Gil Gk; Hu Hk,B5;B6;B7;B8,Ix Ik; Jo Jk,B9;B10");
+		Stage.Write("match.LINEUP.txt", reply);
 		Make("Schedules/PrefabSchedules_LineUpItem", "PlayerName");
 		foreach (var keeper in new[] { "Team1Player1_GK", "Team2Player1_GK" }) Child<UILabel>(Child(null, keeper), "PlayerName");
 		Child(null, "LabelIfLineUpUnavailable");
 		var pitch = new GameObject("Panel_LineUp");
 		pitch.AddComponent<UIDraggablePanel>();
 		var lineUp = Child(pitch, "UIGrid_LineUp").AddComponent<MainSchedule_LineUp>();
-
 		Assert.True(Stage.RunUntil(lineUp.IsLineUpLoaded));
+		return lineUp;
+	}
+
+	[Fact]
+	public void LineUpShowsTheKeepersAndEveryPlayerWithAShortName()
+	{
+		// Names after the first of a list come with the space that followed the ';': those are shortened.
+		var lineUp = LineUp("LINEUP,4-4-2,4-4-2,Ann,Bob,Al Ak; Ryan Giggs; Cy Ck; Di Dk,B1;B2;B3;B4,Em Ek; Fa Fk; Gil Gk; Hu Hk,B5;B6;B7;B8,Ix Ik; Jo Jk,B9;B10");
 		Assert.Equal(("Ann", "Bob"), (Text("Team1Player1_GK/PlayerName"), Text("Team2Player1_GK/PlayerName")));
 		string[] Names(string team) => lineUp.transform.Cast<Transform>().Where(t => t.name.StartsWith(team)).Select(t => t.Find("PlayerName").GetComponent<UILabel>().text).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 		Assert.Equal(new[] { "Al Ak", "C. Ck", "D. Dk", "Em Ek", "F. Fk", "G. Gk", "H. Hk", "Ix Ik", "J. Jk", "R. Giggs" }, Names("Team1Player"));
 		Assert.Equal(Enumerable.Range(1, 10).Select(i => "B" + i).OrderBy(n => n, StringComparer.Ordinal), Names("Team2Player"));
 		Assert.False(GameObject.Find("LabelIfLineUpUnavailable"));
+	}
+
+	[Theory]
+	[InlineData("4-4-2", "4-3-3")]
+	[InlineData("4-3-3", "4-4-2")]
+	public void LineUpPutsEachPlayerOnTheRowOfHisLine(string home, string away)
+	{
+		// Players named by side and line (HD1 is the home side's first defender).
+		string Line(string side, string formation, int line) => string.Join(";", Enumerable.Range(1, int.Parse(formation.Split('-')[line])).Select(i => side + "DMF"[line] + i));
+		var lineUp = LineUp($"LINEUP,{home},{away},HK,AK,{Line("H", home, 0)},{Line("A", away, 0)},{Line("H", home, 1)},{Line("A", away, 1)},{Line("H", home, 2)},{Line("A", away, 2)}");
+		// Home from the back row down the pitch, away from the back row up it.
+		var rows = new System.Collections.Generic.Dictionary<string, float> { ["HD"] = -200, ["HM"] = -310, ["HF"] = -420, ["AD"] = -730, ["AM"] = -620, ["AF"] = -516 };
+
+		var players = lineUp.transform.Cast<Transform>().Select(t => (t.Find("PlayerName").GetComponent<UILabel>().text, t.localPosition.y)).ToArray();
+		Assert.Equal(20, players.Length);
+		Assert.All(players, player => Assert.Equal(rows[player.text.Substring(0, 2)], player.y));
 	}
 
 	[Theory]

@@ -46,7 +46,7 @@ public class Schedules_Created : MonoBehaviour {
 	void Update () {
 		// The live-only filter: while it is on, the day tables below show only the rows of matches
 		// under way, those whose status is none of the ones the tables name.
-		foreach (Matches matches in GetComponentsInChildren<Matches>(false)) {
+		foreach (Matches matches in gameObject.GetComponentsInChildren<Matches>(false)) {
 			int count = 0;
 			for (int Lea = 0; Lea < matches.getLeagueCount(); Lea++) {
 				for (int Con = 0; Con < matches.getCountContentLeague()[Lea]; Con++) {

@@ -103,6 +103,21 @@ public class BetScreenTests
 	}
 
 	[Fact]
+	public void ABetOnAMatchOfACompetitionsFixturesRefreshesTheHeaderCoins()
+	{
+		var form = BetForm("7", Odds);
+		Stage.Write("personal_data.getcoin.txt", "GETCOIN,2500");
+		Make("Schedules/PanelSchedulesHead4");
+		Player.Frame();
+		Child<SubCompetition_FixturesContent>(null, "Fixture_item1").SendMessage("Clicked");   // a match of a competition's fixtures
+		Get<UISlider>("Slider_Bet").sliderValue = 0.5f;
+		Player.Frame();
+		form.SendMessage("Clicked");
+		Assert.True(Stage.RunUntil(() => Text("LabelCoin") == "2500"));
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
 	public void HandicapStepsByAQuarterBetweenAQuarterAndFour()
 	{
 		Stage.Begin();

@@ -148,10 +148,9 @@ public class MainTests : IDisposable
 	}
 
 	[Fact]
-	public void HeaderCutsLongTitlesAndABetOnAFixturesMatchRefreshesItsCoins()
+	public void HeaderShowsTheStoredCoinsAndCutsLongTitles()
 	{
 		Stage.Begin();
-		Stage.Write("personal_data.getcoin.txt", "GETCOIN,2500");
 		PlayerPrefs.SetString("userid", "77");
 		PlayerPrefs.SetInt("coin", 100);
 		var main = Start();
@@ -162,12 +161,6 @@ public class MainTests : IDisposable
 		Assert.Equal("Manchester U...", title.text);
 		main.SetHeaderText("Manchester City");
 		Assert.Equal("Manchester City", title.text);
-
-		Prefab.Make("Schedules/PanelSchedulesHead4");
-		Player.Frame();
-		new GameObject("Fixture_item1").AddComponent<SubCompetition_FixturesContent>().SendMessage("Clicked");   // a match of a competition's fixtures
-		main.doUpdateCoins();   // as its bet button does (MainSchedule_Betting.cs:474)
-		Assert.True(Stage.RunUntil(() => coins.text == "2500"));
 		Assert.Empty(Player.Errors);
 	}
 

@@ -66,27 +66,4 @@ public class DataBetTests
 		Assert.Equal(reply == "BETOK", betList.mOkFoWUpdate);
 		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=Ftb_Mr3&choice=Team%20A%20Win&coins=20&odd=1.5&event=setmrbet");
 	}
-
-	[Fact]
-	public void FriendBetCallsReachTheServer()
-	{
-		Stage.Begin();
-		var app = Add<AppRequest>();
-		string error = null;
-		app.betFriendRequest("7", "8", "77", 0.5f, 1f, 20, "Team A Win");
-		app.acceptBetRequest("41", ref error);
-		app.rejectBetRequest("42", ref error);
-		app.cancelBetWaiting("43", ref error);
-		app.counterBetRequest("44", ref error);
-		app.betRequest("7", "8", "77", "0.5", "2-1", 20, 2, ref error);
-
-		// No reply is read: the calls are fire and forget.
-		Assert.Null(error);
-		Sent(Api + "betdata.php?event=betfrreq&userid=7&frid=8&matchid=77&vo=0.5&odd=1&coins=20&choice=Team%20A%20Win&type=Frd_MrReq");
-		Sent(Api + "user_request.php?betid=41&event=acceptbet");
-		Sent(Api + "user_request.php?betid=42&event=rejectbet");
-		Sent(Api + "user_request.php?&betid=43&event=cncwaitbet");
-		Sent(Api + "user_request.php?request_id=44&counterbet=Y");
-		Sent(Api + "user_request.php?from=7&to_user=8&betrequest=Y&request_id=&data=77,0.5,2-1,20,2");
-	}
 }

@@ -248,13 +248,13 @@ public class MainSchedule_Betting : MonoBehaviour {
 		if (mTeamASliderScore != null && mTeamBSliderScore != null && mScoreAText != null && mScoreBText != null	)
 		{
 			// Slider values run 0..1. Multiplying gives a bet of 0..100 coins and scores of 0..10,
-			// so a slider at 0.37 shows 37. The bet is rounded to whole coins; the scores are
-			// floats, and their text can carry decimals.
+			// so a slider at 0.37 shows 37. The bet is rounded to whole coins and the scores to
+			// whole goals.
 			mBettingValue = Mathf.Round(mBetAmount.sliderValue * 100);
 			mBetText.text = mBettingValue.ToString ();
 
-			mScoreAVal = mTeamASliderScore.sliderValue * 10;
-			mScoreBVal = mTeamBSliderScore.sliderValue * 10;
+			mScoreAVal = Mathf.Round(mTeamASliderScore.sliderValue * 10);
+			mScoreBVal = Mathf.Round(mTeamBSliderScore.sliderValue * 10);
 
 			mScoreAText.text = mScoreAVal.ToString ();
 			mScoreBText.text = mScoreBVal.ToString ();
@@ -299,8 +299,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 			{
 				// The lookup key is built as "A - B" with spaces, for example "2 - 1". Clicked
 				// sends the same score as "2-1" without spaces, so the two formats differ on
-				// purpose or by accident and must not be unified blindly. A fractional slider text
-				// makes the key miss.
+				// purpose or by accident and must not be unified blindly.
 				float val = mBettings.getOdd(mScoreAText.text + " - " + mScoreBText.text, mCorrectScoreOddList);
 				mOddsVal.text = val.ToString ();
 				selectionOdd = val;

@@ -51,6 +51,7 @@ public class BetScreenTests
 	[Theory]
 	[InlineData("Match Result", 0f, 0f, "1.5", "Ftb_Mr3&choice=Team%20A%20Win")]
 	[InlineData("Correct Score", 0.2f, 0.1f, "8", "Ftb_Csc&choice=2-1")]
+	[InlineData("Correct Score", 0.23f, 0.08f, "8", "Ftb_Csc&choice=2-1")]   // sliders between two scores
 	public void BetAgainstTheServerSendsTheChoiceWithTheOddShown(string type, float goalsA, float goalsB, string odd, string choice)
 	{
 		var form = BetForm("7", Odds);

@@ -380,6 +380,23 @@ public class MainSchedule_Betting : MonoBehaviour {
 		{
 			mTypeServer = GameObject.Find("Popup List Type").GetComponent<UIPopupList>();
 		}
+		// The Vs popup sends its first selection at its own Start, which can run before this one's.
+		if(mHandicapPanel == null)
+		{
+			mHandicapPanel = transform.FindChild ("Panel Handicap").GetComponent<UIPanel> ();
+		}
+		if(mMatchResultPanel == null)
+		{
+			mMatchResultPanel = transform.FindChild("Match Result").GetComponent<UIPanel> ();
+		}
+		if(mOddsContainer == null)
+		{
+			mOddsContainer = GameObject.Find("Odds_Container");
+		}
+		if(mBetTypeContainer == null)
+		{
+			mBetTypeContainer = GameObject.Find ("Betting Type");
+		}
 
 		switch (val) {
 		case "Server":

@@ -23,7 +23,7 @@ public class BetScreenTests
 	}
 
 	/// <summary>The bet panel of match 77 after its first frame: "Betting" (the selection) holding the form.</summary>
-	static GameObject BetForm(string userid, string odds)
+	static GameObject BetForm(string userid, string odds, string vsFirst = null)
 	{
 		Stage.Begin();
 		Stage.Write("betdata.77.txt", odds);
@@ -44,6 +44,7 @@ public class BetScreenTests
 		Child<UILabel>(Popup("Popup List Vs", form, "Server", "OnSelectionChange2").gameObject, "Label");
 		Popup("Popup Friend", form, "");
 		form.AddComponent<MainSchedule_Betting>();
+		if (vsFirst != null) form.SendMessage("OnSelectionChange2", vsFirst);   // as NGUI's popup does at its own Start
 		Player.Frame();
 		return form;
 	}
@@ -66,6 +67,13 @@ public class BetScreenTests
 		form.SendMessage("Clicked");
 		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=60&odd=" + odd + "&event=setmrbet");
 		Assert.Equal(0f, Get<UISlider>("Slider_Bet").sliderValue);
+	}
+
+	[Fact]
+	public void TheVsPopupMaySendItsFirstSelectionBeforeTheFormStarts()
+	{
+		BetForm("7", Odds, vsFirst: "Server");
+		Assert.Empty(Player.Errors);
 	}
 
 	[Theory]

@@ -88,10 +88,9 @@ public class MainSchedule_H2H : MonoBehaviour {
 		if(_showCountDown)
 		{
 			System.DateTime _now = System.DateTime.Now;
-			// This recalculates every frame from the local clock. After kick-off the value goes
-			// negative, and / and % then give negative parts (for example -65 s gives 0:-1:-5). It
-			// keeps counting until the fixture state changes.
-			_countdowntime = (int)mDateTimeStart.Subtract(_now).TotalSeconds;
+			// This recalculates every frame from the local clock, and stops at 0:00:00 once
+			// kick-off has passed.
+			_countdowntime = System.Math.Max(0, (int)mDateTimeStart.Subtract(_now).TotalSeconds);
 			mTimeCD.gameObject.SetActive(true);
 			int hours = _countdowntime/3600;
 			// For example 3725 s gives hours 1, minutes 2, seconds 5, shown as "1:02:05". Hours
@@ -123,8 +122,7 @@ public class MainSchedule_H2H : MonoBehaviour {
 			mTimeCD.text = hours.ToString()+":"+strMinutes+":"+strSeconds;
 		}
 		
-		// The whole block reruns every frame once loaded, so labels and logos are written again
-		// each frame. This also lets a change in fixture state switch the display.
+		// isDone is true once, when the reply is parsed, so labels and logos are written once.
 		if(mMatchDetail.isDone())
 		{
 			// Get data here

@@ -215,6 +215,17 @@ public class ScheduleScreenTests
 	}
 
 	[Fact]
+	public void CountdownStopsAtZeroOnceKickOffHasPassed()
+	{
+		StartWithMatch();
+		Stage.Write("match.HEAD2HEAD.txt", $"HEAD2HEAD,Premier,537,Porto,548,Zenit,,{DateTimeOffset.UtcNow.AddSeconds(-65).ToUnixTimeSeconds()},0,0");
+		var header = Header();
+		Assert.True(Stage.RunUntil(() => HeaderTexts(header)[0] == "Porto"));
+		Player.Frame();
+		Assert.Equal("0:00:00", Text("LabelCDIfEventNotAvailable"));
+	}
+
+	[Fact]
 	public void EventsComeLatestFirstAndTheHeartbeatReplacesThemKeepingTheFullTimeLine()
 	{
 		var main = StartWithMatch();

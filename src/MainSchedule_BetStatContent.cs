@@ -32,7 +32,7 @@ public class MainSchedule_BetStatContent : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Cancels a waiting bet and removes the row at once without checking errMessage.
+	/// Cancels a waiting bet and removes the row at once, unless the request could not be sent.
 	/// </summary>
 	private void Clicked()
 	{
@@ -40,7 +40,8 @@ public class MainSchedule_BetStatContent : MonoBehaviour {
 		string errMessage=string.Empty;
         print("Cancel Betting ID " +mRequestId);
 		mAppRequest.cancelBetWaiting(mRequestId, ref errMessage);
-		GameObject.Destroy(this.gameObject);
+		if(string.IsNullOrEmpty(errMessage))
+			GameObject.Destroy(this.gameObject);
 	}
 	/// <summary>
 	/// val is the selected option text; "Counter" only prints, with no server call.

@@ -214,8 +214,8 @@ public class MainSchedule : MonoBehaviour {
 		//<SET COIN DISPLAY>
 		if (mProfile.isDone())
 		{
-			// Runs every frame while the profile is done, so the stored "coin" value always
-			// follows the latest balance.
+			// Runs once per profile reply, so the stored "coin" value follows the latest
+			// balance.
 			int coin = mProfile.getCoin();
 
 			GameObject.Find("Anchor").GetComponent<Main>().SetCoinNumber(coin.ToString());
@@ -416,7 +416,7 @@ public class MainSchedule : MonoBehaviour {
                                 }
                                 else if (string.Compare(matches.getElementOf(countMatch).getTimeFixture(), "Abandoned") == 0)
                                 {
-                                    Time.text = "ABX";
+                                    Time.text = "ABD";
                                 }
                                 else if (string.Compare(matches.getElementOf(countMatch).getTimeFixture(), "Not started") == 0)
                                 {

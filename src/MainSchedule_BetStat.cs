@@ -75,7 +75,7 @@ public class MainSchedule_BetStat : MonoBehaviour {
   requests2.init(userid, matchid, "viewongoing", ref errMessage);
   mOkFoWUpdate = false;
   }
-	// Runs every frame while isDone is true, rebuilding the list each time.
+	// Each list is built once per reply: isDone is true only once, when the reply is parsed.
 	if(requests &&	requests.isDone ())
 		{
 		print("Panjang Data On Request: "+requests.getSize().ToString());

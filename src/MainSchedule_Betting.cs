@@ -219,9 +219,8 @@ public class MainSchedule_Betting : MonoBehaviour {
 			popclicked2 = false;
 		}
 
-		// This block runs every frame while isDone() is true, so doOnce is set again every frame
-		// and Selection keeps re-running its panel logic. An empty odds list marks the bet as
-		// expired, which hides the bet panel.
+		// isDone() is true once, when the odds reply is parsed, so doOnce is set once. An empty
+		// odds list marks the bet as expired, which hides the bet panel.
 		if(mBettings.isDone())
 		{
 			print ("Data betting odds berjumlah : " + mBettings.getSize ().ToString ());

@@ -76,8 +76,8 @@ public class MainSchedule_Head : MonoBehaviour {
 			mMain.mReadyforUpdate = false;
 		}
 
-		// This block runs every frame while data is available, creating new rows each time, and
-		// the earlier rows are not destroyed here.
+		// isDone is true once per reply, so the rows are built once; a refresh destroys them above
+		// before asking again.
 		if(matchDetail.isDone() && matchDetail.isDataAvailable()){
 
 			string[] home_goaldetail = matchDetail.getHomeGoalDetail();

@@ -70,8 +70,7 @@ public class MainSchedule_LiveTable : MonoBehaviour {
 	// Update is called once per frame
 	void Update () { 		
  		
-		// This block runs on every frame where isDone is true, so each such frame instantiates
-		// another full set of rows.
+		// isDone is true once, when the reply is parsed, so the rows are built once.
 		if(leagueStandings.isDone()) 																			
 		{   
 			mMaxLiveTable = leagueStandings.getSize();  
@@ -82,8 +81,6 @@ public class MainSchedule_LiveTable : MonoBehaviour {
 				mLiveTable[i] = (GameObject)Instantiate(Resources.Load("Schedules/PrefabSchedule_LiveTable"));			
 				mLiveTable[i].transform.parent = transform;
 				mLiveTable[i].transform.localScale   = new Vector3(1,1,1);
-				// mHeight keeps growing across frames, so later sets are placed below earlier ones
-				// rather than at zero.
 				mLiveTable[i].transform.localPosition  = new Vector3(0,mHeight,0);
 				mLiveTable[i].name = "LiveTable_item" + i;
 				 

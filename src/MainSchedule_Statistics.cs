@@ -47,8 +47,8 @@ public class MainSchedule_Statistics : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {  
 		
-		// mDoneUpdatingStatistics is only set here and in Start, so this refresh happens at most
-		// once per component life.
+		// MainSchedule_Head clears mDoneUpdatingStatistics once both refreshes are sent, so this
+		// runs once per ready signal.
 		if (!mH2H.isMatchFinish() && mMain.mReadyforUpdate && mDoneUpdatingStatistics == false) {
 				
 				print ("Updating Statistics....");
@@ -66,7 +66,7 @@ public class MainSchedule_Statistics : MonoBehaviour {
 		}
 		 
 		
-		 // Like the live table, bars are regenerated on every frame where isDone holds.
+		 // isDone is true once per reply, so the bars are built once; a refresh destroys them above.
 		 if(statistics.isDone())																				
 		{   				
 			

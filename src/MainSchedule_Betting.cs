@@ -219,9 +219,8 @@ public class MainSchedule_Betting : MonoBehaviour {
 			popclicked2 = false;
 		}
 
-		// This block runs every frame while isDone() is true, so doOnce is set again every frame
-		// and Selection keeps re-running its panel logic. An empty odds list marks the bet as
-		// expired, which hides the bet panel.
+		// isDone() is true once, when the odds reply is parsed, so doOnce is set once. An empty
+		// odds list marks the bet as expired, which hides the bet panel.
 		if(mBettings.isDone())
 		{
 			print ("Data betting odds berjumlah : " + mBettings.getSize ().ToString ());
@@ -248,13 +247,13 @@ public class MainSchedule_Betting : MonoBehaviour {
 		if (mTeamASliderScore != null && mTeamBSliderScore != null && mScoreAText != null && mScoreBText != null	)
 		{
 			// Slider values run 0..1. Multiplying gives a bet of 0..100 coins and scores of 0..10,
-			// so a slider at 0.37 shows 37. The bet is rounded to whole coins; the scores are
-			// floats, and their text can carry decimals.
+			// so a slider at 0.37 shows 37. The bet is rounded to whole coins and the scores to
+			// whole goals.
 			mBettingValue = Mathf.Round(mBetAmount.sliderValue * 100);
 			mBetText.text = mBettingValue.ToString ();
 
-			mScoreAVal = mTeamASliderScore.sliderValue * 10;
-			mScoreBVal = mTeamBSliderScore.sliderValue * 10;
+			mScoreAVal = Mathf.Round(mTeamASliderScore.sliderValue * 10);
+			mScoreBVal = Mathf.Round(mTeamBSliderScore.sliderValue * 10);
 
 			mScoreAText.text = mScoreAVal.ToString ();
 			mScoreBText.text = mScoreBVal.ToString ();
@@ -299,8 +298,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 			{
 				// The lookup key is built as "A - B" with spaces, for example "2 - 1". Clicked
 				// sends the same score as "2-1" without spaces, so the two formats differ on
-				// purpose or by accident and must not be unified blindly. A fractional slider text
-				// makes the key miss.
+				// purpose or by accident and must not be unified blindly.
 				float val = mBettings.getOdd(mScoreAText.text + " - " + mScoreBText.text, mCorrectScoreOddList);
 				mOddsVal.text = val.ToString ();
 				selectionOdd = val;
@@ -380,6 +378,23 @@ public class MainSchedule_Betting : MonoBehaviour {
 		if(mTypeServer == null)
 		{
 			mTypeServer = GameObject.Find("Popup List Type").GetComponent<UIPopupList>();
+		}
+		// The Vs popup sends its first selection at its own Start, which can run before this one's.
+		if(mHandicapPanel == null)
+		{
+			mHandicapPanel = transform.FindChild ("Panel Handicap").GetComponent<UIPanel> ();
+		}
+		if(mMatchResultPanel == null)
+		{
+			mMatchResultPanel = transform.FindChild("Match Result").GetComponent<UIPanel> ();
+		}
+		if(mOddsContainer == null)
+		{
+			mOddsContainer = GameObject.Find("Odds_Container");
+		}
+		if(mBetTypeContainer == null)
+		{
+			mBetTypeContainer = GameObject.Find ("Betting Type");
 		}
 
 		switch (val) {

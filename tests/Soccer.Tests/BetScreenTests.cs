@@ -23,7 +23,7 @@ public class BetScreenTests
 	}
 
 	/// <summary>The bet panel of match 77 after its first frame: "Betting" (the selection) holding the form.</summary>
-	static GameObject BetForm(string userid, string odds)
+	static GameObject BetForm(string userid, string odds, string vsFirst = null)
 	{
 		Stage.Begin();
 		Stage.Write("betdata.77.txt", odds);
@@ -44,6 +44,7 @@ public class BetScreenTests
 		Child<UILabel>(Popup("Popup List Vs", form, "Server", "OnSelectionChange2").gameObject, "Label");
 		Popup("Popup Friend", form, "");
 		form.AddComponent<MainSchedule_Betting>();
+		if (vsFirst != null) form.SendMessage("OnSelectionChange2", vsFirst);   // as NGUI's popup does at its own Start
 		Player.Frame();
 		return form;
 	}
@@ -51,6 +52,7 @@ public class BetScreenTests
 	[Theory]
 	[InlineData("Match Result", 0f, 0f, "1.5", "Ftb_Mr3&choice=Team%20A%20Win")]
 	[InlineData("Correct Score", 0.2f, 0.1f, "8", "Ftb_Csc&choice=2-1")]
+	[InlineData("Correct Score", 0.23f, 0.08f, "8", "Ftb_Csc&choice=2-1")]   // sliders between two scores
 	public void BetAgainstTheServerSendsTheChoiceWithTheOddShown(string type, float goalsA, float goalsB, string odd, string choice)
 	{
 		var form = BetForm("7", Odds);
@@ -65,6 +67,13 @@ public class BetScreenTests
 		form.SendMessage("Clicked");
 		Sent(Api + "betdata.php?matchid=77&userid=7&bettype=" + choice + "&coins=60&odd=" + odd + "&event=setmrbet");
 		Assert.Equal(0f, Get<UISlider>("Slider_Bet").sliderValue);
+	}
+
+	[Fact]
+	public void TheVsPopupMaySendItsFirstSelectionBeforeTheFormStarts()
+	{
+		BetForm("7", Odds, vsFirst: "Server");
+		Assert.Empty(Player.Errors);
 	}
 
 	[Theory]

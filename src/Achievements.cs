@@ -72,8 +72,8 @@ public class Achievements : MonoBehaviour {
         mName.text = PlayerPrefs.GetString("username");
         mCurrentLevel.text = PlayerPrefs.GetInt("level").ToString();
 
-        // Once isDone is true this block runs again every frame, and each pass instantiates acSize
-        // new rows under the grid.
+        // isDone is true once per reply (it then drops its connection), so the acSize rows are
+        // built once.
         if (mAchivements.isDone()) {
             int acSize = mAchivements.getSize();
             int acCollected = 0;

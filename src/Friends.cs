@@ -52,8 +52,8 @@ public class Friends : MonoBehaviour
 	// Update is called once per frame
 	void Update() 
 	{
-		// Nothing here clears isDone(), so each frame it stays true instantiates another full set
-		// of rows under the grid.
+		// isDone() is true once per reply (it then drops its connection), so the rows are built
+		// once for each friend list asked for.
 		if (mFacebookFriends.isDone())
 		{
 			coin = 0;

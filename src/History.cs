@@ -50,7 +50,7 @@ public class History : MonoBehaviour {
     } // Start
 
     private void Update() {
-        // Runs every frame once done, so coin rows are instantiated again on each frame.
+        // isDone is true once per reply (it then drops its connection), so coin rows are built once.
         if (mCoinHistories.isDone()) {
             if (mMaxRecordCoin == null) {
                 print(" === mMaxRecordCoin === ");

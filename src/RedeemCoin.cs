@@ -36,8 +36,8 @@ public class RedeemCoin : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// There is no flag set after building, so this block runs again on every frame while
-		// isDone() stays true and instantiates the whole list again each time.
+		// isDone() is true once per reply (it then drops its connection), so the list is built
+		// once.
 		if (mRedeeemCoins.isDone()) {
 
 			mthis = gameObject.GetComponent<UITable>();

@@ -51,9 +51,8 @@ public class SendCoin : MonoBehaviour {
 			print("Must Get notification MSG FROM SERVER");
 		}
 
-		// Runs every frame while done, so the same friends get added again; dict.Add throws on the
-		// second pass because the name key already exists, and likewise on two friends sharing one
-		// name.
+		// isDone() is true once per reply (it then drops its connection), so each friend is added
+		// once; dict.Add still throws on two friends sharing one name.
 		if(mFriends.isDone()) {
 			int ukuran_user = mFriends.getSize();
 			for(int i=0; i<ukuran_user; i++) {

@@ -137,9 +137,9 @@ public class News : MonoBehaviour {
 									}
 									else
 									{
-										// The WWW request is not yielded here, so the texture is
-										// read right after the request starts; the 10 by 10
-										// texture is replaced at once.
+										// Update cannot yield, so the file request is waited for
+										// here before the 10 by 10 texture is replaced.
+										while(!www.isDone) {}
 										newsImage = www.texture;
 									}
 									
@@ -181,6 +181,7 @@ public class News : MonoBehaviour {
 									}
 									else
 									{
+										while(!www.isDone) {}
 										newsImage = www.texture;
 									}
 									

@@ -118,6 +118,8 @@ public class SubHeadline_NewsView : MonoBehaviour {
 						    		if(File.Exists(filePath)) {
 						    			WWW www = new WWW("file://"+filePath);
 					    				if(www == null) {print("www null");}
+										// Update cannot yield, so the file request is waited for here.
+										while(!www.isDone) {}
 										Texture2D texture = new Texture2D(10, 10);
 										if(texture == null)
 											print(" !!! NewsImage null !!! ");
@@ -143,6 +145,7 @@ public class SubHeadline_NewsView : MonoBehaviour {
 						    		if(File.Exists(filePath)) {
 						    			WWW www = new WWW("file://"+filePath);
 					    				if(www == null) {print("www null");}
+										while(!www.isDone) {}
 										Texture2D texture = new Texture2D(10, 10);
 										if(texture == null)
 											print(" !!! NewsImage null !!! ");

@@ -70,6 +70,52 @@ public class NewsScreenTests
 		Assert.Empty(Player.Errors);
 	}
 
+	/// <summary>A PNG's first bytes, which give its size (each side under 65536).</summary>
+	static byte[] Png(int width, int height) => new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R',
+		0, 0, (byte)(width >> 8), (byte)width, 0, 0, (byte)(height >> 8), (byte)height, 8, 6, 0, 0, 0 };
+
+	[Fact]
+	public void TheNewsListAndTheHeadlinePagesBuiltAgainShowTheirCachedPictures()
+	{
+		Stage.Begin();
+		const string item = "<i h=\"Derby\" u=\"http://x/0\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"http://x/pic.png\"/>";
+		Stage.Write("news.txt", "<news>" + item + "</news>");
+		Stage.Write("headlines.txt", "<headlines>" + item + "</headlines>");
+		Stage.Write("pic.png", Png(350, 100));
+		var main = Start(SceneName.SCENE_NEWS);
+		main.CreateHeadlines();
+		Assert.True(Stage.RunUntil(main.HeadlinesIsReady));
+		main.setHowManyHeadline(1);   // as the headline strip does
+		Child(Make("News/Prefab_News"), "PanelImage");
+		Child(Child(Child(Make("News/SubNewsContent"), "SubNewsContent"), "PanelSubNews"), "NewsImage");
+
+		UITexture NewsPicture()
+		{
+			var list = new GameObject("UIGridNews_Vertical");
+			list.AddComponent<UIGrid>();
+			Assert.True(Stage.RunUntil(list.AddComponent<News>().IsCreated));
+			return list.transform.Find("0.News_Content/PanelImage/UITexture").GetComponent<UITexture>();
+		}
+		UITexture PagePicture()
+		{
+			var panel = new GameObject("PanelClip").AddComponent<UIPanel>();
+			var view = new GameObject("SubHeadline").AddComponent<SubHeadline_NewsView>();
+			(view.mUIGridSubNews, view.mUIPanelParent) = (Child<UIGrid>(panel.gameObject, "UIGridSubNews"), panel);
+			Assert.True(Stage.RunUntil(view.IsCreated));
+			return view.mUIGridSubNews.transform.Find("SubNews0/SubNewsContent/PanelSubNews/UITexture").GetComponent<UITexture>();
+		}
+		NewsPicture();
+		PagePicture();
+		Assert.True(Stage.RunUntil(() => main.getNewsAlreadyHasImage(0) && main.getHeadlineAlreadyHasImage(0)));   // downloaded and cached
+
+		// Opened again: the pictures come from the cache files, fitted into 175 x 150 and 425 x 240.
+		var news = NewsPicture();
+		var page = PagePicture();
+		Assert.Equal((350, new Vector3(175, 50, 1)), (((Texture2D)news.material.mainTexture).width, news.transform.localScale));
+		Assert.Equal((350, new Vector3(425, 121.42857f, 1)), (((Texture2D)page.material.mainTexture).width, page.transform.localScale));
+		Assert.Empty(Player.Errors);
+	}
+
 	/// <summary>The news screen as its prefab holds it (list, headline strip, pull-down hints), opened by Main.</summary>
 	static News_Created OpenNewsScreen(Main main)
 	{

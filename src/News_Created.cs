@@ -144,7 +144,7 @@ public class News_Created : MonoBehaviour {
 	
 	/// <summary>
 	/// Deletes every PNG in the cache folder, so all pictures are downloaded again. A missing
-	/// folder is ignored.
+	/// folder, or none on this platform (nothing is cached there), is ignored.
 	/// </summary>
 	public void deleteImage() {
 		string extr = string.Empty;
@@ -157,6 +157,8 @@ public class News_Created : MonoBehaviour {
 		{
 			extr  = Application.dataPath + "/Resources/News/NewsImage";
 		}
+		if(string.IsNullOrEmpty(extr))
+			return;
 		
 		try {
 	        string[] picList = Directory.GetFiles(extr, "*.png");

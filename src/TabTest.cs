@@ -22,7 +22,7 @@ public class TabTest : MonoBehaviour
 		mMaxNews = 3;
 		
 		mTab = new UtopiaUITab[mNumOfTabs];
-		mNews = new NewsTemplate[mMaxNews];
+		mNews = new NewsTemplate[mNumOfTabs * mMaxNews];
 		mObjectListBox = new UtopiaUIListBox(mName, mTexture, transform.position, transform.localScale, gameObject.layer, false,1,1);
 		
 		mObjectListBox.GetObject().transform.parent = this.transform;
@@ -53,10 +53,11 @@ public class TabTest : MonoBehaviour
 			kak = mTab[j].GetObject().transform.localScale.y;
 			for(int i=0; i < mMaxNews; ++i)
 			{
-				mNews[i] = new NewsTemplate("News" + i, pos3,size3, gameObject.layer, tex1, tex2, tex3, "test text");
-				kak += mNews[i].GetRoot().transform.localScale.y;
+				// Each tab's rows keep their own slots, so Update drives the rows of every tab.
+				mNews[j * mMaxNews + i] = new NewsTemplate("News" + i, pos3,size3, gameObject.layer, tex1, tex2, tex3, "test text");
+				kak += mNews[j * mMaxNews + i].GetRoot().transform.localScale.y;
 				
-				mTab[j].AddItem(mNews[i].GetRoot(),tscale);
+				mTab[j].AddItem(mNews[j * mMaxNews + i].GetRoot(),tscale);
 			}
 			mObjectListBox.AddChild(mTab[j].GetObject(), tscale);
 			Debug.Log(kak);
@@ -79,7 +80,7 @@ public class TabTest : MonoBehaviour
 				updatepos = mTab[i].DoUpdatePos();
 		}
 			
-		for(int i=0; i < mMaxNews; ++i)
+		for(int i=0; i < mNews.Length; ++i)
 		{
 			mNews[i].Update();
 		}

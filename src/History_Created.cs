@@ -12,12 +12,11 @@ public class History_Created : MonoBehaviour {
     }
 
     void Update() {
-        // The flag is set just before it is tested, so the early return never runs and
-        // SetLoading(false) is called every frame.
-        mIsInitialized = true;
-        if (mIsInitialized == false) {
+        // Runs once: loading is turned off on the first frame, and later shows are left alone.
+        if (mIsInitialized) {
             return;
         }
+        mIsInitialized = true;
 
         Main MainScript = GameObject.Find("Anchor").GetComponent<Main>();
         MainScript.SetLoading(false);

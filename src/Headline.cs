@@ -127,6 +127,8 @@ public class Headline : MonoBehaviour {
 				else if(File.Exists(LocalFilePath(index)))
 				{
 					WWW www = new WWW("file://" + LocalFilePath(index));
+					// Update cannot yield, so the file request is waited for here.
+					while(!www.isDone) {}
 					SetImage(www.texture, i);
 				}
 				mHeadline_Textures[i].gameObject.transform.localPosition = new Vector3(0, 0, 0);

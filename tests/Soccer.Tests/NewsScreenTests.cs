@@ -75,7 +75,7 @@ public class NewsScreenTests
 		0, 0, (byte)(width >> 8), (byte)width, 0, 0, (byte)(height >> 8), (byte)height, 8, 6, 0, 0, 0 };
 
 	[Fact]
-	public void TheNewsListAndTheHeadlinePagesBuiltAgainShowTheirCachedPictures()
+	public void TheNewsListTheHeadlinePagesAndTheStripBuiltAgainShowTheirCachedPictures()
 	{
 		Stage.Begin();
 		const string item = "<i h=\"Derby\" u=\"http://x/0\" a=\"Desk\" t=\"1700000000\" b=\"Body\" p=\"http://x/pic.png\"/>";
@@ -85,9 +85,9 @@ public class NewsScreenTests
 		var main = Start(SceneName.SCENE_NEWS);
 		main.CreateHeadlines();
 		Assert.True(Stage.RunUntil(main.HeadlinesIsReady));
-		main.setHowManyHeadline(1);   // as the headline strip does
 		Child(Make("News/Prefab_News"), "PanelImage");
 		Child(Child(Child(Make("News/SubNewsContent"), "SubNewsContent"), "PanelSubNews"), "NewsImage");
+		Child(Make("News/Prefab_Headline"), "PanelImage");
 
 		UITexture NewsPicture()
 		{
@@ -104,6 +104,14 @@ public class NewsScreenTests
 			Assert.True(Stage.RunUntil(view.IsCreated));
 			return view.mUIGridSubNews.transform.Find("SubNews0/SubNewsContent/PanelSubNews/UITexture").GetComponent<UITexture>();
 		}
+		UITexture StripPicture()
+		{
+			var strip = new GameObject("UIGridNews_Horizontal");
+			strip.AddComponent<UIGrid>();
+			Assert.True(Stage.RunUntil(strip.AddComponent<Headline>().IsCreated));
+			return strip.transform.Find("0.Headline_Content/PanelImage/UITexture").GetComponent<UITexture>();
+		}
+		StripPicture();   // sizes Main's headline picture flags
 		NewsPicture();
 		PagePicture();
 		Assert.True(Stage.RunUntil(() => main.getNewsAlreadyHasImage(0) && main.getHeadlineAlreadyHasImage(0)));   // downloaded and cached
@@ -111,8 +119,10 @@ public class NewsScreenTests
 		// Opened again: the pictures come from the cache files, fitted into 175 x 150 and 425 x 240.
 		var news = NewsPicture();
 		var page = PagePicture();
+		var strip = StripPicture();
 		Assert.Equal((350, new Vector3(175, 50, 1)), (((Texture2D)news.material.mainTexture).width, news.transform.localScale));
 		Assert.Equal((350, new Vector3(425, 121.42857f, 1)), (((Texture2D)page.material.mainTexture).width, page.transform.localScale));
+		Assert.Equal((350, new Vector3(425, 121.42857f, 1)), (((Texture2D)strip.material.mainTexture).width, strip.transform.localScale));
 		Assert.Empty(Player.Errors);
 	}
 

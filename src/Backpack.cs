@@ -256,6 +256,8 @@ public class Backpack : MonoBehaviour {
 				max_Socks++;
 			} else if (MainScript.InventoryList[i].GetItemType() == Main.ItemType.Shoes) {
 				max_Shoes++;
+			} else if (MainScript.InventoryList[i].GetItemType() == Main.ItemType.ClubSet) {
+				max_ClubSet++;
 			}
 		}
 		
@@ -321,6 +323,11 @@ public class Backpack : MonoBehaviour {
 			Lock_Shoes = new bool[max_Shoes];
 			current_Shoes = new bool[max_Shoes];
 			mCurrentShoesUsedLeague = new int[max_Shoes];
+		}
+		
+		if (max_ClubSet != 0) {
+			Img_ClubSet = new string[max_ClubSet];
+			Lock_ClubSet = new bool[max_ClubSet];
 		}
 		
 		int jersey_index = 0;

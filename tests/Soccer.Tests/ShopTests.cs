@@ -100,7 +100,8 @@ public class ShopTests
 		var (backpack, _) = Open(
 			Item("1002", Main.ItemType.JerseyTop, 0, -1, -1),
 			Item("2002", Main.ItemType.JerseyTop, 2, -1, -1),
-			Item("1003", Main.ItemType.JerseyBottom, 0, -1, -1));
+			Item("1003", Main.ItemType.JerseyBottom, 0, -1, -1),
+			Item("1001", Main.ItemType.ClubSet, 0, -1, -1));   // a club set in the list doesn't stop the start
 		Assert.Equal("img1002", Icon(Slot(backpack, 0)));
 
 		Prefab.Click(backpack.mCheckTypeTeam[2]);   // 3_EnglishLeague: LeagueChange reads UICheckbox.current

@@ -400,6 +400,7 @@ public partial class Main : MonoBehaviour
 				if(sc != null) {
 					bool isShow = sc.IsShowLiveOnly();
 					sc.SetShowLiveOnly(!isShow);
+					mHeaderButtonLeftActive = !isShow;
 				}
 			}
 			break;

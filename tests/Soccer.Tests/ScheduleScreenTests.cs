@@ -128,6 +128,14 @@ public class ScheduleScreenTests
 		right.SendMessage("IsClicked");
 		Assert.False(lists.IsShowLiveOnly());
 		Assert.Null(GameObject.Find("Header_Settings"));
+
+		left.SendMessage("IsClicked");
+		right.SendMessage("IsClicked");
+		main.SendMessage("CancelButtonClicked");   // cancel undoes the filter first, then the settings panel
+		Assert.False(lists.IsShowLiveOnly());
+		Assert.NotNull(GameObject.Find("Header_Settings"));
+		main.SendMessage("CancelButtonClicked");
+		Assert.Null(GameObject.Find("Header_Settings"));
 		Assert.Empty(Player.Errors);
 	}
 

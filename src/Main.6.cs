@@ -121,8 +121,8 @@ public partial class Main : MonoBehaviour {
 			}
 			
 			deleteFile(filename + ".zip");
-			NativeToolbox.DialogKit.DismissProgressDialog("Download");
 		}
+		NativeToolbox.DialogKit.DismissProgressDialog("Download");
 	}	
 	
 	private void GoToLoginPage()

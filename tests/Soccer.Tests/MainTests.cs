@@ -259,6 +259,10 @@ public class MainTests : IDisposable
 		Assert.True(File.Exists(shirt));
 		Assert.False(File.Exists(Path.Combine(data, "NationalTeam.zip")));
 		Assert.False(File.Exists(Path.Combine(data, "escape.png")));
+
+		Log();
+		main.StartCoroutine(main.DownloadFile("http://203.0.113.201/ss/file/missing.zip", "NationalTeam"));   // the server has no such file
+		Assert.True(Stage.RunUntil(() => log.ToString().Contains("DialogKit.DismissProgressDialog Download")));
 		Assert.Empty(Player.Errors);
 	}
 }

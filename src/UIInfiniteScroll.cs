@@ -83,13 +83,14 @@ public class UIInfiniteScroll : MonoBehaviour
 
 	public int GetLastDisplayedIndex()
 	{
-		// The three branches use different formulas, so compare them before relying on this value.
+		// The pool of seenItems + 2 cells (no more than there are items) ends seenItems + 1 items
+		// after GetFirstDisplayedIndex.
 		if(mStartPageNumber == 1)
-			return totalItems;
+			return System.Math.Min(totalItems, seenItems + 2);
 		else if(mStartPageNumber == mTotalPages)
 			return mStartPageNumber + (seenItems -1);
 		else
-			return mStartPageNumber - seenItems;
+			return mStartPageNumber + seenItems;
 	}
 
 	public GameObject GetObject( int number )

@@ -24,6 +24,7 @@ public class ScrollTests
 		// What Update does once the headlines are built (Main has none here).
 		scroll.SetupPosition(1);
 		scroll.Init();
+		Assert.Equal((1, 4), (scroll.GetFirstDisplayedIndex(), scroll.GetLastDisplayedIndex()));   // the four cells hold items 1 to 4
 		void ScrollTo(float x) { panel.transform.localPosition = new Vector3(x, 0, 0); Player.Frame(); }
 
 		ScrollTo(-100);
@@ -43,5 +44,9 @@ public class ScrollTests
 			asked.Add(scroll.GetNewDisplayIndex());
 		}
 		Assert.Equal(new[] { 5, 6, 7, 8, 9, 10, -1, -1 }, asked);
+
+		// Started on page 3, the cells shift back one and hold items 2 to 5.
+		scroll.SetupPosition(3);
+		Assert.Equal((2, 5), (scroll.GetFirstDisplayedIndex(), scroll.GetLastDisplayedIndex()));
 	}
 }

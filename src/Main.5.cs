@@ -285,7 +285,7 @@ public partial class Main : MonoBehaviour
         InventoryList.Add(new InventoryDataArrange("90212", 2, 1, "Brazil Away", "brazil away shirt", 17, 4, calculate_ShirtPrice(17), false, "brasil_away_shirt_tb"));
         InventoryList.Add(new InventoryDataArrange("90203", 3, 1, "Brazil Home", "brazil home short", 17, 4, calculate_ShortPrice(17), false, "brasil_home_short_tb"));
         InventoryList.Add(new InventoryDataArrange("90213", 3, 1, "Brazil Away", "brazil away short", 17, 4, calculate_ShortPrice(17), false, "brasil_away_short_tb"));
-        InventoryList.Add(new InventoryDataArrange("90204", 4, 1, "Brazil Home", "brazil home socks", 17, 4, calculate_SocksPrice(17), false, "brasil._home_socks_tb"));
+        InventoryList.Add(new InventoryDataArrange("90204", 4, 1, "Brazil Home", "brazil home socks", 17, 4, calculate_SocksPrice(17), false, "brasil_home_socks_tb"));
         InventoryList.Add(new InventoryDataArrange("90214", 4, 1, "Brazil Away", "brazil away socks", 17, 4, calculate_SocksPrice(17), false, "brasil_away_socks_tb"));
 
         // Nation 03. All six pieces share required level 10 and achievement count 11.
@@ -424,7 +424,7 @@ public partial class Main : MonoBehaviour
         InventoryList.Add(new InventoryDataArrange("91903", 3, 1, "Ecuador Home", "ecuador_home_shorts", 4, 1, calculate_ShortPrice(4), false, "ecuador_home_shorts_thumb"));
         InventoryList.Add(new InventoryDataArrange("91913", 3, 1, "Ecuador Away", "ecuador_away_shorts", 4, 1, calculate_ShortPrice(4), false, "ecuador_away_shorts_thumb"));
         InventoryList.Add(new InventoryDataArrange("91904", 4, 1, "Ecuador Home", "ecuador_home_socks", 4, 1, calculate_SocksPrice(4), false, "ecuador_home_socks_thumb"));
-        InventoryList.Add(new InventoryDataArrange("91914", 4, 1, "Ecuador Away", "ecuador_home_socks", 4, 1, calculate_SocksPrice(4), false, "ecuador_away_socks_thumb"));
+        InventoryList.Add(new InventoryDataArrange("91914", 4, 1, "Ecuador Away", "ecuador_away_socks", 4, 1, calculate_SocksPrice(4), false, "ecuador_away_socks_thumb"));
 
         // Nation 20 starts the "92" prefix.
         InventoryList.Add(new InventoryDataArrange("92002", 2, 1, "Ghana Home", "ghana_home_shirt", 5, 1, calculate_ShirtPrice(5), false, "ghana_home_shirt_thumb"));

@@ -119,6 +119,20 @@ public class ProfileScreenTests : IDisposable
 	}
 
 	[Fact]
+	public void TheProfilesSocksAreWornWithTheirOwnTexture()
+	{
+		Stage.Begin();
+		Stage.Write("personal_data.getuser.txt", Ann.Replace(",13,", ",91914,"));   // nation 19's away socks
+		PlayerPrefs.SetString("userid", "42");
+		Resources.assets["Material_Image/ecuador_home_socks"] = new Texture2D(4, 4);
+		var away = new Texture2D(4, 4);
+		Resources.assets["Material_Image/ecuador_away_socks"] = away;
+		Screen(out var main);
+		Assert.True(Stage.RunUntil(() => main.Socks_Material.mainTexture == away));   // applied again each frame once the profile is in
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
 	public void ASignedInUserInvitesThroughThePickerAndTheCountIsStored()
 	{
 		Stage.Begin();

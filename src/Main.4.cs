@@ -1084,11 +1084,8 @@ public partial class Main : MonoBehaviour
 					inventoryData64.SetIconFilename("lille_away_shorts_thumb");
 					inventoryData64.SetTextureMaterial("lille away shorts");
 					inventoryData64.SetLeagueType(5);
-					// This item's level and achievement requirements differ from its coin tier,
-					// which still comes from level 3. The price is not recomputed from the level
-					// set on this line.
-					inventoryData64.SetReqLevelToUnlock(1);
-					inventoryData64.SetReqAchievementToUnlock(1);
+					inventoryData64.SetReqLevelToUnlock(3);
+					inventoryData64.SetReqAchievementToUnlock(3);
 					inventoryData64.SetReqCoinsToUnlock(calculate_ShortPrice(3));
 					teamData.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM).AddData(inventoryData64);
 				}

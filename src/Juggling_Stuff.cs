@@ -269,14 +269,14 @@ public class Juggling_Stuff : MonoBehaviour {
 		}
 		
 		
-		// This overwrites any value set by the swipe handler each frame. The two-clip conditions
-		// need both feet's clips playing at once, so normally the 0.10 offset applies. For
-		// example, with the boy at 0 the next ball clip starts below -0.10.
+		// This overwrites any value set by the swipe handler each frame. While either foot's
+		// instep or back-heel clip plays the offset is 0.15 or 0.30, else 0.10. For example, with
+		// the boy at 0 and no kick clip playing the next ball clip starts below -0.10.
 		mStartAnimationAt = mStartCharacterPos - 0.10f;
-		if(mBoyModel.animation.IsPlaying("Left Instep") && mBoyModel.animation.IsPlaying("Right Instep")){
+		if(mBoyModel.animation.IsPlaying("Left Instep") || mBoyModel.animation.IsPlaying("Right Instep")){
 			mStartAnimationAt = mStartCharacterPos - 0.15f;
 		}
-		else if(mBoyModel.animation.IsPlaying("Left Back Heel") && mBoyModel.animation.IsPlaying("Right Back Heel")){
+		else if(mBoyModel.animation.IsPlaying("Left Back Heel") || mBoyModel.animation.IsPlaying("Right Back Heel")){
 			mStartAnimationAt = mStartCharacterPos - 0.30f;
 		}
 		

@@ -52,7 +52,7 @@ public class JugglingTests
 			Swipe(side);
 			Assert.Equal(0.75f, ball[clip].speed);
 			Ball(0.1f);
-			Ball(-0.3f);
+			Ball(-0.4f);
 			Assert.False(ball.IsPlaying(clip));
 		}
 		Assert.False(main.DataSetting.GetJugglingTutorial());
@@ -75,7 +75,7 @@ public class JugglingTests
 			Assert.Equal(n, profile.mJugglingCount);
 			Player.Run(0.5f);
 			Ball(0.1f);
-			Ball(-0.3f);
+			Ball(-0.4f);
 			Assert.Equal(n, PlayerPrefs.GetInt("maxjuggle"));
 		}
 

@@ -376,7 +376,7 @@ public class SubQuizGame : MonoBehaviour
 				reward_coin = 50;
 			}
 			
-			alreadyAnswered = 1;
+			alreadyAnswered = 1 - alreadyAnswered;
 			int correct = 1;
 			int questionId = currentQuesstion + 1;
 			

@@ -121,7 +121,7 @@ public class QuizTests
 		quiz = Open(cell);
 		Answer(quiz, "Parma");
 		Assert.True(Stage.RunUntil(() => quiz == null));
-		Assert.Equal(1, cell.mAlreadyAnswered);
+		Assert.Equal(4, cell.mAlreadyAnswered);   // answered, after three wrong tries
 		Assert.False(cell.mIconAnswer.enabled);
 		Assert.Contains(Quiz + "&userid=7&id=21&ans=0&coins=0&event=setstat", Stage.Requests);
 		Assert.Contains(Quiz + "&userid=7&id=21&ans=1&coins=100&event=setstat", Stage.Requests);

@@ -1081,12 +1081,13 @@ public partial class Main : MonoBehaviour {
     #region notifMethod
     /// <summary>
     /// The ready flag is set right after getMyBet returns, so it marks that the request was made,
-    /// not that data has arrived. Each call adds another Bettings component.
+    /// not that data has arrived. Each call replaces the Bettings component of the last one.
     /// </summary>
     void procBetNotification()
     {
         print ("processing Bet Notification");
         openBetNotifDataReady = false;
+        Destroy(mBetting);
         mBetting = gameObject.AddComponent("Bettings") as SoccerData.Bettings;
         mBetting.getMyBet(PlayerPrefs.GetString("userid"), ref mErrorMessage);
         openBetNotifDataReady = true;

@@ -10,7 +10,7 @@ namespace Communication
         public void requestTokenKey(string userid, ref string errMsg)
         {
             ConnectionTesterStatus status = Network.TestConnection();
-            if (status != ConnectionTesterStatus.PublicIPIsConnectable)
+            if (status == ConnectionTesterStatus.Error)
             {
                 errMsg = "Cannot Connect to Server";
                 return;
@@ -32,7 +32,7 @@ namespace Communication
         public void verifyTokenKey(string userid, string tokenKey, ref string errMsg)
         {
             ConnectionTesterStatus status = Network.TestConnection();
-            if (status != ConnectionTesterStatus.PublicIPIsConnectable)
+            if (status == ConnectionTesterStatus.Error)
             {
                 errMsg = "Cannot Connect to Server";
                 return;

@@ -111,7 +111,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum ConnectionTesterStatus { Error = -2, PublicIPIsConnectable = 5 }
+	public enum ConnectionTesterStatus { Error = -2, Undetermined = -1, PublicIPIsConnectable = 5 }
 
 	public static class Network
 	{

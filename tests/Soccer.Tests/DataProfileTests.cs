@@ -153,6 +153,8 @@ public class DataProfileTests
 		Stage.Write("token.txt", "k3y");
 		var token = Add<TokenKeyCommunication>();
 		string error = null;
+		// The connection test says Undetermined until it is over (and a NAT status behind a router): the token is asked all the same.
+		Network.connectionTestResult = ConnectionTesterStatus.Undetermined;
 
 		token.requestTokenKey("42", ref error);
 		Assert.True(Stage.RunUntil(token.isFinish));

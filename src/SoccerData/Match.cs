@@ -455,10 +455,8 @@ namespace SoccerData
 				public bool isTomorrow ()
 				{
 					bool isDayTomorrow = false;
-					// new DateTime() is DateTime.MinValue and not tomorrow, so this returns true
-					// for any match date after that value.
-					DateTime tomorrow = new DateTime ();
-					if (DateTime.Compare (tomorrow.Date, getDate().Date) < 0) {
+					DateTime tomorrow = DateTime.Now.Date.AddDays (1);
+					if (DateTime.Compare (tomorrow.Date, getDate().Date) == 0) {
 							isDayTomorrow = true;
 					}
 					return isDayTomorrow;

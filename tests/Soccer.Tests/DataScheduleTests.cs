@@ -30,6 +30,7 @@ public class DataScheduleTests
 		Match first = matches.getElementOf(0), second = matches.getElementOf(1), third = matches.getElementOf(2);
 		Assert.Equal(("Premier", "Ayr", "Bath", "11", 2, 999, "Finished"), (first.getLeague(), first.getHometeam(), first.getAwayteam(), first.getMatchid(), first.getHomeScore(), first.getAwayScore(), first.getTimeFixture()));
 		Assert.Equal(Local(1700000000), first.getDateTime());
+		Assert.False(first.isTomorrow());   // a match of 2023
 		Assert.Equal(("Cork", "12", 4, 1, 0), (second.getHometeam(), second.getMatchid(), second.getRound(), second.getHomeScore(), second.getAwayScore()));
 		Assert.Equal(("Liga", "Fulda", "13", 999, 3), (third.getLeague(), third.getAwayteam(), third.getMatchid(), third.getHomeScore(), third.getAwayScore()));
 	}

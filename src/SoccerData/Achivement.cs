@@ -135,11 +135,12 @@ public class Achivements : MonoBehaviour
 			for(int i = 1; i < arr.Length; i++)
 			{
 				string[] bet = arr[i].Split (",".ToCharArray());
+				// An entry without a comma, such as an empty one after a trailing ';', is skipped;
+				// the later entries keep their positions as IDs.
+				if (bet.Length < 2) continue;
 				int acvID = i;
 				int acvFlag =0;
 				int.TryParse(bet[0], out acvFlag);
-				// An entry without a comma throws IndexOutOfRangeException here, including an
-				// empty entry after a trailing ';'.
 				string acvData = bet[1];
 				
 				Achivement ac = new Achivement(acvID,acvFlag,acvData);

@@ -236,9 +236,10 @@ namespace SoccerData
 			string[] array = redeemCoins.Split(";".ToCharArray());
 			for (int i = 1; i < array.Length; i++)
 			{
-				// A record needs at least 13 fields, since index 12 is read; a shorter one throws
-				// IndexOutOfRangeException. Indexes 10 and 11 are ignored.
+				// A record needs at least 13 fields, since index 12 is read; a shorter one, such as
+				// an empty one after a trailing ';', is skipped. Indexes 10 and 11 are ignored.
 				string[] field = array[i].Split(",".ToCharArray());
+				if (field.Length < 13) continue;
 				
 				int redeemId = 0;
 				// TryParse leaves 0 when the text is not a number, so a bad field gives 0, not an

@@ -173,13 +173,14 @@ namespace SoccerData
 			string[] array = requests.Split(";".ToCharArray());
 			// All three branches parse the same 9-field layout (betid, to-user, label, choice,
 			// odd, coins, fixture time, bet time, handicap), so a format change must be made in
-			// all three.
+			// all three. A shorter record, such as an empty one after a trailing ';', is skipped.
 			if ( string.Compare(array[0], "ONGOING") == 0 )
 			{
 				print ("RETRIEVE ONGOING DATA");
 				for (int i = 1; i < array.Length; i++)
 				{
 					string[] field = array[i].Split(",".ToCharArray());
+					if (field.Length < 9) continue;
 				
 					int betid = 0;
 					int.TryParse(field[0], out betid);
@@ -203,7 +204,6 @@ namespace SoccerData
 					betdt = UnixTimeStampToDateTime(Convert.ToDouble(field[7]));
 				
 					float handicap = 0f;
-					// Reading index 8 means a record with fewer than 9 fields throws.
 					float.TryParse(field[8], out handicap);
 				
 					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
@@ -217,6 +217,7 @@ namespace SoccerData
 				for (int i = 1; i < array.Length; i++)
 				{
 					string[] field = array[i].Split(",".ToCharArray());
+					if (field.Length < 9) continue;
 					
 					int betid = 0;
 					int.TryParse(field[0], out betid);
@@ -253,6 +254,7 @@ namespace SoccerData
 				for (int i = 1; i < array.Length; i++)
 				{
 					string[] field = array[i].Split(",".ToCharArray());
+					if (field.Length < 9) continue;
 					
 					int betid = 0;
 					int.TryParse(field[0], out betid);

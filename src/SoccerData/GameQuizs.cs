@@ -181,10 +181,10 @@ namespace SoccerData
 			if (string.Compare (tempList [0], "GETSTAT") == 0) {
 
 				for (int i = 1; i < tempList.Length; i++) {
-					// Each GETSTAT record needs four comma fields; a record with fewer throws
-					// IndexOutOfRangeException, which includes an empty record after a trailing
-					// ';'.
+					// Each GETSTAT record needs four comma fields; a record with fewer, such as an
+					// empty record after a trailing ';', is skipped.
 					string[] tempGameQuiz = tempList [i].Split (",".ToCharArray ());
+					if (tempGameQuiz.Length < 4) continue;
 					int quizid = 0;
 					// A field that does not parse stays 0, because TryParse writes 0 to its out
 					// value on failure.

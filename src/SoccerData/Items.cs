@@ -137,9 +137,10 @@ namespace SoccerData
 			{
 				for(int i=1; i < tempList.Length; i++)
 				{
-					// Each record needs three comma fields; fewer fields, including an empty
-					// trailing record, throw IndexOutOfRangeException.
+					// Each record needs three comma fields; one with fewer, including an empty
+					// trailing record, is skipped.
 					string [] tempItems = tempList[i].Split(",".ToCharArray());
+					if (tempItems.Length < 3) continue;
 					int teamid = 0;
 					// A field that does not parse stays 0.
 					int.TryParse(tempItems[0], out teamid);

@@ -418,9 +418,9 @@ namespace SoccerData
                 {
 
                     // Each BETDATA record needs at least four comma fields. A shorter record, such
-                    // as an empty one from a trailing semicolon, throws IndexOutOfRangeException,
-                    // unlike the length-guarded parsers in the other classes.
+                    // as an empty one from a trailing semicolon, is skipped.
                     string[] betfields = departements[i].Split(ConsSoccerData.COMMA_SPLIT_STRING.ToCharArray());
+                    if (betfields.Length < 4) continue;
 
                     string betTypeCode = betfields[0];
                     string description = betfields[1];
@@ -443,9 +443,10 @@ namespace SoccerData
 
                 for (int i = 1; i < departements.Length; i++)
                 {
-                    // Each MYBET record must hold at least eight comma fields, or indexing throws.
+                    // Each MYBET record must hold at least eight comma fields, or it is skipped.
                     // Numeric fields that fail to parse become 0.
                     string[] mybetfields = departements[i].Split(ConsSoccerData.COMMA_SPLIT_STRING.ToCharArray());
+                    if (mybetfields.Length < 8) continue;
 
                     int betid = 0;
                     int.TryParse(mybetfields[0], out betid);

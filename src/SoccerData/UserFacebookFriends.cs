@@ -92,10 +92,11 @@ namespace SoccerData
 					// other tag leaves the list empty.
 					if(string.Compare(strlist[0],"FBLIST") == 0)
 					{
-						// Each FBLIST record needs at least 16 comma-separated fields or indexing
-						// throws; a field that fails to parse becomes 0.
+						// Each FBLIST record needs at least 16 comma-separated fields or it is
+						// skipped; a field that fails to parse becomes 0.
 						for (int sfi = 1; sfi < strlist.Length; sfi++) {
 							string[] strlistworldcup = strlist [sfi].Split (mySep2);
+							if (strlistworldcup.Length < 16) continue;
 							FriendDetail fDetail;
 							int maxva = 0;
 							int wonva = 0;
@@ -136,6 +137,7 @@ namespace SoccerData
 						print("GET RECEIVER COIN LIST");
 						for (int sfis = 1; sfis < strlist.Length; sfis++) {
 							string[] strlistreceiver = strlist [sfis].Split (mySep2);
+							if (strlistreceiver.Length < 2) continue;
 							long skipquiz1 = 0;
 							long.TryParse (strlistreceiver [0], out skipquiz1);
 							string mtname2 = (strlistreceiver[1]);

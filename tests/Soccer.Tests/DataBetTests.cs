@@ -43,6 +43,12 @@ public class DataBetTests
 		var bet = bettings.getMyBetElementOf(0);
 		Assert.Equal((31, "Ayr", "Bath", 2, 1, "Ftb_Mr3", 77), (bet.getBetId(), bet.getHomeTeamName(), bet.getAwayTeamName(), bet.getHomeGoals(), bet.getAwayGoals(), bet.getBetType(), bet.getFixId()));
 		Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(1700000000).LocalDateTime, bet.getFixtureDate());
+
+		// A user with no bets: the tag and its separator, with no record.
+		Stage.Write("betdata.mybet.txt", "MYBET;");
+		bettings.getMyBet("7", ref error);
+		Assert.True(Stage.RunUntil(bettings.isDone));
+		Assert.Equal(0, bettings.getSize());
 	}
 
 	[Theory]

@@ -109,6 +109,12 @@ public class DataProfileTests
 			Api + "items.php?userid=42&event=getinv",
 			Api + "personal_data.php?userid=42&top=121&bot=122&sok=123&sho=124&event=setavatar",
 			Api + "items.php?userid=42&itemid=1212&price=300&event=buyinv" }, Stage.Sent(3));
+
+		// A user who owns no kit yet: the tag and its separator, with no record.
+		Stage.Write("items.getinv.txt", "GETINV;");
+		items.init("42", ref error);
+		Assert.True(Stage.RunUntil(items.isDone));
+		Assert.Equal(0, items.getSize());
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.Globalization;
 using System.Text;
 using Communication;
 
@@ -128,10 +129,9 @@ namespace SoccerData {
 			parameterList.Add (userid);
 			parameterList.Add (vsfriendid);
 			parameterList.Add (matchid);
-			// float.ToString uses the current culture, so on some devices the decimal separator is
-			// a comma. The server must accept that format.
-			parameterList.Add (voor.ToString ());
-			parameterList.Add (odds.ToString ());
+			// The server reads a decimal point, whatever the device's culture.
+			parameterList.Add (voor.ToString (CultureInfo.InvariantCulture));
+			parameterList.Add (odds.ToString (CultureInfo.InvariantCulture));
 			parameterList.Add (coin.ToString ());			
 			parameterList.Add (choice);
 			

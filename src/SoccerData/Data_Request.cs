@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Communication;
 using System;
+using System.Globalization;
 
 namespace SoccerData
 {
@@ -192,7 +193,7 @@ namespace SoccerData
 					string choice = field[3];
 				
 					float odd = 0.0f;
-					float.TryParse(field[4], out odd);
+					float.TryParse(field[4], NumberStyles.Float, CultureInfo.InvariantCulture, out odd);
 				
 					int coins = 0;
 					int.TryParse(field[5], out coins);
@@ -204,7 +205,7 @@ namespace SoccerData
 					betdt = UnixTimeStampToDateTime(Convert.ToDouble(field[7]));
 				
 					float handicap = 0f;
-					float.TryParse(field[8], out handicap);
+					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 				
 					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	
@@ -229,7 +230,7 @@ namespace SoccerData
 					string choice = field[3];
 					
 					float odd = 0.0f;
-					float.TryParse(field[4], out odd);
+					float.TryParse(field[4], NumberStyles.Float, CultureInfo.InvariantCulture, out odd);
 					
 					int coins = 0;
 					int.TryParse(field[5], out coins);
@@ -241,7 +242,7 @@ namespace SoccerData
 					betdt = UnixTimeStampToDateTime(Convert.ToDouble(field[7]));
 					
 					float handicap = 0f;
-					float.TryParse(field[8], out handicap);
+					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 					
 					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	
@@ -266,7 +267,7 @@ namespace SoccerData
 					string choice = field[3];
 					
 					float odd = 0.0f;
-					float.TryParse(field[4], out odd);
+					float.TryParse(field[4], NumberStyles.Float, CultureInfo.InvariantCulture, out odd);
 					
 					int coins = 0;
 					int.TryParse(field[5], out coins);
@@ -278,7 +279,7 @@ namespace SoccerData
 					betdt = UnixTimeStampToDateTime(Convert.ToDouble(field[7]));
 					
 					float handicap = 0f;
-					float.TryParse(field[8], out handicap);
+					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 					
 					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	

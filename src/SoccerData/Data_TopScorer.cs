@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Communication;
 using System;
+using System.Globalization;
 
 namespace SoccerData
 {
@@ -163,10 +164,10 @@ namespace SoccerData
 					int.TryParse(field[2], out totalGoal);
 					
 					float averageGoal = 0;
-					float.TryParse(field[3], out averageGoal);
+					float.TryParse(field[3], NumberStyles.Float, CultureInfo.InvariantCulture, out averageGoal);
 					
 					float minGoal = 0;
-					float.TryParse(field[4], out minGoal);
+					float.TryParse(field[4], NumberStyles.Float, CultureInfo.InvariantCulture, out minGoal);
 					
 					string nationality = field.Length > 5 ? field[5] : string.Empty;
 					

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using UnityEngine;
 using Communication;
 
@@ -306,9 +307,8 @@ namespace SoccerData
             parameter.Add(bettype);
             parameter.Add(choice);
             parameter.Add(coin.ToString());
-            // coin and odds are formatted with the current culture. In a culture with a decimal
-            // comma, odds such as 1.5 become "1,5".
-            parameter.Add(odds.ToString());
+            // The server reads the odds with a decimal point, whatever the device's culture.
+            parameter.Add(odds.ToString(CultureInfo.InvariantCulture));
             
             string paramValue = string.Empty;
             httpConnection.getRequest("BETTINGSAVE", parameter, ref errMessage, paramValue);
@@ -429,7 +429,7 @@ namespace SoccerData
                     float odds = 0.00f;
                     // An unparsable odds value leaves odds at 0, which getOdd also returns for a
                     // missing choice, so the two cannot be told apart.
-                    float.TryParse(betfields[3], out odds);
+                    float.TryParse(betfields[3], NumberStyles.Float, CultureInfo.InvariantCulture, out odds);
 
                     Betting betting = new Betting(betTypeCode, description, choiceName, odds);
 

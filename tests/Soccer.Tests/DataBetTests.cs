@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using SoccerData;
 using UnityEngine;
@@ -49,6 +50,37 @@ public class DataBetTests
 		bettings.getMyBet("7", ref error);
 		Assert.True(Stage.RunUntil(bettings.isDone));
 		Assert.Equal(0, bettings.getSize());
+	}
+
+	[Fact]
+	public void OnADeviceWithADecimalCommaOddsAreReadAndSentWithAPoint()
+	{
+		Stage.Begin();
+		Stage.Write("betdata.77.txt", "BETDATA;Ftb_Mr3,Match Result,Win,1.5");
+		Stage.Write("user_request.ongoing.txt", "ONGOING;43,Cid,Ayr - Bath,Lose,1.8,50,1700000000,1699990000,0.25");
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			var bettings = Add<Bettings>();
+			string error = null;
+			bettings.init("77", ref error);
+			Assert.True(Stage.RunUntil(bettings.isDone));
+			Assert.Equal(1.5f, bettings.getOdd("Win", bettings.filterByBetType("Ftb_Mr3")));
+			var requests = Add<Requests>();
+			requests.init("7", "77", "viewongoing", ref error);
+			Assert.True(Stage.RunUntil(requests.isDone));
+			Assert.Equal((1.8f, 0.25f), (requests.getElementOf(0).getOdd(), requests.getElementOf(0).getHandicap()));
+
+			bettings.betRequest("7", "77", "Ftb_Mr3", "Team A Win", 20, 1.5f, ref error);
+			Add<AppRequest>().betFriendRequest("7", "1234", "77", 0.75f, 1.5f, 50, "Team B Win");
+			Sent(Api + "betdata.php?matchid=77&userid=7&bettype=Ftb_Mr3&choice=Team%20A%20Win&coins=20&odd=1.5&event=setmrbet");
+			Sent(Api + "betdata.php?event=betfrreq&userid=7&frid=1234&matchid=77&vo=0.75&odd=1.5&coins=50&choice=Team%20B%20Win&type=Frd_MrReq");
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 
 	[Theory]

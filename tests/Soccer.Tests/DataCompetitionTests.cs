@@ -1,3 +1,4 @@
+using System.Globalization;
 using SoccerData;
 using UnityEngine;
 using Xunit;
@@ -21,5 +22,26 @@ public class DataCompetitionTests
 		Assert.Equal(2, teams.getSize());
 		var bath = teams.getElementOf(1);
 		Assert.Equal(("502", "Bath", "England"), (bath.getTeamid(), bath.getTeamName(), bath.getTeamCountry()));
+	}
+
+	[Fact]
+	public void TopScorersAveragesAreReadWithAPointOnADeviceWithADecimalComma()
+	{
+		Stage.Begin();
+		Stage.Write("topscorer.txt", "Ayr,Ray,7,0.9,150.5,gb");
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			var scorers = Add<TopScorers>();
+			string error = null;
+			scorers.init("Premier League", ref error);
+			Assert.True(Stage.RunUntil(scorers.isDone));
+			Assert.Equal((0.9f, 150.5f), (scorers.getElementOf(0).getAverageGoal(), scorers.getElementOf(0).getMinGoal()));
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 }

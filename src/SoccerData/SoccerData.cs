@@ -746,9 +746,9 @@ namespace SoccerData
 		}
 
 		public ArrayList getCountryList(){
-			// CountryList is never cleared, so each call appends the run heads again. A second
-			// call returns every country twice. The same run rule as Deserialize applies:
-			// consecutive duplicates collapse, non-adjacent ones do not.
+			// The same run rule as Deserialize applies: consecutive duplicates collapse,
+			// non-adjacent ones do not.
+			CountryList.Clear();
 			curCountry = string.Empty ;
 			for(int i=0; i < mList.Count; i ++){
 				Competition competition     = (Competition)mList[i];

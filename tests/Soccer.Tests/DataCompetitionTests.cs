@@ -25,6 +25,21 @@ public class DataCompetitionTests
 	}
 
 	[Fact]
+	public void CountriesOfTheCompetitionsAreListedOnceEachTimeTheyAreAsked()
+	{
+		Stage.Begin();
+		Stage.Write("competition.txt", "England,Premier League;England,Championship;Spain,La Liga");
+		var competitions = Add<Competitions>();
+		string error = null;
+		competitions.init(ref error);
+
+		Assert.True(Stage.RunUntil(competitions.isDone));
+		Sent(Api + "competition.php?tokenkey=");
+		Assert.Equal(new object[] { "England", "Spain" }, competitions.getCountryList().ToArray());
+		Assert.Equal(new object[] { "England", "Spain" }, competitions.getCountryList().ToArray());
+	}
+
+	[Fact]
 	public void TopScorersAveragesAreReadWithAPointOnADeviceWithADecimalComma()
 	{
 		Stage.Begin();

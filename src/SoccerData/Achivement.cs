@@ -59,9 +59,6 @@ public class Achivements : MonoBehaviour
 			return mList.Count;
 		}
 
-	/// <summary>
-	/// An empty achievementId only sets errMessage; the request is still sent.
-	/// </summary>
 	public void setAhivementFlag(string userid, string achivementId, ref string errMessage)
 	{
 		if (string.IsNullOrEmpty(userid))
@@ -73,6 +70,7 @@ public class Achivements : MonoBehaviour
 		if (string.IsNullOrEmpty(achivementId))
 		{
 			errMessage = "achivementId is Empty";
+			return;
 		}
 
 		// Each call adds a new HttpConnection component and only the latest is tracked, so isDone

@@ -59,9 +59,6 @@ public class Achivements : MonoBehaviour
 			return mList.Count;
 		}
 
-	/// <summary>
-	/// An empty achievementId only sets errMessage; the request is still sent.
-	/// </summary>
 	public void setAhivementFlag(string userid, string achivementId, ref string errMessage)
 	{
 		if (string.IsNullOrEmpty(userid))
@@ -73,6 +70,7 @@ public class Achivements : MonoBehaviour
 		if (string.IsNullOrEmpty(achivementId))
 		{
 			errMessage = "achivementId is Empty";
+			return;
 		}
 
 		// Each call adds a new HttpConnection component and only the latest is tracked, so isDone
@@ -135,11 +133,12 @@ public class Achivements : MonoBehaviour
 			for(int i = 1; i < arr.Length; i++)
 			{
 				string[] bet = arr[i].Split (",".ToCharArray());
+				// An entry without a comma, such as an empty one after a trailing ';', is skipped;
+				// the later entries keep their positions as IDs.
+				if (bet.Length < 2) continue;
 				int acvID = i;
 				int acvFlag =0;
 				int.TryParse(bet[0], out acvFlag);
-				// An entry without a comma throws IndexOutOfRangeException here, including an
-				// empty entry after a trailing ';'.
 				string acvData = bet[1];
 				
 				Achivement ac = new Achivement(acvID,acvFlag,acvData);

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using Communication;
 using System;
+using System.Globalization;
 
 namespace SoccerData
 {
@@ -173,13 +174,14 @@ namespace SoccerData
 			string[] array = requests.Split(";".ToCharArray());
 			// All three branches parse the same 9-field layout (betid, to-user, label, choice,
 			// odd, coins, fixture time, bet time, handicap), so a format change must be made in
-			// all three.
+			// all three. A shorter record, such as an empty one after a trailing ';', is skipped.
 			if ( string.Compare(array[0], "ONGOING") == 0 )
 			{
 				print ("RETRIEVE ONGOING DATA");
 				for (int i = 1; i < array.Length; i++)
 				{
 					string[] field = array[i].Split(",".ToCharArray());
+					if (field.Length < 9) continue;
 				
 					int betid = 0;
 					int.TryParse(field[0], out betid);
@@ -191,7 +193,7 @@ namespace SoccerData
 					string choice = field[3];
 				
 					float odd = 0.0f;
-					float.TryParse(field[4], out odd);
+					float.TryParse(field[4], NumberStyles.Float, CultureInfo.InvariantCulture, out odd);
 				
 					int coins = 0;
 					int.TryParse(field[5], out coins);
@@ -203,8 +205,7 @@ namespace SoccerData
 					betdt = UnixTimeStampToDateTime(Convert.ToDouble(field[7]));
 				
 					float handicap = 0f;
-					// Reading index 8 means a record with fewer than 9 fields throws.
-					float.TryParse(field[8], out handicap);
+					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 				
 					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	
@@ -217,6 +218,7 @@ namespace SoccerData
 				for (int i = 1; i < array.Length; i++)
 				{
 					string[] field = array[i].Split(",".ToCharArray());
+					if (field.Length < 9) continue;
 					
 					int betid = 0;
 					int.TryParse(field[0], out betid);
@@ -228,7 +230,7 @@ namespace SoccerData
 					string choice = field[3];
 					
 					float odd = 0.0f;
-					float.TryParse(field[4], out odd);
+					float.TryParse(field[4], NumberStyles.Float, CultureInfo.InvariantCulture, out odd);
 					
 					int coins = 0;
 					int.TryParse(field[5], out coins);
@@ -240,7 +242,7 @@ namespace SoccerData
 					betdt = UnixTimeStampToDateTime(Convert.ToDouble(field[7]));
 					
 					float handicap = 0f;
-					float.TryParse(field[8], out handicap);
+					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 					
 					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	
@@ -253,6 +255,7 @@ namespace SoccerData
 				for (int i = 1; i < array.Length; i++)
 				{
 					string[] field = array[i].Split(",".ToCharArray());
+					if (field.Length < 9) continue;
 					
 					int betid = 0;
 					int.TryParse(field[0], out betid);
@@ -264,7 +267,7 @@ namespace SoccerData
 					string choice = field[3];
 					
 					float odd = 0.0f;
-					float.TryParse(field[4], out odd);
+					float.TryParse(field[4], NumberStyles.Float, CultureInfo.InvariantCulture, out odd);
 					
 					int coins = 0;
 					int.TryParse(field[5], out coins);
@@ -276,7 +279,7 @@ namespace SoccerData
 					betdt = UnixTimeStampToDateTime(Convert.ToDouble(field[7]));
 					
 					float handicap = 0f;
-					float.TryParse(field[8], out handicap);
+					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 					
 					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	

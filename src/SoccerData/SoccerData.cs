@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using UnityEngine;
 using Communication;
 
@@ -306,9 +307,8 @@ namespace SoccerData
             parameter.Add(bettype);
             parameter.Add(choice);
             parameter.Add(coin.ToString());
-            // coin and odds are formatted with the current culture. In a culture with a decimal
-            // comma, odds such as 1.5 become "1,5".
-            parameter.Add(odds.ToString());
+            // The server reads the odds with a decimal point, whatever the device's culture.
+            parameter.Add(odds.ToString(CultureInfo.InvariantCulture));
             
             string paramValue = string.Empty;
             httpConnection.getRequest("BETTINGSAVE", parameter, ref errMessage, paramValue);
@@ -418,9 +418,9 @@ namespace SoccerData
                 {
 
                     // Each BETDATA record needs at least four comma fields. A shorter record, such
-                    // as an empty one from a trailing semicolon, throws IndexOutOfRangeException,
-                    // unlike the length-guarded parsers in the other classes.
+                    // as an empty one from a trailing semicolon, is skipped.
                     string[] betfields = departements[i].Split(ConsSoccerData.COMMA_SPLIT_STRING.ToCharArray());
+                    if (betfields.Length < 4) continue;
 
                     string betTypeCode = betfields[0];
                     string description = betfields[1];
@@ -429,7 +429,7 @@ namespace SoccerData
                     float odds = 0.00f;
                     // An unparsable odds value leaves odds at 0, which getOdd also returns for a
                     // missing choice, so the two cannot be told apart.
-                    float.TryParse(betfields[3], out odds);
+                    float.TryParse(betfields[3], NumberStyles.Float, CultureInfo.InvariantCulture, out odds);
 
                     Betting betting = new Betting(betTypeCode, description, choiceName, odds);
 
@@ -443,9 +443,10 @@ namespace SoccerData
 
                 for (int i = 1; i < departements.Length; i++)
                 {
-                    // Each MYBET record must hold at least eight comma fields, or indexing throws.
+                    // Each MYBET record must hold at least eight comma fields, or it is skipped.
                     // Numeric fields that fail to parse become 0.
                     string[] mybetfields = departements[i].Split(ConsSoccerData.COMMA_SPLIT_STRING.ToCharArray());
+                    if (mybetfields.Length < 8) continue;
 
                     int betid = 0;
                     int.TryParse(mybetfields[0], out betid);
@@ -745,9 +746,9 @@ namespace SoccerData
 		}
 
 		public ArrayList getCountryList(){
-			// CountryList is never cleared, so each call appends the run heads again. A second
-			// call returns every country twice. The same run rule as Deserialize applies:
-			// consecutive duplicates collapse, non-adjacent ones do not.
+			// The same run rule as Deserialize applies: consecutive duplicates collapse,
+			// non-adjacent ones do not.
+			CountryList.Clear();
 			curCountry = string.Empty ;
 			for(int i=0; i < mList.Count; i ++){
 				Competition competition     = (Competition)mList[i];

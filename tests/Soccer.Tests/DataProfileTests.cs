@@ -109,6 +109,12 @@ public class DataProfileTests
 			Api + "items.php?userid=42&event=getinv",
 			Api + "personal_data.php?userid=42&top=121&bot=122&sok=123&sho=124&event=setavatar",
 			Api + "items.php?userid=42&itemid=1212&price=300&event=buyinv" }, Stage.Sent(3));
+
+		// A user who owns no kit yet: the tag and its separator, with no record.
+		Stage.Write("items.getinv.txt", "GETINV;");
+		items.init("42", ref error);
+		Assert.True(Stage.RunUntil(items.isDone));
+		Assert.Equal(0, items.getSize());
 	}
 
 	[Fact]
@@ -153,6 +159,8 @@ public class DataProfileTests
 		Stage.Write("token.txt", "k3y");
 		var token = Add<TokenKeyCommunication>();
 		string error = null;
+		// The connection test says Undetermined until it is over (and a NAT status behind a router): the token is asked all the same.
+		Network.connectionTestResult = ConnectionTesterStatus.Undetermined;
 
 		token.requestTokenKey("42", ref error);
 		Assert.True(Stage.RunUntil(token.isFinish));

@@ -217,134 +217,134 @@ public class Achievements : MonoBehaviour {
                             for (int pos = 0; pos < mNumber_Achivement; pos++) {
                                 if (index == pos) {
                                     if (index == 0) {
-                                        float asd = 0;
+                                        float progress = 0;
                                         // If the progress string does not parse, TryParse leaves
                                         // the value at 0, so the bar shows empty.
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
                                         // For example, progress "3" over max_ToDo 10 gives 0.3.
                                         // Values above the target give a ratio over 1. If max_ToDo
                                         // is an integer 0, float division gives Infinity or NaN.
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 1) {
                                         
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 2) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 3) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 4) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 5) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 6) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 7) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 8) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 9) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 10) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 11) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 12) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 13) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 14) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 15) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 16) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                     else if (index == 17) {
 
-                                        float asd = 0;
-                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out asd);
+                                        float progress = 0;
+                                        float.TryParse(mAchivements.getElementOf(index).getAchivementData(), out progress);
 
-                                        mProgessBar_ToDo.sliderValue = asd / MainScript.AchievementList[index].max_ToDo;
+                                        mProgessBar_ToDo.sliderValue = progress / MainScript.AchievementList[index].max_ToDo;
                                     }
                                 }
                             }

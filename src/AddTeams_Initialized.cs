@@ -24,8 +24,8 @@ public class AddTeams_Initialized : MonoBehaviour {
 
 	string mErrorMessage;
 
-	float mCurPosXPanel;
-	float mPosXPanel;
+	float mCurPosYPanel;
+	float mPosYPanel;
 
 	bool mReadyforUpdate;
 
@@ -138,27 +138,26 @@ public class AddTeams_Initialized : MonoBehaviour {
 			mReadyforUpdate = true;
 		}
 
-		// Despite the X in the name, this is the panel's vertical scroll offset.
-		mCurPosXPanel = this.transform.localPosition.y;
-		MonoBehaviour.print (mCurPosXPanel);
+		mCurPosYPanel = this.transform.localPosition.y;
+		MonoBehaviour.print (mCurPosYPanel);
 
 		if (mReadyforUpdate) {
 			mAlphabetAnchor.SetActive (true);
 			// Distance between the first two letter lines; it needs at least two letters, or the
 			// missing line throws.
-			mPosXPanel = Mathf.Abs (mAlphabetLine[2].transform.localPosition.y - mAlphabetLine[1].transform.localPosition.y);
+			mPosYPanel = Mathf.Abs (mAlphabetLine[2].transform.localPosition.y - mAlphabetLine[1].transform.localPosition.y);
 			// The first in-list letter is hidden because the sticky header shows it instead.
 			mAlphabetLine[1].SetActive (false);
 
 			// Adds up the gap to each next letter until it passes the scroll offset, and that
 			// letter's text goes in the header. The last letter has no next one, so it runs to the end.
 			for(int i = 1; i <= mMaxAlphabetAvailable; i++){
-				if(mPosXPanel >= mCurPosXPanel)
+				if(mPosYPanel >= mCurPosYPanel)
 				{
 					mAlphabetAnchor.transform.FindChild("Label").GetComponent<UILabel>().text = mAlphabetLine[i].transform.FindChild("Label").GetComponent<UILabel>().text;
 					return;
 				}
-				mPosXPanel += i + 2 > mMaxAlphabetAvailable ? float.MaxValue : Mathf.Abs (mAlphabetLine[i + 2].transform.localPosition.y - mAlphabetLine[i + 1].transform.localPosition.y);
+				mPosYPanel += i + 2 > mMaxAlphabetAvailable ? float.MaxValue : Mathf.Abs (mAlphabetLine[i + 2].transform.localPosition.y - mAlphabetLine[i + 1].transform.localPosition.y);
 			}
 		}
 	}

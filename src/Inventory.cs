@@ -20,7 +20,7 @@ public class Inventory {
 	/// ascending order. Higher bits are ignored.
 	/// </summary>
 	void SetupInventory(int bitShiftInventoryTypeUsed){
-		int bit = bitShiftInventoryTypeUsed, totalType = 4, counter = 0;
+		int bit = bitShiftInventoryTypeUsed, totalType = (int)INVENTORY_TYPE.IT_MAX, counter = 0;
 		for (int i=0; i<totalType; i++) {
 			if((bit & 1) == 1){
 				counter++;

@@ -60,11 +60,11 @@ public class Competition_Initialized : MonoBehaviour {
 							label.text = this.mCompetitions.getElementOf(iContentLeague).getCountry();
 						}
 					} else if(child.name == "Icon_Flag"){
-						UISlicedSprite label = child.GetComponent<UISlicedSprite>();
-						if(label != null){
+						UISlicedSprite flag = child.GetComponent<UISlicedSprite>();
+						if(flag != null){
 							// The flag sprite name is the country name itself, so the atlas needs
 							// a sprite with exactly that name.
-							label.spriteName = this.mCompetitions.getElementOf(iContentLeague).getCountry();
+							flag.spriteName = this.mCompetitions.getElementOf(iContentLeague).getCountry();
 						}
 					}
 				}

@@ -37,11 +37,11 @@ public class Friends : MonoBehaviour
     void Start()
 	{
 		//Get friend list
-		Dictionary<string, string> args2 = new Dictionary<string, string>();
-		args2.Add("fields","installed");
+		Dictionary<string, string> args = new Dictionary<string, string>();
+		args.Add("fields","installed");
 		// Asks the Graph API for me/friends with the "installed" field. The reply arrives
 		// asynchronously, so the list is built later in Update rather than here.
-		FacebookSNS.Instance().RequestGraph("getfriendlist", "GET","me/friends", args2);
+		FacebookSNS.Instance().RequestGraph("getfriendlist", "GET","me/friends", args);
 
 		mScriptMain = GameObject.Find("Anchor").GetComponent("Main") as Main;
         // Added in Start, so Update can call isDone() on it from the first frame.
@@ -240,87 +240,87 @@ public class Friends : MonoBehaviour
 								string tempStrCollectedAchivement = iFriend.getAchivementCollection();
 								char[] delimiterChar = {'#'};
 								string[] collectedAchivements = tempStrCollectedAchivement.Split(delimiterChar);
-								string collectedAchivements2 = string.Empty;
+								string collectedAchivementNames = string.Empty;
 								foreach (string achivement in collectedAchivements)
 								{
 									if (string.Compare(achivement, "1") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 + "I'm Here!\n";
+										collectedAchivementNames = collectedAchivementNames + "I'm Here!\n";
 									}
 									else if (string.Compare(achivement, "2") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Play with me!\n";
+										collectedAchivementNames = collectedAchivementNames +  "Play with me!\n";
 									}
 									else if (string.Compare(achivement, "3") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 + "Here comes new challengers!\n";
+										collectedAchivementNames = collectedAchivementNames + "Here comes new challengers!\n";
 									}
 									else if (string.Compare(achivement, "4") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 + "Sociable\n";
+										collectedAchivementNames = collectedAchivementNames + "Sociable\n";
 									}
 									else if (string.Compare(achivement, "5") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 + "First 10\n";
+										collectedAchivementNames = collectedAchivementNames + "First 10\n";
 									}
 									else if (string.Compare(achivement, "6") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 + "Pretty good at this\n";
+										collectedAchivementNames = collectedAchivementNames + "Pretty good at this\n";
 									}
 									else if (string.Compare(achivement, "7") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Unstoppable\n";;
+										collectedAchivementNames = collectedAchivementNames +  "Unstoppable\n";;
 									}
 									else if (string.Compare(achivement, "8") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "I did it\n";
+										collectedAchivementNames = collectedAchivementNames +  "I did it\n";
 									}
 									else if (string.Compare(achivement, "9") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "B2B\n";
+										collectedAchivementNames = collectedAchivementNames +  "B2B\n";
 									}
 									else if (string.Compare(achivement, "10") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "5 times, baby\n";
+										collectedAchivementNames = collectedAchivementNames +  "5 times, baby\n";
 									}
 									else if (string.Compare(achivement, "11") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Defeat Friend\n";
+										collectedAchivementNames = collectedAchivementNames +  "Defeat Friend\n";
 									}
 									else if (string.Compare(achivement, "12") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Baby step\n";
+										collectedAchivementNames = collectedAchivementNames +  "Baby step\n";
 									}
 									else if (string.Compare(achivement, "13") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "On top of the world\n";
+										collectedAchivementNames = collectedAchivementNames +  "On top of the world\n";
 									}
 									else if (string.Compare(achivement, "14") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Show me the money\n";
+										collectedAchivementNames = collectedAchivementNames +  "Show me the money\n";
 									}
 									else if (string.Compare(achivement, "15") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Collector\n";
+										collectedAchivementNames = collectedAchivementNames +  "Collector\n";
 									}
 									else if (string.Compare(achivement, "16") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Lucky guess\n";
+										collectedAchivementNames = collectedAchivementNames +  "Lucky guess\n";
 									}
 									else if (string.Compare(achivement, "17") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "What's next\n";
+										collectedAchivementNames = collectedAchivementNames +  "What's next\n";
 									}
 									else if (string.Compare(achivement, "18") == 0)
 									{
-										collectedAchivements2 = collectedAchivements2 +  "Give me more\n";
+										collectedAchivementNames = collectedAchivementNames +  "Give me more\n";
 									}
 								}
 								
 								
 								
 								
-								lblCollectedAchivement.text = collectedAchivements2;
+								lblCollectedAchivement.text = collectedAchivementNames;
 							}
 						}
 						else if (string.Compare(child2.name, "ValueCorrectQuiz") == 0)

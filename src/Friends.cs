@@ -269,7 +269,7 @@ public class Friends : MonoBehaviour
 									}
 									else if (string.Compare(achivement, "7") == 0)
 									{
-										collectedAchivementNames = collectedAchivementNames +  "Unstoppable\n";;
+										collectedAchivementNames = collectedAchivementNames +  "Unstoppable\n";
 									}
 									else if (string.Compare(achivement, "8") == 0)
 									{
@@ -480,7 +480,7 @@ public class Friends : MonoBehaviour
 							}
 							// This line is outside the else, so a null friendCoin label throws
 							// here.
-							friendCoin.text = iFriend.getCoin().ToString(); ;
+							friendCoin.text = iFriend.getCoin().ToString();
 						}
 					}
 				}

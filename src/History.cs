@@ -197,17 +197,17 @@ public class History : MonoBehaviour {
                             print(" !!! GridBetting null !!! ");
                         }
 
-                        int getCount = mContentPlayerName[index];
+                        int entryCount = mContentPlayerName[index];
                         GameObject newContentTypeBet = null;
                         long count_win  = 0;
                         long count_lose = 0;
                         long count_draw = 0;
-                        for (int index2 = 0; index2 < getCount; index2++) {
+                        for (int entryIndex = 0; entryIndex < entryCount; entryIndex++) {
                             SoccerData.BetHistory bethistory = mBetHistories.getElementOf(index_bet);
 
                             // Only the last entry of each opponent gets a type-bet row, filled
                             // with the counts gathered over all of that opponent's entries.
-                            if (index2 == (getCount - 1)) {
+                            if (entryIndex == (entryCount - 1)) {
                                 newContentTypeBet = (GameObject)Instantiate(Resources.Load("Profile/Sub/HistoryBetting_Content_TypeBet"));
                                 newContentTypeBet.transform.parent          = gridBetting.transform;
                                 newContentTypeBet.name                      = "Content_TypeBet" + index.ToString();
@@ -227,7 +227,7 @@ public class History : MonoBehaviour {
                                 count_win = bethistory.getCount();
                             }
 
-                            if (index2 == (getCount - 1)) {
+                            if (entryIndex == (entryCount - 1)) {
                                 foreach (Transform child_content in newContentTypeBet.transform) {
                                     if (string.Compare(child_content.name, "DrawTime") == 0) {
                                         UILabel mDrawTime = child_content.GetComponent<UILabel>();

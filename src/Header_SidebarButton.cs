@@ -16,7 +16,6 @@ public class Header_SidebarButton : MonoBehaviour {
 	/// Needs an object named "Anchor" holding a Main component, otherwise this throws.
 	/// </summary>
 	public void ShowSidebar(){
-        Main mMain = GameObject.Find("Anchor").GetComponent<Main>();
-        mMain.DisplaySidebar();
+        GameObject.Find("Anchor").GetComponent<Main>().DisplaySidebar();
 	}
 }

@@ -18,7 +18,6 @@ public class History_Created : MonoBehaviour {
         }
         mIsInitialized = true;
 
-        Main MainScript = GameObject.Find("Anchor").GetComponent<Main>();
-        MainScript.SetLoading(false);
+        GameObject.Find("Anchor").GetComponent<Main>().SetLoading(false);
     }
 }

@@ -14,7 +14,7 @@ public class MainSchedule_BetStat : MonoBehaviour {
     bool OnceUpdate = true;
     int mIndexBetStat;
 
-    private Requests requests ,requests1,requests2;
+    private Requests incomingRequests ,waitingRequests,ongoingRequests;
     private string errMessage;
     private string userid;
     private string matchid;
@@ -39,20 +39,20 @@ public class MainSchedule_BetStat : MonoBehaviour {
     mLabelUnavailable =  GameObject.Find("LabelifBetStatUnavailable");
 
     //approved inserted requests from other end
-    requests = gameObject.AddComponent("Requests") as Requests;
-    requests.init(userid, matchid, "apprequests", ref errMessage);
+    incomingRequests = gameObject.AddComponent("Requests") as Requests;
+    incomingRequests.init(userid, matchid, "apprequests", ref errMessage);
     // Each init shares errMessage, so an error from the first stops the later requests from being
     // created; Update then skips the null ones through the Unity bool checks.
     if (!string.IsNullOrEmpty(errMessage)) return;
 
     //request initiated by self
-    requests1 = gameObject.AddComponent("Requests") as Requests;
-    requests1.init(userid, matchid, "viewwaiting", ref errMessage);
+    waitingRequests = gameObject.AddComponent("Requests") as Requests;
+    waitingRequests.init(userid, matchid, "viewwaiting", ref errMessage);
     if (!string.IsNullOrEmpty(errMessage)) return;
 
     //ongoingbet
-    requests2= gameObject.AddComponent("Requests") as Requests;
-    requests2.init(userid, matchid, "viewongoing", ref errMessage);
+    ongoingRequests= gameObject.AddComponent("Requests") as Requests;
+    ongoingRequests.init(userid, matchid, "viewongoing", ref errMessage);
     if (!string.IsNullOrEmpty(errMessage)) return;
 }
 	
@@ -72,14 +72,14 @@ public class MainSchedule_BetStat : MonoBehaviour {
     }
 
   userid = PlayerPrefs.GetString("userid");
-  requests2.init(userid, matchid, "viewongoing", ref errMessage);
+  ongoingRequests.init(userid, matchid, "viewongoing", ref errMessage);
   mOkFoWUpdate = false;
   }
 	// Each list is built once per reply: isDone is true only once, when the reply is parsed.
-	if(requests &&	requests.isDone ())
+	if(incomingRequests &&	incomingRequests.isDone ())
 		{
-		print("Panjang Data On Request: "+requests.getSize().ToString());
-		mMaxRequestBet = requests.getSize ();
+		print("Panjang Data On Request: "+incomingRequests.getSize().ToString());
+		mMaxRequestBet = incomingRequests.getSize ();
         mBettingRequestItem = new GameObject[mMaxRequestBet];
         mRequestContainer.SetActive(false);
         // mIndexBetStat is set but not read in this class.
@@ -90,7 +90,7 @@ public class MainSchedule_BetStat : MonoBehaviour {
           // Rows start at y 130 and step down 100 each, e.g. three rows sit at 130, 30 and -70.
           mOffsetY = 130.0f;
           for (int i=0; i< mMaxRequestBet; i++) {
-            Request request = requests.getElementOf(i);
+            Request request = incomingRequests.getElementOf(i);
             mBettingRequestItem[i] = (GameObject)Instantiate(Resources.Load("Schedules/PrefabSchedule_BetStat_item"));
             mBettingRequestItem[i].transform.parent = mRequestContainer.transform.FindChild("Tween").transform;
             MainSchedule_BetStatContent script = mBettingRequestItem[i].GetComponent<MainSchedule_BetStatContent>();
@@ -160,16 +160,16 @@ public class MainSchedule_BetStat : MonoBehaviour {
               mRequestContainer.SetActive(false);
             }
 		}
-		if (requests1 && requests1.isDone ()) {
+		if (waitingRequests && waitingRequests.isDone ()) {
 
-            print("Panjang Data On Waiting: "+requests1.getSize().ToString());
-            mMaxWaitingBet = requests1.getSize();
+            print("Panjang Data On Waiting: "+waitingRequests.getSize().ToString());
+            mMaxWaitingBet = waitingRequests.getSize();
             mBettingWaitingItem = new GameObject[mMaxWaitingBet];
             if(mMaxWaitingBet > 0){
               mWaitingContainer.SetActive(true);
               mOffsetY = 130.0f;
               for (int i=0; i< mMaxWaitingBet; i++) {
-                Request request = requests1.getElementOf(i);
+                Request request = waitingRequests.getElementOf(i);
                 mBettingWaitingItem[i] = (GameObject)Instantiate(Resources.Load("Schedules/PrefabSchedule_BetStat_Waiting"));
                 mBettingWaitingItem[i].transform.parent = mWaitingContainer.transform.FindChild("Tween").transform;
                 mBettingWaitingItem[i].GetComponent<MainSchedule_BetStatContent>().setRequestId("" + request.getBetid());
@@ -227,17 +227,17 @@ public class MainSchedule_BetStat : MonoBehaviour {
             {
               mWaitingContainer.SetActive(false);
             }
-		}//End of requests1
-		if (requests2 && requests2.isDone ()) {
+		}//End of waitingRequests
+		if (ongoingRequests && ongoingRequests.isDone ()) {
 
-            print("Panjang Data On Going: "+requests2.getSize().ToString());
-            mMaxOnGoingBet = requests2.getSize();
+            print("Panjang Data On Going: "+ongoingRequests.getSize().ToString());
+            mMaxOnGoingBet = ongoingRequests.getSize();
             mBettingOnGoingItem = new GameObject[mMaxOnGoingBet];
             if(mMaxOnGoingBet > 0){
               mOnGoingBetContainer.SetActive(true);
               mOffsetY = 130.0f;
               for (int i=0; i< mMaxOnGoingBet; i++) {
-                Request request = requests2.getElementOf(i);
+                Request request = ongoingRequests.getElementOf(i);
                 print("ongoing data ada");
                 mBettingOnGoingItem[i] = (GameObject)Instantiate(Resources.Load("Schedules/PrefabSchedule_BetStat_OnGoing"));
                 mBettingOnGoingItem[i].transform.parent = mOnGoingBetContainer.transform.FindChild("Tween").transform;
@@ -295,7 +295,7 @@ public class MainSchedule_BetStat : MonoBehaviour {
             {
               mOnGoingBetContainer.SetActive(false);
             }
-		}//End of requests2
+		}//End of ongoingRequests
 		// The "unavailable" label is hidden once, when any list first becomes visible; it is never
 		// shown again afterwards.
 		if((OnceUpdate && mOnGoingBetContainer.activeSelf) || (OnceUpdate && mWaitingContainer.activeSelf) || (OnceUpdate && mRequestContainer.activeSelf))

@@ -66,7 +66,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 	// Soccer Data
 	private SoccerData.AppRequest mAppRequest;
 	private SoccerData.Bettings mBettings;
-	private SoccerData.Bettings mBettings2;
+	private SoccerData.Bettings mBetSender;
 	private string mErrorMessage;
 	private System.Collections.ArrayList mCorrectScoreOddList;
 	private System.Collections.ArrayList mMatchResultOddList;
@@ -81,10 +81,10 @@ public class MainSchedule_Betting : MonoBehaviour {
 		// Soccer data init
 		mAppRequest = gameObject.AddComponent("AppRequest")as SoccerData.AppRequest;
 		// Two Bettings components live on this object: mBettings loads the odds for the match, and
-		// mBettings2 only sends bets. Keeping them apart means a bet request does not replace the
+		// mBetSender only sends bets. Keeping them apart means a bet request does not replace the
 		// odds list being read.
 		mBettings = gameObject.AddComponent("Bettings")as SoccerData.Bettings;
-		mBettings2 = gameObject.AddComponent("Bettings")as SoccerData.Bettings;
+		mBetSender = gameObject.AddComponent("Bettings")as SoccerData.Bettings;
 
 		mBetTypeContainer = GameObject.Find ("Betting Type");
 		mBetVsContainer = GameObject.Find ("Betting VS");
@@ -239,7 +239,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		}
 
-		if(mBettings2.isDone())
+		if(mBetSender.isDone())
 		{
 			print ("Registered");
 		}
@@ -460,7 +460,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		if(mVsWhoSelect.selection.CompareTo("Server") == 0)
 		{
-			mBettings2.betRequest(userID,matchID,mAppRequest.getBetTypeCode(mBettingType),val,convertedBettingValue,selectionOdd,ref responseErrorMsg);
+			mBetSender.betRequest(userID,matchID,mAppRequest.getBetTypeCode(mBettingType),val,convertedBettingValue,selectionOdd,ref responseErrorMsg);
 			mBetToServerOnce = true;
 
 		}

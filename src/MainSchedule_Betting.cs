@@ -38,12 +38,12 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 	private bool mFlag;
 	private bool mNeutral;
-	private bool once;
-	private bool popclicked;
-	private bool once1;
-	private bool popclicked1;
-	private bool once2;
-	private bool popclicked2;
+	private bool onceType;
+	private bool popclickedType;
+	private bool onceVs;
+	private bool popclickedVs;
+	private bool onceResult;
+	private bool popclickedResult;
 
 	// Coins
 	private bool mBetToServerOnce;
@@ -131,12 +131,12 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		mProfile = gameObject.AddComponent("Profile")as SoccerData.Profile;
 
-		once = true;
-		popclicked = false;
-		once1 = true;
-		popclicked1 = false;
-		once2 = true;
-		popclicked2 = false;
+		onceType = true;
+		popclickedType = false;
+		onceVs = true;
+		popclickedVs = false;
+		onceResult = true;
+		popclickedResult = false;
 
 		mArrowA = GameObject.Find("Arrow_Type");
 		mArrowB = GameObject.Find ("Arrow_Vs");
@@ -164,59 +164,59 @@ public class MainSchedule_Betting : MonoBehaviour {
 		// Each popup adds children to its container while its list is open. A child count above
 		// the closed count (4 for the type popup, 3 for the other two) turns the arrow -90 once.
 		// Dropping back turns it +90 once, so the arrow is never turned twice in a row.
-		if(mBetTypeContainer.transform.childCount > 4 && once)
+		if(mBetTypeContainer.transform.childCount > 4 && onceType)
 		{
 			mArrowA.transform.Rotate(
 				new Vector3(mArrowA.transform.localRotation.x,
 				            mArrowA.transform.localRotation.y,
 				            -90));
-			once = false;
-			popclicked = true;
+			onceType = false;
+			popclickedType = true;
 		}
-		else if(mBetTypeContainer.transform.childCount <= 4 && popclicked)
+		else if(mBetTypeContainer.transform.childCount <= 4 && popclickedType)
 		{
 			mArrowA.transform.Rotate(
 				new Vector3(mArrowA.transform.localRotation.x,
 				            mArrowA.transform.localRotation.y,
 				            90));
-			once = true;
-			popclicked = false;
+			onceType = true;
+			popclickedType = false;
 		}
-		if(mBetVsContainer.transform.childCount > 3 && once1)
+		if(mBetVsContainer.transform.childCount > 3 && onceVs)
 		{
 			mArrowB.transform.Rotate(
 			                         new Vector3(mArrowB.transform.localRotation.x,
 			            				mArrowB.transform.localRotation.y,
 			           					-90));
-			once1 = false;
-			popclicked1 = true;
+			onceVs = false;
+			popclickedVs = true;
 		}
-		else if(mBetVsContainer.transform.childCount <= 3 && popclicked1)
+		else if(mBetVsContainer.transform.childCount <= 3 && popclickedVs)
 		{
 			mArrowB.transform.Rotate(
 				new Vector3(mArrowB.transform.localRotation.x,
 				            mArrowB.transform.localRotation.y,
 				            90));
-			once1 = true;
-			popclicked1 = false;
+			onceVs = true;
+			popclickedVs = false;
 		}
-		if(mBetMatchContainer.transform.childCount > 3 && once2)
+		if(mBetMatchContainer.transform.childCount > 3 && onceResult)
 		{
 			mArrowC.transform.Rotate(
 				new Vector3(mArrowC.transform.localRotation.x,
 				            mArrowC.transform.localRotation.y,
 				            -90));
-			once2 = false;
-			popclicked2 = true;
+			onceResult = false;
+			popclickedResult = true;
 		}
-		else if(mBetMatchContainer.transform.childCount <= 3 && popclicked2)
+		else if(mBetMatchContainer.transform.childCount <= 3 && popclickedResult)
 		{
 			mArrowC.transform.Rotate(
 				new Vector3(mArrowC.transform.localRotation.x,
 				            mArrowC.transform.localRotation.y,
 				            90));
-			once2 = true;
-			popclicked2 = false;
+			onceResult = true;
+			popclickedResult = false;
 		}
 
 		// isDone() is true once, when the odds reply is parsed, so doOnce is set once. An empty

@@ -273,21 +273,21 @@ public class MainSchedule_Betting : MonoBehaviour {
 				
 				if(mMatchResultSelect.selection.CompareTo("Draw") == 0)
 				{
-					float val = (float) mBettings.getOdd("Draw", mMatchResultOddList);
+					float val = mBettings.getOdd("Draw", mMatchResultOddList);
 					mOddsVal.text = val.ToString ();
 					selectionOdd = val;
 				}
 
 				else if( mMatchResultSelect.selection.CompareTo("Team A Win") == 0 )
 				{
-					float val = (float) mBettings.getOdd("Win", mMatchResultOddList);
+					float val = mBettings.getOdd("Win", mMatchResultOddList);
 					mOddsVal.text = val.ToString();
 					selectionOdd = val;
 				}
 
 				else if( mMatchResultSelect.selection.CompareTo("Team B Win") == 0 )
 				{
-					float val = (float) mBettings.getOdd("Lose", mMatchResultOddList);
+					float val = mBettings.getOdd("Lose", mMatchResultOddList);
 					mOddsVal.text = val.ToString();
 					selectionOdd = val;
 				}

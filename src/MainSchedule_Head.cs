@@ -108,7 +108,7 @@ public class MainSchedule_Head : MonoBehaviour {
 					// If the minute does not parse, tmpMin is 0 and the event is listed under
 					// minute 0.
 					int.TryParse(tmp[0],out tmpMin);
-					tmpPlayer = tmp[1].ToString().TrimStart();
+					tmpPlayer = tmp[1].TrimStart();
 					// The minute must be within 0..maxMinutesGame, and the running index must stay
 					// below maxEventGame, or the array write throws.
 					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
@@ -124,7 +124,7 @@ public class MainSchedule_Head : MonoBehaviour {
 				if (! string.IsNullOrEmpty (detail)) {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
-					tmpPlayer = tmp[1].ToString().TrimStart();
+					tmpPlayer = tmp[1].TrimStart();
 					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
@@ -136,7 +136,7 @@ public class MainSchedule_Head : MonoBehaviour {
 				if (! string.IsNullOrEmpty (detail)) {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
-					tmpPlayer = tmp[1].ToString().TrimStart();
+					tmpPlayer = tmp[1].TrimStart();
 					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
@@ -148,7 +148,7 @@ public class MainSchedule_Head : MonoBehaviour {
 				if (! string.IsNullOrEmpty (detail)) {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
-					tmpPlayer = tmp[1].ToString().TrimStart();
+					tmpPlayer = tmp[1].TrimStart();
 					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
@@ -160,7 +160,7 @@ public class MainSchedule_Head : MonoBehaviour {
 				if (! string.IsNullOrEmpty (detail)) {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
-					tmpPlayer = tmp[1].ToString().TrimStart();
+					tmpPlayer = tmp[1].TrimStart();
 					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
@@ -172,7 +172,7 @@ public class MainSchedule_Head : MonoBehaviour {
 				if (! string.IsNullOrEmpty (detail)) {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
-					tmpPlayer = tmp[1].ToString().TrimStart();
+					tmpPlayer = tmp[1].TrimStart();
 					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
@@ -201,7 +201,7 @@ public class MainSchedule_Head : MonoBehaviour {
 							mEventMatch[cont].transform.localPosition = new Vector3(0, objH, 0);	
 							// The stored value is "player,type", so a player name containing a
 							// comma would make tmp2[1] part of the name.
-							string[] tmp2 = event_match_int[n,i].ToString().Split(",".ToCharArray());
+							string[] tmp2 = event_match_int[n,i].Split(",".ToCharArray());
 							type = tmp2[1];	
 							foreach (Transform child in mEventMatch[cont].transform) {								
 								if(child.name == "Label"){

@@ -150,8 +150,8 @@ public class MainSchedule_LineUp : MonoBehaviour {
 								// or two parts are shown unchanged.
 								string[] nameSplit = listTeam1[j].ToString().Split (" ".ToCharArray ()); 
 								if (nameSplit.Length > 2) {
-									string name = nameSplit [1].ToString ();
-									string firstNameInit = Convert.ToChar (name [0]).ToString ();
+									string name = nameSplit [1];
+									string firstNameInit = name [0].ToString ();
 									playerName.text = firstNameInit.ToUpper () + ". " + nameSplit [2];
 								} else {
 									playerName.text = listTeam1[j].ToString();
@@ -186,8 +186,8 @@ public class MainSchedule_LineUp : MonoBehaviour {
 								// This uses the same shortening rule as the home team.
 								string[] nameSplit = listTeam2[j].ToString().Split (" ".ToCharArray ()); 
 								if (nameSplit.Length > 2) {
-									string name = nameSplit [1].ToString ();
-									string firstNameInit = Convert.ToChar (name [0]).ToString ();
+									string name = nameSplit [1];
+									string firstNameInit = name [0].ToString ();
 									playerName.text = firstNameInit.ToUpper () + ". " + nameSplit [2];
 								} else {
 									playerName.text = listTeam2[j].ToString();

@@ -50,7 +50,7 @@ public class MainSchedule_LiveTable : MonoBehaviour {
 		}
 		else if (mScriptMain.mActiveScene == SceneName.SCENE_SUB_COMPETITION)
 		{
-			 leagueStandings.byLeague(PlayerPrefs.GetString("matchidcompetition").ToString(), ref errMessage);
+			 leagueStandings.byLeague(PlayerPrefs.GetString("matchidcompetition"), ref errMessage);
 		}
 		else
 		{  		

@@ -86,8 +86,8 @@ public class MainSchedule_Statistics : MonoBehaviour {
 						mPercentage = (float)statistics.getHomeShots() / ((float)statistics.getHomeShots()+(float)statistics.getAwayShots());
 						// Integer division truncates, so 3 vs 7 shots give 30% and 70%, but 1 vs 2
 						// give 33% and 66%, which may not add up to 100.
-						mLabelA = ((int)(statistics.getHomeShots()*100/(statistics.getHomeShots()+statistics.getAwayShots()))).ToString()+"%";
-						mLabelB = ((int)(statistics.getAwayShots()*100/(statistics.getHomeShots()+statistics.getAwayShots()))).ToString()+"%";
+						mLabelA = (statistics.getHomeShots()*100/(statistics.getHomeShots()+statistics.getAwayShots())).ToString()+"%";
+						mLabelB = (statistics.getAwayShots()*100/(statistics.getHomeShots()+statistics.getAwayShots())).ToString()+"%";
 					}
 					else
 					{
@@ -101,8 +101,8 @@ public class MainSchedule_Statistics : MonoBehaviour {
 					if (statistics.getHomeShotsOnGoal() > 0 || statistics.getAwayShotsOnGoal() > 0)
 					{
 						mPercentage = (float)statistics.getHomeShotsOnGoal() / ((float)statistics.getHomeShotsOnGoal()+(float)statistics.getAwayShotsOnGoal());
-						mLabelA = ((int)(statistics.getHomeShotsOnGoal()*100/(statistics.getHomeShotsOnGoal()+statistics.getAwayShotsOnGoal()))).ToString()+"%";
-						mLabelB = ((int)(statistics.getAwayShotsOnGoal()*100/(statistics.getHomeShotsOnGoal()+statistics.getAwayShotsOnGoal()))).ToString()+"%";
+						mLabelA = (statistics.getHomeShotsOnGoal()*100/(statistics.getHomeShotsOnGoal()+statistics.getAwayShotsOnGoal())).ToString()+"%";
+						mLabelB = (statistics.getAwayShotsOnGoal()*100/(statistics.getHomeShotsOnGoal()+statistics.getAwayShotsOnGoal())).ToString()+"%";
 					}
 					else
 					{
@@ -116,8 +116,8 @@ public class MainSchedule_Statistics : MonoBehaviour {
 					if (statistics.getHomeSaves() > 0 || statistics.getAwaySaves() > 0)
 					{
 						mPercentage = (float)statistics.getHomeSaves() / ((float)statistics.getHomeSaves()+(float)statistics.getAwaySaves()); 
-						mLabelA =  ((int)(statistics.getHomeSaves()*100/(statistics.getHomeSaves()+statistics.getAwaySaves()))).ToString()+"%";
-						mLabelB =  ((int)(statistics.getAwaySaves()*100/(statistics.getHomeSaves()+statistics.getAwaySaves()))).ToString()+"%";
+						mLabelA =  (statistics.getHomeSaves()*100/(statistics.getHomeSaves()+statistics.getAwaySaves())).ToString()+"%";
+						mLabelB =  (statistics.getAwaySaves()*100/(statistics.getHomeSaves()+statistics.getAwaySaves())).ToString()+"%";
 					}
 					else
 					{
@@ -131,8 +131,8 @@ public class MainSchedule_Statistics : MonoBehaviour {
 					if (statistics.getHomeCorners() > 0 || statistics.getAwayCorners() > 0)
 					{
 						mPercentage = (float)statistics.getHomeCorners() / ((float)statistics.getHomeCorners()+(float)statistics.getAwayCorners());
-						mLabelA =  ((int)(statistics.getHomeCorners()*100/(statistics.getHomeCorners()+statistics.getAwayCorners()))).ToString()+"%";
-						mLabelB =  ((int)(statistics.getAwayCorners()*100/(statistics.getHomeCorners()+statistics.getAwayCorners()))).ToString()+"%";
+						mLabelA =  (statistics.getHomeCorners()*100/(statistics.getHomeCorners()+statistics.getAwayCorners())).ToString()+"%";
+						mLabelB =  (statistics.getAwayCorners()*100/(statistics.getHomeCorners()+statistics.getAwayCorners())).ToString()+"%";
 					}
 					else
 					{

@@ -111,7 +111,7 @@ public class MainSchedule : MonoBehaviour {
                             UILabel ScoreTA = child.gameObject.GetComponent<UILabel>();
                             if (ScoreTA != null)
                             {
-                                int HomeTeam = matches.getElementOf(count).getHomeScore();
+                                int homeScore = matches.getElementOf(count).getHomeScore();
                                 // Scores are blank when there is no status or it is Abandoned, Not
                                 // started or Canceled. Any other status, Finished included, shows
                                 // the number.
@@ -124,7 +124,7 @@ public class MainSchedule : MonoBehaviour {
                                 }
                                 else
                                 {
-                                    ScoreTA.text = HomeTeam.ToString();
+                                    ScoreTA.text = homeScore.ToString();
                                 }
                             }
                         }
@@ -141,7 +141,7 @@ public class MainSchedule : MonoBehaviour {
                             UILabel ScoreTB = child.gameObject.GetComponent<UILabel>();
                             if (ScoreTB != null)
                             {
-                                int AwayTeam = matches.getElementOf(count).getAwayScore();
+                                int awayScore = matches.getElementOf(count).getAwayScore();
                                 if (string.IsNullOrEmpty(matches.getElementOf(count).getTimeFixture())
                                    || string.Compare(matches.getElementOf(count).getTimeFixture(), "Abandoned") == 0
                                    || string.Compare(matches.getElementOf(count).getTimeFixture(), "Not started") == 0
@@ -151,7 +151,7 @@ public class MainSchedule : MonoBehaviour {
                                 }
                                 else
                                 {
-                                    ScoreTB.text = AwayTeam.ToString();
+                                    ScoreTB.text = awayScore.ToString();
                                 }
                             }
                         }
@@ -359,7 +359,7 @@ public class MainSchedule : MonoBehaviour {
                             UILabel ScoreTA = child.gameObject.GetComponent<UILabel>();
                             if (ScoreTA != null)
                             {
-                                int HomeTeam = matches.getElementOf(countMatch).getHomeScore();
+                                int homeScore = matches.getElementOf(countMatch).getHomeScore();
                                 if (string.IsNullOrEmpty(matches.getElementOf(countMatch).getTimeFixture()) 
                                     || string.Compare(matches.getElementOf(countMatch).getTimeFixture(), "Abandoned") == 0
                                     || string.Compare(matches.getElementOf(countMatch).getTimeFixture(), "Not started") == 0
@@ -370,7 +370,7 @@ public class MainSchedule : MonoBehaviour {
                                 }
                                 else
                                 {
-                                    ScoreTA.text = HomeTeam.ToString();
+                                    ScoreTA.text = homeScore.ToString();
                                 }
                             }
                         }
@@ -387,7 +387,7 @@ public class MainSchedule : MonoBehaviour {
                             UILabel ScoreTB = child.gameObject.GetComponent<UILabel>();
                             if (ScoreTB != null)
                             {
-                                int AwayTeam = matches.getElementOf(countMatch).getAwayScore();
+                                int awayScore = matches.getElementOf(countMatch).getAwayScore();
                                 if (string.IsNullOrEmpty(matches.getElementOf(countMatch).getTimeFixture())
                                     || string.Compare(matches.getElementOf(countMatch).getTimeFixture(), "Abandoned") == 0
                                     || string.Compare(matches.getElementOf(countMatch).getTimeFixture(), "Not started") == 0
@@ -397,7 +397,7 @@ public class MainSchedule : MonoBehaviour {
                                 }
                                 else 
                                 {
-                                    ScoreTB.text = AwayTeam.ToString();
+                                    ScoreTB.text = awayScore.ToString();
                                 }
                             }
                         }

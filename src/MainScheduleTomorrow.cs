@@ -105,7 +105,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches.getElementOf(IndexIncreaser).getHomeScore();
+								int homeScore = matches.getElementOf(IndexIncreaser).getHomeScore();
 								
 								// A score shows only when the fixture status is set and is not
 								// "Abandoned", "Not started" or "Canceled"; "Finished" and any
@@ -121,7 +121,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = homeScore.ToString();
 								}
 								
 							}
@@ -141,7 +141,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches.getElementOf(IndexIncreaser).getAwayScore();
+								int awayScore = matches.getElementOf(IndexIncreaser).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches.getElementOf(IndexIncreaser).getTimeFixture())
 									|| string.Compare(matches.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0 
@@ -152,7 +152,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = awayScore.ToString();
 								}
 							}
 						}
@@ -207,11 +207,11 @@ public class MainScheduleTomorrow : MonoBehaviour {
 		// set profile coin
 		if(mProfile.isDone())
 		{
-			int mint = mProfile.getCoin();
-			GameObject.Find("Anchor").GetComponent<Main>().SetCoinNumber( mint.ToString() );
+			int coin = mProfile.getCoin();
+			GameObject.Find("Anchor").GetComponent<Main>().SetCoinNumber( coin.ToString() );
 			// Runs every frame while the profile is done, so the coin label and the "coin" pref
 			// are rewritten each frame.
-			PlayerPrefs.SetInt("coin",mint);
+			PlayerPrefs.SetInt("coin",coin);
 		}
 		
 		
@@ -354,7 +354,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches.getElementOf(mnIncreaserAll).getHomeScore();
+								int homeScore = matches.getElementOf(mnIncreaserAll).getHomeScore();
 								
 								if(string.IsNullOrEmpty(matches.getElementOf(mnIncreaserAll).getTimeFixture()) 
 									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
@@ -365,7 +365,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = homeScore.ToString();
 								}
 								
 							}
@@ -385,7 +385,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches.getElementOf(mnIncreaserAll).getAwayScore();
+								int awayScore = matches.getElementOf(mnIncreaserAll).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches.getElementOf(mnIncreaserAll).getTimeFixture())
 									|| string.Compare(matches.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
@@ -396,7 +396,7 @@ public class MainScheduleTomorrow : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = awayScore.ToString();
 								}
 							}
 						}	

@@ -97,7 +97,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches2.getElementOf(IndexIncreaser).getHomeScore();
+								int homeScore = matches2.getElementOf(IndexIncreaser).getHomeScore();
 								
 								// Scores are blank for empty, "Abandoned", "Not started" or
 								// "Canceled" status, matched case-sensitively and exactly as
@@ -111,7 +111,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = homeScore.ToString();
 								}
 							}
 						}
@@ -130,7 +130,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches2.getElementOf(IndexIncreaser).getAwayScore();
+								int awayScore = matches2.getElementOf(IndexIncreaser).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches2.getElementOf(IndexIncreaser).getTimeFixture())
 									|| string.Compare(matches2.getElementOf(IndexIncreaser).getTimeFixture(),"Abandoned")==0 
@@ -141,7 +141,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = awayScore.ToString();
 								}
 							}
 						}
@@ -194,10 +194,10 @@ public class MainScheduleYesterday : MonoBehaviour {
 		// set profile coin
 		if(mProfile.isDone())
 		{
-			int mint = mProfile.getCoin();
-			GameObject.Find("Anchor").GetComponent<Main>().SetCoinNumber( mint.ToString() );
+			int coin = mProfile.getCoin();
+			GameObject.Find("Anchor").GetComponent<Main>().SetCoinNumber( coin.ToString() );
 			// Rewritten every frame while the profile is done.
-			PlayerPrefs.SetInt("coin",mint);
+			PlayerPrefs.SetInt("coin",coin);
 		}
 		// Runs only while this object has no children; the first header added ends it.
 		if(matches2.isDone() && transform.childCount <= 0 )
@@ -332,7 +332,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches2.getElementOf(mnIncreaserAll).getHomeScore();
+								int homeScore = matches2.getElementOf(mnIncreaserAll).getHomeScore();
 								
 								if(string.IsNullOrEmpty(matches2.getElementOf(mnIncreaserAll).getTimeFixture()) 
 									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
@@ -343,7 +343,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = homeScore.ToString();
 								}
 								
 							}
@@ -363,7 +363,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 							UILabel label = child.GetComponent<UILabel>();
 							if(label != null)
 						    {
-								int mint = matches2.getElementOf(mnIncreaserAll).getAwayScore();
+								int awayScore = matches2.getElementOf(mnIncreaserAll).getAwayScore();
 								
 								if(string.IsNullOrEmpty(matches2.getElementOf(mnIncreaserAll).getTimeFixture())
 									|| string.Compare(matches2.getElementOf(mnIncreaserAll).getTimeFixture(),"Abandoned")==0 
@@ -374,7 +374,7 @@ public class MainScheduleYesterday : MonoBehaviour {
 								}
 								else
 								{
-									label.text = mint.ToString();
+									label.text = awayScore.ToString();
 								}
 							}
 						}	

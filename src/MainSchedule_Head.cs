@@ -92,7 +92,7 @@ public class MainSchedule_Head : MonoBehaviour {
 
 			//let's try an array. X : minute pitch. Y: events with comment
 			
-			string[,] event_match_int = new string[maxMinutesGame+1,maxEventGame]; //2D arr
+			string[,] eventsByMinute = new string[maxMinutesGame+1,maxEventGame]; //2D arr
 			// A detail string such as "23': Name" splits on "':" into minute "23" and " Name"; the
 			// player part is trimmed at the start.
 			string[] separator ={"':"}; //single-quote for any delimit					
@@ -111,7 +111,7 @@ public class MainSchedule_Head : MonoBehaviour {
 					tmpPlayer = tmp[1].TrimStart();
 					// The minute must be within 0..maxMinutesGame, and the running index must stay
 					// below maxEventGame, or the array write throws.
-					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
+					eventsByMinute[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				// The index also advances for empty entries, so every event gets its own column
 				// and two events in the same minute never overwrite each other.
@@ -125,7 +125,7 @@ public class MainSchedule_Head : MonoBehaviour {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
 					tmpPlayer = tmp[1].TrimStart();
-					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
+					eventsByMinute[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
 			}
@@ -137,7 +137,7 @@ public class MainSchedule_Head : MonoBehaviour {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
 					tmpPlayer = tmp[1].TrimStart();
-					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
+					eventsByMinute[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
 			}			
@@ -149,7 +149,7 @@ public class MainSchedule_Head : MonoBehaviour {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
 					tmpPlayer = tmp[1].TrimStart();
-					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
+					eventsByMinute[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
 			}			
@@ -161,7 +161,7 @@ public class MainSchedule_Head : MonoBehaviour {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
 					tmpPlayer = tmp[1].TrimStart();
-					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
+					eventsByMinute[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
 			}			
@@ -173,7 +173,7 @@ public class MainSchedule_Head : MonoBehaviour {
 					string[] tmp = detail.Split(separator,System.StringSplitOptions.None);
 					int.TryParse(tmp[0],out tmpMin);
 					tmpPlayer = tmp[1].TrimStart();
-					event_match_int[tmpMin,index] = tmpPlayer + "," + type;
+					eventsByMinute[tmpMin,index] = tmpPlayer + "," + type;
 				}
 				index += 1;
 			}			
@@ -191,8 +191,8 @@ public class MainSchedule_Head : MonoBehaviour {
 				// minute, later categories (higher index) come first.
 				for(int n=maxMinutesGame;n>=0;n--){
 					for(int i=maxEventGame-1;i>=0;i--){
-						if(!string.IsNullOrEmpty(event_match_int[n,i])){
-							print (n+","+i +" :"+event_match_int[n,i]);
+						if(!string.IsNullOrEmpty(eventsByMinute[n,i])){
+							print (n+","+i +" :"+eventsByMinute[n,i]);
 							// Each row sits 120 units below the previous one, starting at -120.
 							mEventMatch[cont] = (GameObject)Instantiate (Resources.Load("Schedules/PrefabSchedule_Events")); 
 							mEventMatch[cont].transform.parent = this.transform;
@@ -200,13 +200,13 @@ public class MainSchedule_Head : MonoBehaviour {
 							mEventMatch[cont].transform.localScale = new Vector3(1F, 1F, 1F);	
 							mEventMatch[cont].transform.localPosition = new Vector3(0, objH, 0);	
 							// The stored value is "player,type", so a player name containing a
-							// comma would make tmp2[1] part of the name.
-							string[] tmp2 = event_match_int[n,i].Split(",".ToCharArray());
-							type = tmp2[1];	
+							// comma would make eventParts[1] part of the name.
+							string[] eventParts = eventsByMinute[n,i].Split(",".ToCharArray());
+							type = eventParts[1];	
 							foreach (Transform child in mEventMatch[cont].transform) {								
 								if(child.name == "Label"){
 									UILabel myLabel = child.GetComponent<UILabel>();
-									myLabel.text = tmp2[0];									
+									myLabel.text = eventParts[0];									
 									if(string.Compare(type, "2") == 0){
 										child.transform.localPosition = new Vector3(140, 15, 0);									
 										myLabel.pivot = UIWidget.Pivot.TopRight;

@@ -158,7 +158,7 @@ public class MainSchedule_LiveTable : MonoBehaviour {
 				   {                         
 				       UILabel label_team_Number = child.GetComponent<UILabel>();					
      			       // Row numbers are 1-based: the first team shows "1".
-     			       if(label_team_Number != null) { int a = i + 1; label_team_Number.text   =  a.ToString();}
+     			       if(label_team_Number != null) { label_team_Number.text   =  (i + 1).ToString();}
 				   }
 				}
 			

@@ -9,7 +9,7 @@ public class MainSchedule_Betting_Selection : MonoBehaviour {
 	private GameObject mH2HPanel;
 
 	/// <summary>
-	/// Bet panel panels.
+	/// The bet panel, and the label shown in its place.
 	/// </summary>
 	public GameObject BetPanel;
 	public GameObject LabelBet;

@@ -38,12 +38,12 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 	private bool mFlag;
 	private bool mNeutral;
-	private bool once;
-	private bool popclicked;
-	private bool once1;
-	private bool popclicked1;
-	private bool once2;
-	private bool popclicked2;
+	private bool onceType;
+	private bool popclickedType;
+	private bool onceVs;
+	private bool popclickedVs;
+	private bool onceResult;
+	private bool popclickedResult;
 
 	// Coins
 	private bool mBetToServerOnce;
@@ -66,7 +66,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 	// Soccer Data
 	private SoccerData.AppRequest mAppRequest;
 	private SoccerData.Bettings mBettings;
-	private SoccerData.Bettings mBettings2;
+	private SoccerData.Bettings mBetSender;
 	private string mErrorMessage;
 	private System.Collections.ArrayList mCorrectScoreOddList;
 	private System.Collections.ArrayList mMatchResultOddList;
@@ -81,10 +81,10 @@ public class MainSchedule_Betting : MonoBehaviour {
 		// Soccer data init
 		mAppRequest = gameObject.AddComponent("AppRequest")as SoccerData.AppRequest;
 		// Two Bettings components live on this object: mBettings loads the odds for the match, and
-		// mBettings2 only sends bets. Keeping them apart means a bet request does not replace the
+		// mBetSender only sends bets. Keeping them apart means a bet request does not replace the
 		// odds list being read.
 		mBettings = gameObject.AddComponent("Bettings")as SoccerData.Bettings;
-		mBettings2 = gameObject.AddComponent("Bettings")as SoccerData.Bettings;
+		mBetSender = gameObject.AddComponent("Bettings")as SoccerData.Bettings;
 
 		mBetTypeContainer = GameObject.Find ("Betting Type");
 		mBetVsContainer = GameObject.Find ("Betting VS");
@@ -131,12 +131,12 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		mProfile = gameObject.AddComponent("Profile")as SoccerData.Profile;
 
-		once = true;
-		popclicked = false;
-		once1 = true;
-		popclicked1 = false;
-		once2 = true;
-		popclicked2 = false;
+		onceType = true;
+		popclickedType = false;
+		onceVs = true;
+		popclickedVs = false;
+		onceResult = true;
+		popclickedResult = false;
 
 		mArrowA = GameObject.Find("Arrow_Type");
 		mArrowB = GameObject.Find ("Arrow_Vs");
@@ -164,59 +164,59 @@ public class MainSchedule_Betting : MonoBehaviour {
 		// Each popup adds children to its container while its list is open. A child count above
 		// the closed count (4 for the type popup, 3 for the other two) turns the arrow -90 once.
 		// Dropping back turns it +90 once, so the arrow is never turned twice in a row.
-		if(mBetTypeContainer.transform.childCount > 4 && once)
+		if(mBetTypeContainer.transform.childCount > 4 && onceType)
 		{
 			mArrowA.transform.Rotate(
 				new Vector3(mArrowA.transform.localRotation.x,
 				            mArrowA.transform.localRotation.y,
 				            -90));
-			once = false;
-			popclicked = true;
+			onceType = false;
+			popclickedType = true;
 		}
-		else if(mBetTypeContainer.transform.childCount <= 4 && popclicked)
+		else if(mBetTypeContainer.transform.childCount <= 4 && popclickedType)
 		{
 			mArrowA.transform.Rotate(
 				new Vector3(mArrowA.transform.localRotation.x,
 				            mArrowA.transform.localRotation.y,
 				            90));
-			once = true;
-			popclicked = false;
+			onceType = true;
+			popclickedType = false;
 		}
-		if(mBetVsContainer.transform.childCount > 3 && once1)
+		if(mBetVsContainer.transform.childCount > 3 && onceVs)
 		{
 			mArrowB.transform.Rotate(
 			                         new Vector3(mArrowB.transform.localRotation.x,
 			            				mArrowB.transform.localRotation.y,
 			           					-90));
-			once1 = false;
-			popclicked1 = true;
+			onceVs = false;
+			popclickedVs = true;
 		}
-		else if(mBetVsContainer.transform.childCount <= 3 && popclicked1)
+		else if(mBetVsContainer.transform.childCount <= 3 && popclickedVs)
 		{
 			mArrowB.transform.Rotate(
 				new Vector3(mArrowB.transform.localRotation.x,
 				            mArrowB.transform.localRotation.y,
 				            90));
-			once1 = true;
-			popclicked1 = false;
+			onceVs = true;
+			popclickedVs = false;
 		}
-		if(mBetMatchContainer.transform.childCount > 3 && once2)
+		if(mBetMatchContainer.transform.childCount > 3 && onceResult)
 		{
 			mArrowC.transform.Rotate(
 				new Vector3(mArrowC.transform.localRotation.x,
 				            mArrowC.transform.localRotation.y,
 				            -90));
-			once2 = false;
-			popclicked2 = true;
+			onceResult = false;
+			popclickedResult = true;
 		}
-		else if(mBetMatchContainer.transform.childCount <= 3 && popclicked2)
+		else if(mBetMatchContainer.transform.childCount <= 3 && popclickedResult)
 		{
 			mArrowC.transform.Rotate(
 				new Vector3(mArrowC.transform.localRotation.x,
 				            mArrowC.transform.localRotation.y,
 				            90));
-			once2 = true;
-			popclicked2 = false;
+			onceResult = true;
+			popclickedResult = false;
 		}
 
 		// isDone() is true once, when the odds reply is parsed, so doOnce is set once. An empty
@@ -239,7 +239,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		}
 
-		if(mBettings2.isDone())
+		if(mBetSender.isDone())
 		{
 			print ("Registered");
 		}
@@ -273,21 +273,21 @@ public class MainSchedule_Betting : MonoBehaviour {
 				
 				if(mMatchResultSelect.selection.CompareTo("Draw") == 0)
 				{
-					float val = (float) mBettings.getOdd("Draw", mMatchResultOddList);
+					float val = mBettings.getOdd("Draw", mMatchResultOddList);
 					mOddsVal.text = val.ToString ();
 					selectionOdd = val;
 				}
 
 				else if( mMatchResultSelect.selection.CompareTo("Team A Win") == 0 )
 				{
-					float val = (float) mBettings.getOdd("Win", mMatchResultOddList);
+					float val = mBettings.getOdd("Win", mMatchResultOddList);
 					mOddsVal.text = val.ToString();
 					selectionOdd = val;
 				}
 
 				else if( mMatchResultSelect.selection.CompareTo("Team B Win") == 0 )
 				{
-					float val = (float) mBettings.getOdd("Lose", mMatchResultOddList);
+					float val = mBettings.getOdd("Lose", mMatchResultOddList);
 					mOddsVal.text = val.ToString();
 					selectionOdd = val;
 				}
@@ -460,7 +460,7 @@ public class MainSchedule_Betting : MonoBehaviour {
 
 		if(mVsWhoSelect.selection.CompareTo("Server") == 0)
 		{
-			mBettings2.betRequest(userID,matchID,mAppRequest.getBetTypeCode(mBettingType),val,convertedBettingValue,selectionOdd,ref responseErrorMsg);
+			mBetSender.betRequest(userID,matchID,mAppRequest.getBetTypeCode(mBettingType),val,convertedBettingValue,selectionOdd,ref responseErrorMsg);
 			mBetToServerOnce = true;
 
 		}

@@ -514,7 +514,7 @@ public class Profile_Created : MonoBehaviour
     /// </summary>
     private void showInventory()
     {
-        ((Collider)mScriptMain.SpinModel).enabled = true;
+        mScriptMain.SpinModel.enabled = true;
         isJuggling = true;
 
         // The callback is looked up by name on this object; renaming MoveCharacterUpCallback stops
@@ -541,7 +541,7 @@ public class Profile_Created : MonoBehaviour
     /// </summary>
     public void CloseInventory()
     {
-        ((Collider)mScriptMain.SpinModel).enabled = false;
+        mScriptMain.SpinModel.enabled = false;
 
         iTween.RotateTo(mModel3D, new Vector3(0f, 0f, 0f), 0.1f);
         iTween.MoveTo(mScene, new Vector3(-0.24f, -0.91f, -1f), 0.5f);

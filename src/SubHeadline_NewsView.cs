@@ -296,8 +296,8 @@ public class SubHeadline_NewsView : MonoBehaviour {
 				mScaleImage   = mMaxHeightImage/NewHeight;
 			}
 
-			NewWidth = (float)(NewWidth * mScaleImage);
-		    NewHeight = (float)(NewHeight * mScaleImage);
+			NewWidth = NewWidth * mScaleImage;
+		    NewHeight = NewHeight * mScaleImage;
 		}else if(NewWidth < mMaxWidthImage || NewHeight < mMaxHeightImage) {
 			if(mMaxWidthImage/NewWidth < mMaxHeightImage/NewHeight) {
 				mScaleImage   = mMaxWidthImage/NewWidth;
@@ -305,8 +305,8 @@ public class SubHeadline_NewsView : MonoBehaviour {
 				mScaleImage   = mMaxHeightImage/NewHeight;
 			}
 
-			NewWidth = (float)(NewWidth * mScaleImage);
-		    NewHeight = (float)(NewHeight * mScaleImage);
+			NewWidth = NewWidth * mScaleImage;
+		    NewHeight = NewHeight * mScaleImage;
 		}
 		
 		// The fitted size is applied through localScale, the same value that was read in as the

@@ -175,9 +175,7 @@ public class Profile_Created : MonoBehaviour
 		{
 			float yValues = 0.0f;
 			
-			Transform test = mContent.transform;
-
-            foreach (Transform t in test) {
+            foreach (Transform t in mContent.transform) {
                 if (string.Compare(t.name, "LabelCoinValue") == 0) {
                     labelCoinValue = t.gameObject.GetComponent<UILabel>();
                     if (labelCoinValue) {
@@ -365,9 +363,7 @@ public class Profile_Created : MonoBehaviour
 
             // If the two thresholds are equal, exp is zero and the float division gives infinity
             // or NaN instead of throwing, and that value goes straight to the slider.
-            float va = ( (float)count / (float)exp );
-
-            CurrentSliderValue.sliderValue = va;
+            CurrentSliderValue.sliderValue = (float)count / exp;
 
             labelExperienceValue.text = count.ToString() + " / " + exp.ToString();
 
@@ -818,9 +814,8 @@ public class Profile_Created : MonoBehaviour
 
     public void inviteSelectedFriend( List<string> selectedfriend )
     {
-        int a = selectedfriend.Count;
         // The number of invited friends is sent to the server before the invite request goes out.
-        mProfile.stroreInvitationNum(PlayerPrefs.GetString("userid"), a.ToString(), ref mErrorMessage);
+        mProfile.stroreInvitationNum(PlayerPrefs.GetString("userid"), selectedfriend.Count.ToString(), ref mErrorMessage);
         
         FacebookSNS.Instance().InviteFriends(selectedfriend, "Lets Play SpeedScore", "Download and Install SpeedScore for free", false);
     }

@@ -140,7 +140,6 @@ public class RedeemCoin : MonoBehaviour {
 									if(mResult_Betting == null)
 										print("scriptResult_Betting null");
 									else {
-										int current_Redeem_coin = mRedeeemCoins.getElementOf(i).getCoin();
 										mResult_Betting.setRedeemID(mRedeeemCoins.getElementOf(i).getRedeemId());
 									}
 									mRedeemCoin_ResultBetting.name = "Redeem Coin Bet ID " + mRedeeemCoins.getElementOf(i).getRedeemId();
@@ -183,8 +182,7 @@ public class RedeemCoin : MonoBehaviour {
 												mResult_Betting_Info.target2 = this.gameObject;
 												mResult_Betting_Info.functionName_target2 = "GetCoin";
 												mResult_Betting_Info.passInt = true;
-												int idx_save = idx_mThis;
-												mResult_Betting_Info.intParameter = idx_save;
+												mResult_Betting_Info.intParameter = idx_mThis;
 											}else {
 												print("=== result kosong ===");
 											}
@@ -213,7 +211,6 @@ public class RedeemCoin : MonoBehaviour {
 					if(mResult_Betting == null)
 						print("scriptResult_Betting null");
 					else {
-						int current_Redeem_coin = mRedeeemCoins.getElementOf(i).getCoin();
 						mResult_Betting.setRedeemID(mRedeeemCoins.getElementOf(i).getRedeemId());
 					}
 					
@@ -251,8 +248,7 @@ public class RedeemCoin : MonoBehaviour {
 								mResult_Betting_Info.target2 = this.gameObject;
 								mResult_Betting_Info.functionName_target2 = "GetCoin";
 								mResult_Betting_Info.passInt = true;
-								int idx_save = idx_mThis;
-								mResult_Betting_Info.intParameter = idx_save;
+								mResult_Betting_Info.intParameter = idx_mThis;
 							}else {
 								print("=== result kosong ===");
 							}

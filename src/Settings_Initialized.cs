@@ -19,7 +19,7 @@ public class Settings_Initialized : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{        
-		mMain = GameObject.Find("Anchor").GetComponent<Main>();;
+		mMain = GameObject.Find("Anchor").GetComponent<Main>();
 		
 		// -- Share FB	
 		mShareFbOnOff = GameObject.Find("Checkbox - ShareFB").GetComponent<UICheckbox>();	

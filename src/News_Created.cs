@@ -147,21 +147,21 @@ public class News_Created : MonoBehaviour {
 	/// folder, or none on this platform (nothing is cached there), is ignored.
 	/// </summary>
 	public void deleteImage() {
-		string extr = string.Empty;
+		string imageFolder = string.Empty;
 		
 		if(Application.platform == RuntimePlatform.Android)
 		{
-			extr = Application.persistentDataPath;
+			imageFolder = Application.persistentDataPath;
 		}
 		else if(Application.platform == RuntimePlatform.WindowsEditor)
 		{
-			extr  = Application.dataPath + "/Resources/News/NewsImage";
+			imageFolder  = Application.dataPath + "/Resources/News/NewsImage";
 		}
-		if(string.IsNullOrEmpty(extr))
+		if(string.IsNullOrEmpty(imageFolder))
 			return;
 		
 		try {
-	        string[] picList = Directory.GetFiles(extr, "*.png");
+	        string[] picList = Directory.GetFiles(imageFolder, "*.png");
 	        foreach(string f in picList) {
 	            File.Delete(f);
 	        }

@@ -11,7 +11,7 @@ public class RedeemCoin : MonoBehaviour {
 	private UISprite mPicTeam2;
 	private UILabel mScoreTeam1;
 	private UILabel mScoreTeam2;
-	private UITable mthis;
+	private UITable mTable;
 	private UIGrid[] mTweenGrid;
 	public UIPanel panel_redeemcoin;
 	GameObject[] mMatches;
@@ -40,7 +40,7 @@ public class RedeemCoin : MonoBehaviour {
 		// once.
 		if (mRedeeemCoins.isDone()) {
 
-			mthis = gameObject.GetComponent<UITable>();
+			mTable = gameObject.GetComponent<UITable>();
 
 			History_Match = mRedeeemCoins.getSize();
 			// Sized by bet count, not match count; only the slot of the first bet of each match is
@@ -261,7 +261,7 @@ public class RedeemCoin : MonoBehaviour {
 			
 			// Table layout runs once after all rows are parented so match blocks are stacked by
 			// their final sizes.
-			mthis.Reposition();
+			mTable.Reposition();
 		}
 	}
 	
@@ -283,6 +283,6 @@ public class RedeemCoin : MonoBehaviour {
 			}
 		}
 		
-		mthis.Reposition();
+		mTable.Reposition();
 	}
 }

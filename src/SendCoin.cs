@@ -7,7 +7,7 @@ using System.Text;
 public class SendCoin : MonoBehaviour {
 	private UISlider mCoinSlider;
 	private UILabel mCoinLabel;
-	private UIPopupList mASD;
+	private UIPopupList mFriendList;
 	private float mCoinVal;
 
 	private SoccerData.Profile mProfile;
@@ -31,8 +31,8 @@ public class SendCoin : MonoBehaviour {
 		mCoinSlider = GameObject.Find("Slider_Bet").GetComponent<UISlider>();
 		mCoinLabel = GameObject.Find("Label_Coin_Val").GetComponent<UILabel>();
 
-		mASD = GameObject.Find("Popup List_SelFriend").GetComponent<UIPopupList>();
-		mASD.items.Clear();
+		mFriendList = GameObject.Find("Popup List_SelFriend").GetComponent<UIPopupList>();
+		mFriendList.items.Clear();
 
 		dict = new System.Collections.Generic.Dictionary<string, string>();
 	}
@@ -41,7 +41,7 @@ public class SendCoin : MonoBehaviour {
 		senderID = PlayerPrefs.GetString("userid");
 		// Friend names are the keys, so if the selection isn't found toID is left null and that
 		// null is what gets sent.
-		dict.TryGetValue(mASD.selection, out toID);
+		dict.TryGetValue(mFriendList.selection, out toID);
 		mProfile.sendCoin (senderID, toID, mCoinVal.ToString (), ref mErrorMessage);
 	}
 
@@ -56,7 +56,7 @@ public class SendCoin : MonoBehaviour {
 		if(mFriends.isDone()) {
 			int ukuran_user = mFriends.getSize();
 			for(int i=0; i<ukuran_user; i++) {
-				mASD.items.Add(mFriends.getElementOf(i).getName());
+				mFriendList.items.Add(mFriends.getElementOf(i).getName());
 				dict.Add(mFriends.getElementOf(i).getName(), mFriends.getElementOf(i).getid().ToString());
 			}
 		}

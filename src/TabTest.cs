@@ -41,26 +41,26 @@ public class TabTest : MonoBehaviour
 		Vector3 pos3 = new Vector3(0.0f,0.0f,0.0f);
 		Vector3 size3 = new Vector3(1.0f,1.0f,1.0f);
 		
-		float kak = 0.0f;
-		// Tabs are stacked upward. kak is this tab's y scale plus each of its rows' y scales, used
-		// as the next tab's offset. For example, scale 0.2 with three rows of 0.1 gives 0.5.
+		float tabOffsetY = 0.0f;
+		// Tabs are stacked upward. tabOffsetY is this tab's y scale plus each of its rows' y scales,
+		// used as the next tab's offset. For example, scale 0.2 with three rows of 0.1 gives 0.5.
 		for(int j=0; j < mNumOfTabs; ++j)
 		{
-			mTab[j] = new UtopiaUITab(tabname, tabbgtex, new Vector3(this.transform.position.x, this.transform.position.y + kak,this.transform.position.z)
+			mTab[j] = new UtopiaUITab(tabname, tabbgtex, new Vector3(this.transform.position.x, this.transform.position.y + tabOffsetY,this.transform.position.z)
 						, transform.localScale, gameObject.layer);
 			// Items start one unit below their tab.
 			mTab[j].SetInitialChildPos(new Vector3(0.0f,-1.0f,1.0f));
-			kak = mTab[j].GetObject().transform.localScale.y;
+			tabOffsetY = mTab[j].GetObject().transform.localScale.y;
 			for(int i=0; i < mMaxNews; ++i)
 			{
 				// Each tab's rows keep their own slots, so Update drives the rows of every tab.
 				mNews[j * mMaxNews + i] = new NewsTemplate("News" + i, pos3,size3, gameObject.layer, tex1, tex2, tex3, "test text");
-				kak += mNews[j * mMaxNews + i].GetRoot().transform.localScale.y;
+				tabOffsetY += mNews[j * mMaxNews + i].GetRoot().transform.localScale.y;
 				
 				mTab[j].AddItem(mNews[j * mMaxNews + i].GetRoot(),tscale);
 			}
 			mObjectListBox.AddChild(mTab[j].GetObject(), tscale);
-			Debug.Log(kak);
+			Debug.Log(tabOffsetY);
 		}
 				
 		

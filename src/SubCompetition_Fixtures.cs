@@ -138,8 +138,8 @@ public class SubCompetition_Fixtures : MonoBehaviour
 								}	
 							}
 						}	else if(child.name == "SlicedSprite (SS_Icons_Favourite_Up)"){
-							UISlicedSprite label = child.GetComponent<UISlicedSprite>();
-							if(label != null){
+							UISlicedSprite sprite = child.GetComponent<UISlicedSprite>();
+							if(sprite != null){
 								// There are two red card icons. The first is hidden when home plus
 								// away reds is 0, the second when it is below 2, so three or more
 								// reds still show two icons.
@@ -147,8 +147,8 @@ public class SubCompetition_Fixtures : MonoBehaviour
 									child.gameObject.SetActive(false);
 							}
 						} else if(child.name == "SlicedSprite (SS_Icons_Favourite_Up)2"){
-							UISlicedSprite label = child.GetComponent<UISlicedSprite>();
-							if(label != null){
+							UISlicedSprite sprite = child.GetComponent<UISlicedSprite>();
+							if(sprite != null){
 								if((this.mFixtures.getElementOf(iElement).getHomeRed() + this.mFixtures.getElementOf(iElement).getAwayRed()) < 2)
 									child.gameObject.SetActive(false);
 							}

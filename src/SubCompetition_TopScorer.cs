@@ -91,10 +91,10 @@ public class SubCompetition_TopScorer : MonoBehaviour
 									label.text = mTopScorers.getElementOf(i).getPlayerName();
 								}
 							}else if(child.name == "Flag"){
-								UISlicedSprite label = child.GetComponent<UISlicedSprite>();
-								if(label != null){
+								UISlicedSprite sprite = child.GetComponent<UISlicedSprite>();
+								if(sprite != null){
 									// The flag sprite is named by the nationality string.
-									label.spriteName = mTopScorers.getElementOf(i).getNationality();
+									sprite.spriteName = mTopScorers.getElementOf(i).getNationality();
 								}
 							}	else if(child.name == "Label_Goals"){
 								UILabel label = child.GetComponent<UILabel>();

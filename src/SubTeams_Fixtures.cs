@@ -148,22 +148,22 @@ public class SubTeams_Fixtures : MonoBehaviour {
 									}
 								}
 							} else if(tr.name == "SlicedSprite (SS_Icons_Favourite_Up)"){
-								UISlicedSprite mLabel =  tr.GetComponent<UISlicedSprite>();
+								UISlicedSprite sprite =  tr.GetComponent<UISlicedSprite>();
 
 								// The first red-card icon shows only when the match has one red
 								// card or more in total.
-								if(mLabel != null  && (mFixtures.getElementOf(mPosElement).getHomeRed() + mFixtures.getElementOf(mPosElement).getAwayRed()) < 1)
+								if(sprite != null  && (mFixtures.getElementOf(mPosElement).getHomeRed() + mFixtures.getElementOf(mPosElement).getAwayRed()) < 1)
 								{
-									mLabel.gameObject.SetActive(false);
+									sprite.gameObject.SetActive(false);
 								}
 							} else if(tr.name == "SlicedSprite (SS_Icons_Favourite_Up)2"){
-								UISlicedSprite mLabel =  tr.GetComponent<UISlicedSprite>();
+								UISlicedSprite sprite =  tr.GetComponent<UISlicedSprite>();
 								
 								// The second icon needs at least two, so three or more still show
 								// only two icons.
-								if(mLabel != null && (mFixtures.getElementOf(mPosElement).getHomeRed() + mFixtures.getElementOf(mPosElement).getAwayRed()) < 2)
+								if(sprite != null && (mFixtures.getElementOf(mPosElement).getHomeRed() + mFixtures.getElementOf(mPosElement).getAwayRed()) < 2)
 								{
-									mLabel.gameObject.SetActive(false);
+									sprite.gameObject.SetActive(false);
 								}
 							}
 						}

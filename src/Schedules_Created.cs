@@ -48,11 +48,11 @@ public class Schedules_Created : MonoBehaviour {
 		// under way, those whose status is none of the ones the tables name.
 		foreach (Matches matches in gameObject.GetComponentsInChildren<Matches>(false)) {
 			int count = 0;
-			for (int Lea = 0; Lea < matches.getLeagueCount(); Lea++) {
-				for (int Con = 0; Con < matches.getCountContentLeague()[Lea]; Con++) {
+			for (int league = 0; league < matches.getLeagueCount(); league++) {
+				for (int match = 0; match < matches.getCountContentLeague()[league]; match++) {
 					string status = matches.getElementOf(count++).getTimeFixture();
 					bool underWay = !(string.IsNullOrEmpty(status) || status == "Finished" || status == "Not started" || status == "Abandoned" || status == "Canceled");
-					matches.transform.Find("League" + (Lea + 1) + "/Tween/Match" + (Con + 1)).gameObject.SetActive(!mShowLiveOnly || underWay);
+					matches.transform.Find("League" + (league + 1) + "/Tween/Match" + (match + 1)).gameObject.SetActive(!mShowLiveOnly || underWay);
 				}
 			}
 		}

@@ -11,7 +11,7 @@ public class RedeemCoin : MonoBehaviour {
 	private UISprite mPicTeam2;
 	private UILabel mScoreTeam1;
 	private UILabel mScoreTeam2;
-	private UITable mthis;
+	private UITable mTable;
 	private UIGrid[] mTweenGrid;
 	public UIPanel panel_redeemcoin;
 	GameObject[] mMatches;
@@ -40,7 +40,7 @@ public class RedeemCoin : MonoBehaviour {
 		// once.
 		if (mRedeeemCoins.isDone()) {
 
-			mthis = gameObject.GetComponent<UITable>();
+			mTable = gameObject.GetComponent<UITable>();
 
 			History_Match = mRedeeemCoins.getSize();
 			// Sized by bet count, not match count; only the slot of the first bet of each match is
@@ -140,7 +140,6 @@ public class RedeemCoin : MonoBehaviour {
 									if(mResult_Betting == null)
 										print("scriptResult_Betting null");
 									else {
-										int current_Redeem_coin = mRedeeemCoins.getElementOf(i).getCoin();
 										mResult_Betting.setRedeemID(mRedeeemCoins.getElementOf(i).getRedeemId());
 									}
 									mRedeemCoin_ResultBetting.name = "Redeem Coin Bet ID " + mRedeeemCoins.getElementOf(i).getRedeemId();
@@ -183,8 +182,7 @@ public class RedeemCoin : MonoBehaviour {
 												mResult_Betting_Info.target2 = this.gameObject;
 												mResult_Betting_Info.functionName_target2 = "GetCoin";
 												mResult_Betting_Info.passInt = true;
-												int idx_save = idx_mThis;
-												mResult_Betting_Info.intParameter = idx_save;
+												mResult_Betting_Info.intParameter = idx_mThis;
 											}else {
 												print("=== result kosong ===");
 											}
@@ -213,7 +211,6 @@ public class RedeemCoin : MonoBehaviour {
 					if(mResult_Betting == null)
 						print("scriptResult_Betting null");
 					else {
-						int current_Redeem_coin = mRedeeemCoins.getElementOf(i).getCoin();
 						mResult_Betting.setRedeemID(mRedeeemCoins.getElementOf(i).getRedeemId());
 					}
 					
@@ -251,8 +248,7 @@ public class RedeemCoin : MonoBehaviour {
 								mResult_Betting_Info.target2 = this.gameObject;
 								mResult_Betting_Info.functionName_target2 = "GetCoin";
 								mResult_Betting_Info.passInt = true;
-								int idx_save = idx_mThis;
-								mResult_Betting_Info.intParameter = idx_save;
+								mResult_Betting_Info.intParameter = idx_mThis;
 							}else {
 								print("=== result kosong ===");
 							}
@@ -265,7 +261,7 @@ public class RedeemCoin : MonoBehaviour {
 			
 			// Table layout runs once after all rows are parented so match blocks are stacked by
 			// their final sizes.
-			mthis.Reposition();
+			mTable.Reposition();
 		}
 	}
 	
@@ -287,6 +283,6 @@ public class RedeemCoin : MonoBehaviour {
 			}
 		}
 		
-		mthis.Reposition();
+		mTable.Reposition();
 	}
 }

@@ -88,13 +88,11 @@ public class CoinScreenTests
 		profile.SetActive(false);
 		main.mProfileUI = profile.AddComponent<Profile_Created>();
 		Player.Frame();   // the rows' Start
-		int sent = Stage.Requests.Count;
 		Click(second.Find("RedeemCoin"));
 		Player.Run(1);
 		Assert.Equal(new[] { "Info Match 10", "Redeem Coin Bet ID 1" }, grid.Cast<Transform>().Select(t => t.name));
-		var lines = Stage.Sent(sent + 2);
-		Assert.Contains(Api + "betdata.php?userid=77&betid=2&event=doredeem", lines);
-		Assert.Contains(Api + "personal_data.php?&userid=77&event=getcoin", lines);
+		Stage.Sent(Api + "betdata.php?userid=77&betid=2&event=doredeem");
+		Stage.Sent(Api + "personal_data.php?&userid=77&event=getcoin");
 		Assert.Empty(Player.Errors);
 	}
 
@@ -116,10 +114,9 @@ public class CoinScreenTests
 		friends.selection = "Ann";
 		slider.sliderValue = 0.25f;
 		Assert.Equal("1250", amount.text);
-		int sent = Stage.Requests.Count;
 		screen.SendMessage("clicked");
 		Player.Run(1);
-		Assert.Contains(Api + "personal_data.php?event=sendcoin&userid=77&frid=100001234567890&coins=1250", Stage.Sent(sent + 1));
+		Stage.Sent(Api + "personal_data.php?event=sendcoin&userid=77&frid=100001234567890&coins=1250");
 		Assert.Empty(Player.Errors);
 	}
 

@@ -83,8 +83,8 @@ public class JugglingTests
 		Assert.True(Stage.RunUntil(() => Stage.Requests.Any(r => r.EndsWith("event=addexp"))));
 		Assert.False(profile.isJuggling);
 		Assert.Equal("7", GameObject.Find("LabelMaxJugglingValue").GetComponent<UILabel>().text);
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/personal_data.php?&userid=7&jug=7&event=setjug", Stage.Requests);
-		Assert.Contains("GET http://api.scorefeed.example/speedscore/personal_data.php?&userid=7&exp=1&event=addexp", Stage.Requests);
+		Stage.Sent("GET http://api.scorefeed.example/speedscore/personal_data.php?&userid=7&jug=7&event=setjug");
+		Stage.Sent("GET http://api.scorefeed.example/speedscore/personal_data.php?&userid=7&exp=1&event=addexp");
 		Assert.Empty(Player.Errors);
 	}
 }

@@ -115,7 +115,7 @@ public class MainTests : IDisposable
 
 		main.SetIsOnce(true);   // a juggle ends
 		Assert.True(Stage.RunUntil(() => Stage.Requests.Any(request => request.Contains("event=addexp"))));
-		Assert.Contains(Stage.Api + "personal_data.php?&userid=77&exp=4&event=addexp", Stage.Requests);
+		Stage.Sent(Stage.Api + "personal_data.php?&userid=77&exp=4&event=addexp");
 		Assert.Empty(Player.Errors);
 	}
 
@@ -225,7 +225,7 @@ public class MainTests : IDisposable
 
 		anchor.SendMessage("procBetNotification");   // the push plug-in
 		Assert.True(Stage.RunUntil(() => log.ToString().Contains("MYBET DATA SIZE: 2")));
-		Assert.Contains(Stage.Api + "betdata.php?&userid=77&event=mybet", Stage.Requests);
+		Stage.Sent(Stage.Api + "betdata.php?&userid=77&event=mybet");
 		var lines = Log().Split('\n');
 		Assert.Contains("to [77] Bet Notification: Check your bet on match between Arsenal - Everton. Score: 2 - 1. {fixid=555,bettype=Ftb_Mr3}", Assert.Single(lines, line => line.Contains("SendAppRequest")));
 		Assert.Equal(2, lines.Count(line => line.Contains("NativeNotification.CreateNotification")));
@@ -249,7 +249,7 @@ public class MainTests : IDisposable
 
 		new GameObject("PanelMore").AddComponent<More_DownloadMaterialPackage>().DownloadPackage();   // the More screen's button
 		Assert.True(Stage.RunUntil(() => File.Exists(shirt)));
-		Assert.Contains("GET http://203.0.113.201/ss/file/material.zip", Stage.Requests);
+		Stage.Sent("GET http://203.0.113.201/ss/file/material.zip");
 		Assert.False(File.Exists(Path.Combine(data, "Material1.zip")));
 
 		File.Delete(shirt);

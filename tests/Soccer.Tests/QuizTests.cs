@@ -123,8 +123,8 @@ public class QuizTests
 		Assert.True(Stage.RunUntil(() => quiz == null));
 		Assert.Equal(4, cell.mAlreadyAnswered);   // answered, after three wrong tries
 		Assert.False(cell.mIconAnswer.enabled);
-		Assert.Contains(Quiz + "&userid=7&id=21&ans=0&coins=0&event=setstat", Stage.Requests);
-		Assert.Contains(Quiz + "&userid=7&id=21&ans=1&coins=100&event=setstat", Stage.Requests);
+		Stage.Sent(Quiz + "&userid=7&id=21&ans=0&coins=0&event=setstat");
+		Stage.Sent(Quiz + "&userid=7&id=21&ans=1&coins=100&event=setstat");
 		Assert.Empty(Player.Errors);
 	}
 
@@ -146,7 +146,7 @@ public class QuizTests
 		Confirm("LessChoices");
 		Assert.True(Stage.RunUntil(() => quiz.mLabelReduceLeft.text == "1"));
 		Assert.Equal(Answers(16, 17, 18, 19, 20, 21), Shown(quiz));
-		Assert.Contains(Quiz + "userid=7&id=21&coins=200&event=addReduce", Stage.Requests);
+		Stage.Sent(Quiz + "userid=7&id=21&coins=200&event=addReduce");
 
 		// Zoom widens the picture's clip by 34.
 		Confirm("ZoomOut");

@@ -121,7 +121,6 @@ public class ShopTests
 	{
 		var (backpack, main) = Open(Item("1002", Main.ItemType.JerseyTop, 0, 9, -1));
 		Stage.Write("items.buyinv.txt", "NOTENOUGHCOIN");
-		int sent = Stage.Requests.Count;
 		Prefab.Click(Slot(backpack, 0));
 		Assert.Equal("Level 9 and -1 achievements are required to unlock this item!", Text("Prefab_PopUpWCallBack"));
 		Answer();   // Buy
@@ -130,7 +129,7 @@ public class ShopTests
 		Assert.True(Stage.RunUntil(() => GameObject.Find("Prefab_PopUpNotification(Clone)") != null));
 		Assert.Equal("You don't have enough coin to buy this item.", Text("Prefab_PopUpNotification"));
 		Assert.False(main.InventoryList[0].GetUnlockItem());
-		Assert.Contains("GET http://game-server.example/speedscore/items.php?userid=77&itemid=1002&price=2500&event=buyinv", Stage.Sent(sent + 1));
+		Stage.Sent("GET http://game-server.example/speedscore/items.php?userid=77&itemid=1002&price=2500&event=buyinv");
 
 		Stage.Write("items.buyinv.txt", "OK");
 		Prefab.Click(Slot(backpack, 0));

@@ -23,6 +23,6 @@ public class StartTests
 		Assert.Equal(new[] { "Arsenal", "Liverpool", "SS_Club" }, main.TeamDataList.Select(team => team.GetName()));
 		Assert.Contains(main.InventoryList, item => item.GetItemID() == "902" && item.GetUnlockItem());
 		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "TeamData.txt")));
-		Assert.Contains(Stage.Api + "personal_data.php?userid=1001&event=getuser", Stage.Requests);
+		Stage.Sent(Stage.Api + "personal_data.php?userid=1001&event=getuser");
 	}
 }

@@ -46,19 +46,19 @@ namespace SoccerData
 			print("Start Init");
 			httpConnection = (HttpConnection)gameObject.AddComponent ("HttpConnection");
 			string str = string.Empty;
-			string str1 = string.Empty;
+			string ids = string.Empty;
 			// Ids are joined with commas, e.g. "a","b" gives "a,b"; the trailing comma is
 			// stripped. An empty list sends an empty string.
 			if(facebookIds.Count>0)
 			{
-				foreach(string strr in facebookIds)
+				foreach(string id in facebookIds)
 				{
-					str1 = str1 +strr+",";
+					ids = ids +id+",";
 				}
-				str1 = str1.Remove(str1.Length-1,1);
+				ids = ids.Remove(ids.Length-1,1);
 			}
 			ArrayList Args = new ArrayList ();
-			Args.Add (str1);
+			Args.Add (ids);
 			httpConnection.getRequest ("facebookfriends",Args, ref errMessage,str);
 			print("End Init");
 		}
@@ -95,41 +95,41 @@ namespace SoccerData
 						// Each FBLIST record needs at least 16 comma-separated fields or it is
 						// skipped; a field that fails to parse becomes 0.
 						for (int sfi = 1; sfi < strlist.Length; sfi++) {
-							string[] strlistworldcup = strlist [sfi].Split (mySep2);
-							if (strlistworldcup.Length < 16) continue;
+							string[] fields = strlist [sfi].Split (mySep2);
+							if (fields.Length < 16) continue;
 							FriendDetail fDetail;
-							int maxva = 0;
-							int wonva = 0;
-							int losva = 0;
-							int drawva =0;
-							int worldtodayrankva=0;
-							int nationalrankva = 0;
-							int wrongquizva=0;
-							int rightquizva =0;
-							long skiproll = 0;
-							int skipquiz = 0;
-							int des;
-							int resa;
-							int chal;
-							int comp;
+							int winPercentage = 0;
+							int maxJuggling = 0;
+							int coin = 0;
+							int drawPercentage =0;
+							int losePercentage=0;
+							int matchResultPercentage = 0;
+							int correctScorePercentage=0;
+							int maxCoin =0;
+							long fbID = 0;
+							int correctQuiz = 0;
+							int jerseyShirt;
+							int jerseyShort;
+							int jerseySock;
+							int jerseyShoe;
 
-							string mtname1 =(strlistworldcup[0]);
-							long.TryParse (strlistworldcup [1], out skiproll);
-							int.TryParse (strlistworldcup [2], out maxva);
-							int.TryParse (strlistworldcup [3], out wonva);
-							int.TryParse (strlistworldcup [4], out losva);
-							int.TryParse (strlistworldcup [5], out drawva);
-							int.TryParse (strlistworldcup [6], out worldtodayrankva);
-							int.TryParse (strlistworldcup [7], out nationalrankva);
-							int.TryParse (strlistworldcup [8], out wrongquizva);
-							int.TryParse (strlistworldcup [9], out rightquizva);
-							int.TryParse (strlistworldcup [10], out skipquiz);
-							string mtname = (strlistworldcup[11]);
-							int.TryParse (strlistworldcup [12], out des);
-							int.TryParse (strlistworldcup [13], out resa);
-							int.TryParse (strlistworldcup [14], out chal);
-							int.TryParse (strlistworldcup [15], out comp);
-							 fDetail = new FriendDetail (mtname1, skiproll, maxva, wonva, losva, drawva, worldtodayrankva, nationalrankva, wrongquizva, rightquizva, skipquiz, mtname, des, resa, chal, comp);
+							string name =(fields[0]);
+							long.TryParse (fields [1], out fbID);
+							int.TryParse (fields [2], out winPercentage);
+							int.TryParse (fields [3], out maxJuggling);
+							int.TryParse (fields [4], out coin);
+							int.TryParse (fields [5], out drawPercentage);
+							int.TryParse (fields [6], out losePercentage);
+							int.TryParse (fields [7], out matchResultPercentage);
+							int.TryParse (fields [8], out correctScorePercentage);
+							int.TryParse (fields [9], out maxCoin);
+							int.TryParse (fields [10], out correctQuiz);
+							string achivementCollection = (fields[11]);
+							int.TryParse (fields [12], out jerseyShirt);
+							int.TryParse (fields [13], out jerseyShort);
+							int.TryParse (fields [14], out jerseySock);
+							int.TryParse (fields [15], out jerseyShoe);
+							 fDetail = new FriendDetail (name, fbID, winPercentage, maxJuggling, coin, drawPercentage, losePercentage, matchResultPercentage, correctScorePercentage, maxCoin, correctQuiz, achivementCollection, jerseyShirt, jerseyShort, jerseySock, jerseyShoe);
 							mList.Add (fDetail);
 						}
 
@@ -138,10 +138,10 @@ namespace SoccerData
 						for (int sfis = 1; sfis < strlist.Length; sfis++) {
 							string[] strlistreceiver = strlist [sfis].Split (mySep2);
 							if (strlistreceiver.Length < 2) continue;
-							long skipquiz1 = 0;
-							long.TryParse (strlistreceiver [0], out skipquiz1);
-							string mtname2 = (strlistreceiver[1]);
-							FriendDetail fDetail = new FriendDetail (mtname2, skipquiz1);
+							long fbID = 0;
+							long.TryParse (strlistreceiver [0], out fbID);
+							string name = (strlistreceiver[1]);
+							FriendDetail fDetail = new FriendDetail (name, fbID);
 
 							mList.Add (fDetail);
 						}

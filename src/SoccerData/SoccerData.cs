@@ -451,9 +451,9 @@ namespace SoccerData
                     int betid = 0;
                     int.TryParse(mybetfields[0], out betid);
 
-                    string mybet_matchid = mybetfields[1];
+                    string homeTeamName = mybetfields[1];
 
-                    string mybet_club = mybetfields[2];
+                    string awayTeamName = mybetfields[2];
 
                     DateTime kickoffdate = DateTime.Now;
                     double pUnixTimeStamp = 0.00;
@@ -464,18 +464,18 @@ namespace SoccerData
                     // time. The DateTime.Now set just above is always overwritten.
                     kickoffdate = UnixTimeStampToDateTime(pUnixTimeStamp);
 
-                    int mybet_coins = 0;
-                    int.TryParse(mybetfields[4], out mybet_coins);
+                    int homeGoals = 0;
+                    int.TryParse(mybetfields[4], out homeGoals);
 
-                    int mfcoins = 0;
-                    int.TryParse(mybetfields[5], out mfcoins);
+                    int awayGoals = 0;
+                    int.TryParse(mybetfields[5], out awayGoals);
 
-                    string mybet_status = mybetfields[6];
+                    string betType = mybetfields[6];
 
-                    int result = 0;
-                    int.TryParse(mybetfields[7], out result);
+                    int fixid = 0;
+                    int.TryParse(mybetfields[7], out fixid);
 
-                    Mybet mybet = new Mybet(betid, mybet_matchid, mybet_club, kickoffdate, mybet_coins, mfcoins, mybet_status, result);
+                    Mybet mybet = new Mybet(betid, homeTeamName, awayTeamName, kickoffdate, homeGoals, awayGoals, betType, fixid);
 
                     mList.Add(mybet);
                 }
@@ -1160,9 +1160,9 @@ namespace SoccerData
 				{
 					
 					string matchid = arrangements[0];
-					string homeclub = arrangements[1];
-					string awayclub = arrangements[2];
-					string opener = arrangements[3];
+					string league = arrangements[1];
+					string hometeam = arrangements[2];
+					string awayteam = arrangements[3];
 					
 					// This initial value is always replaced by the parsed timestamp below.
 					DateTime kickoffdate = new DateTime(1970,1,1,0,0,0,0).ToLocalTime();
@@ -1170,29 +1170,29 @@ namespace SoccerData
 					double.TryParse(arrangements[4], out pUnixTimeStamp);
 					kickoffdate = UnixTimeStampToDateTime(pUnixTimeStamp);
 					
-					// A field that fails to parse sets its corner count to 0.
-					int totalcorner, cornerhome, cornerway;
-					int.TryParse(arrangements[5], out totalcorner);
-					int.TryParse(arrangements[6], out cornerhome);
-					int.TryParse(arrangements[7], out cornerway);
+					// A field that fails to parse sets its round or score to 0.
+					int round, homeScore, awayScore;
+					int.TryParse(arrangements[5], out round);
+					int.TryParse(arrangements[6], out homeScore);
+					int.TryParse(arrangements[7], out awayScore);
 					
-					int betstatus = 0;
-					int.TryParse(arrangements[8], out betstatus); 
+					int homeRedCards = 0;
+					int.TryParse(arrangements[8], out homeRedCards); 
 					
-					int relative = 0;
-					int.TryParse(arrangements[9], out relative);
+					int awayRedCards = 0;
+					int.TryParse(arrangements[9], out awayRedCards);
 					
-					string scorehome = arrangements[10];
+					string timeFixture = arrangements[10];
 					
-					Match match = new Match(homeclub, awayclub, opener, kickoffdate,
-					                        totalcorner, cornerhome, cornerway, matchid, betstatus, relative, scorehome);
+					Match match = new Match(league, hometeam, awayteam, kickoffdate,
+					                        round, homeScore, awayScore, matchid, homeRedCards, awayRedCards, timeFixture);
 					
 					mList.Add(match);
 				}				
 			}
 			
 			mnLeague = 0;
-			string countryName = string.Empty;
+			string day = string.Empty;
 			
 			for(int i = 0; i < mList.Count; i ++)
 			{
@@ -1202,14 +1202,14 @@ namespace SoccerData
 					// league names. So mnLeague counts runs of consecutive matches that share a
 					// calendar day, not distinct leagues. Two matches on the same day separated by
 					// another day count as two runs.
-					countryName = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
+					day = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
 					mnLeague ++;
 				}
 				else
 				{
-					if( string.Compare(countryName, ((Match)mList.ToArray()[i]).getDate().ToShortDateString()) != 0 )
+					if( string.Compare(day, ((Match)mList.ToArray()[i]).getDate().ToShortDateString()) != 0 )
 					{
-						countryName = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
+						day = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
 						mnLeague ++;
 					}
 				}
@@ -1238,13 +1238,13 @@ namespace SoccerData
 			{
 				if(i == 0)
 				{
-					countryName = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
+					day = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
 					cntContent ++;
 				}else
 				{
-					if(string.Compare(countryName, ((Match)mList.ToArray()[i]).getDate().ToShortDateString()) != 0)
+					if(string.Compare(day, ((Match)mList.ToArray()[i]).getDate().ToShortDateString()) != 0)
 					{
-						countryName = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
+						day = ((Match)mList.ToArray()[i]).getDate().ToShortDateString();
 						mnCountContentLeague[cntLeague] = cntContent;
 						cntLeague ++;
 						cntContent = 1;

@@ -206,9 +206,9 @@ namespace SoccerData
 			
 			if(inAttr > 8)
 			{
-				String hometeam_name = attrs.GetValue(0);
-				String awayteam_name = attrs.GetValue(1);
-				String league_name = attrs.GetValue(2);
+				String league = attrs.GetValue(0);
+				String hometeam = attrs.GetValue(1);
+				String awayteam = attrs.GetValue(2);
 				DateTime date = DateTime.Now;
 				
 				double xml_to_convert;
@@ -216,99 +216,99 @@ namespace SoccerData
 				// A timestamp that fails to parse becomes 0, which is the 1970 epoch shown in
 				// local time.
 				date = UnixTimeStampToDateTime(xml_to_convert);
-				String change_date = attrs.GetValue(4);
+				String matchid = attrs.GetValue(4);
 				
-				int homegoal_detail;
-				int awaygoal_detail;
+				int homeScore;
+				int awayScore;
 				
 				if(!String.IsNullOrEmpty(attrs.GetValue(5)))
 				{
-					Int32.TryParse(attrs.GetValue(5),out homegoal_detail);
+					Int32.TryParse(attrs.GetValue(5),out homeScore);
 				}
 				else
 				{
 					// An empty goal field becomes 999, so readers can tell "no score yet" apart
 					// from a score of 0.
-					homegoal_detail = 999;
+					homeScore = 999;
 				}
 				
 				if(!String.IsNullOrEmpty(attrs.GetValue(6)))
 				{
-					Int32.TryParse(attrs.GetValue(6),out awaygoal_detail);
+					Int32.TryParse(attrs.GetValue(6),out awayScore);
 				}
 				else
 				{
-					awaygoal_detail = 999;
+					awayScore = 999;
 				}
 					
-				String round_name = attrs.GetValue(7);
+				String timeFixture = attrs.GetValue(7);
 				
-				Match match = new Match(hometeam_name, awayteam_name, league_name, date, change_date, homegoal_detail, awaygoal_detail,round_name);
+				Match match = new Match(league, hometeam, awayteam, date, matchid, homeScore, awayScore,timeFixture);
 			
 				mList.Add(match);
 			}
 			else
 			if(inAttr > 7)
 			{
-				String hometeam_name = attrs.GetValue(0);
-				String awayteam_name = attrs.GetValue(1);
-				String league_name = attrs.GetValue(2);
+				String league = attrs.GetValue(0);
+				String hometeam = attrs.GetValue(1);
+				String awayteam = attrs.GetValue(2);
 				DateTime date = DateTime.Now;
 				
 				double xml_to_convert;
 				Double.TryParse(attrs.GetValue(3),out xml_to_convert);
 				date = UnixTimeStampToDateTime(xml_to_convert);
 				
-				int homegoal;
-				int awaygoal;
-				int homegoal_detail;
+				int round;
+				int homeScore;
+				int awayScore;
 				
-				// In this layout attribute 4 is the home goals, not a change date. An empty value
+				// In this layout attribute 4 is the round, not a match id. An empty value
 				// parses to 0, not 999.
-				Int32.TryParse(attrs.GetValue(4),out homegoal);
-				Int32.TryParse(attrs.GetValue(5),out awaygoal);
-				Int32.TryParse(attrs.GetValue(6),out homegoal_detail);
-				String round_name = attrs.GetValue(7);
+				Int32.TryParse(attrs.GetValue(4),out round);
+				Int32.TryParse(attrs.GetValue(5),out homeScore);
+				Int32.TryParse(attrs.GetValue(6),out awayScore);
+				String matchid = attrs.GetValue(7);
 				
-				Match match = new Match(hometeam_name, awayteam_name, league_name, date, homegoal, awaygoal, homegoal_detail, round_name);
+				Match match = new Match(league, hometeam, awayteam, date, round, homeScore, awayScore, matchid);
 				
 				mList.Add(match);	
 			}
 			else
 			if(inAttr > 6)
 			{
-				String hometeam_name = attrs.GetValue(0);
-				String awayteam_name = attrs.GetValue(1);
-				String league_name = attrs.GetValue(2);
+				String league = attrs.GetValue(0);
+				String hometeam = attrs.GetValue(1);
+				String awayteam = attrs.GetValue(2);
 				DateTime date = DateTime.Now;
 				
 				double xml_to_convert;
 				Double.TryParse(attrs.GetValue(3),out xml_to_convert);
 				date = UnixTimeStampToDateTime(xml_to_convert);
-				String change_date = attrs.GetValue(4);
+				String matchid = attrs.GetValue(4);
 				
-				int homegoal_detail;
-				int awaygoal_detail;
+				int homeScore;
+				int awayScore;
 					
 				if(!String.IsNullOrEmpty(attrs.GetValue(5)))
 				{
-					Int32.TryParse(attrs.GetValue(5),out homegoal_detail);
+					Int32.TryParse(attrs.GetValue(5),out homeScore);
 				}
 				else
 				{
-					homegoal_detail = 999;
+					homeScore = 999;
 				}
 				
 				if(!String.IsNullOrEmpty(attrs.GetValue(6)))
 				{
-					Int32.TryParse(attrs.GetValue(6),out awaygoal_detail);
+					Int32.TryParse(attrs.GetValue(6),out awayScore);
 				}
 				else
 				{
-					awaygoal_detail = 999;
+					awayScore = 999;
 				}
 				
-				Match match = new Match(hometeam_name, awayteam_name, league_name, date, change_date, homegoal_detail, awaygoal_detail);
+				Match match = new Match(league, hometeam, awayteam, date, matchid, homeScore, awayScore);
 				
 				mList.Add(match);	
 			}

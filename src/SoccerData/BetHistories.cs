@@ -165,14 +165,14 @@ public class BetHistories : MonoBehaviour
 				// Records with four or fewer fields are skipped silently.
 				if (bet.Length > 3)
 				{
-					string matchid = bet[0];
-					int wonOrLoss = 0;
-					int.TryParse (bet[1], out wonOrLoss);
-					string betOrPlay = bet[2];
-					string gm_oddname = bet[3];
+					string betType = bet[0];
+					int count = 0;
+					int.TryParse (bet[1], out count);
+					string status = bet[2];
+					string toUserid = bet[3];
 					
-					BetHistory httpConnection = new BetHistory(matchid, wonOrLoss, betOrPlay, gm_oddname);
-					mList.Add (httpConnection);
+					BetHistory betHistory = new BetHistory(betType, count, status, toUserid);
+					mList.Add (betHistory);
 				}
 			}
 
@@ -289,9 +289,9 @@ public class BetHistories : MonoBehaviour
 					string awayTeamName = bet[10];
 					string season = bet[11];
 					
-					BetHistory httpConnection = new BetHistory(userid, fb_user_id, fb_friend_id, matchid, betCoin, iResult, matchDate,
+					BetHistory betHistory = new BetHistory(userid, fb_user_id, fb_friend_id, matchid, betCoin, iResult, matchDate,
 					                                competition, homeTeamName, homeGoals, awayTeamName, season);
-					mList.Add (httpConnection);
+					mList.Add (betHistory);
 				}
 			}
 		}

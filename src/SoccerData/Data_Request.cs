@@ -207,9 +207,9 @@ namespace SoccerData
 					float handicap = 0f;
 					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 				
-					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
+					Request request = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	
-					mList.Add(newFriend);
+					mList.Add(request);
 				}	
 			}
 			else if ( string.Compare(array[0], "ONREQUEST") == 0 )
@@ -244,9 +244,9 @@ namespace SoccerData
 					float handicap = 0f;
 					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 					
-					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
+					Request request = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	
-					mList.Add(newFriend);
+					mList.Add(request);
 				}	
 			}
 			else if ( string.Compare(array[0], "ONWAITING") == 0 )
@@ -281,9 +281,9 @@ namespace SoccerData
 					float handicap = 0f;
 					float.TryParse(field[8], NumberStyles.Float, CultureInfo.InvariantCulture, out handicap);
 					
-					Request newFriend = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
+					Request request = new Request(betid, toUserLabel, betLabel, choice, odd, coins, fixdt, betdt, handicap);
 	
-					mList.Add(newFriend);
+					mList.Add(request);
 				}	
 			}
 		}

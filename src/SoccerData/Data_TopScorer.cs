@@ -181,7 +181,7 @@ namespace SoccerData
 			}
 		}
 		
-		public sealed class X
+		public sealed class ScorerRow
 		{
 			public string msPlayerName { get; set; }
 
@@ -202,13 +202,13 @@ namespace SoccerData
 		public void sortByGoal()
 		{
 			// Create unsorted array.
-			X[] array = new X[this.mDefaultList.Count];
+			ScorerRow[] array = new ScorerRow[this.mDefaultList.Count];
 			
 			for (int i = 0;i < this.mDefaultList.Count; i ++)
 			{
 				TopScorer d = (TopScorer)this.mDefaultList[i];
 				
-				array[i] = new X
+				array[i] = new ScorerRow
 				{
 					msPlayerName = d.getPlayerName(),
 					mnTotalGoal = d.getTotalGoal(),
@@ -232,13 +232,13 @@ namespace SoccerData
 		
 		public void sortByAvg()
 		{
-			X[] array = new X[this.mDefaultList.Count];
+			ScorerRow[] array = new ScorerRow[this.mDefaultList.Count];
 			
 			for (int i = 0;i < this.mDefaultList.Count; i ++)
 			{
 				TopScorer d = (TopScorer)this.mDefaultList[i];
 				
-				array[i] = new X
+				array[i] = new ScorerRow
 				{
 					msPlayerName = d.getPlayerName(),
 					mnTotalGoal = d.getTotalGoal(),
@@ -264,13 +264,13 @@ namespace SoccerData
 		
 		public void sortByMpg()
 		{
-			X[] array = new X[this.mDefaultList.Count];
+			ScorerRow[] array = new ScorerRow[this.mDefaultList.Count];
 			
 			for (int i = 0;i < this.mDefaultList.Count; i ++)
 			{
 				TopScorer d = (TopScorer)this.mDefaultList[i];
 				
-				array[i] = new X
+				array[i] = new ScorerRow
 				{
 					msPlayerName = d.getPlayerName(),
 					mnTotalGoal = d.getTotalGoal(),

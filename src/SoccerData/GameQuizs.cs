@@ -190,8 +190,8 @@ namespace SoccerData
 					// value on failure.
 					int.TryParse (tempGameQuiz [0], out quizid);
 
-					int no = 0;
-					int.TryParse (tempGameQuiz [1], out no);
+					int tries = 0;
+					int.TryParse (tempGameQuiz [1], out tries);
 
 					int reduceCount = 0;
 					int.TryParse (tempGameQuiz [2], out reduceCount);
@@ -199,18 +199,18 @@ namespace SoccerData
 					int zoomCount = 0;
 					int.TryParse (tempGameQuiz [3], out zoomCount);
 
-					GameQuiz gameQuiz = new GameQuiz (quizid, no, reduceCount, zoomCount);
+					GameQuiz gameQuiz = new GameQuiz (quizid, tries, reduceCount, zoomCount);
 					mList.Add (gameQuiz);
 				}
 			} else if (string.Compare (tempList [0], "GETALLSTAT") == 0) {
 				for (int i = 1; i < tempList.Length; i++) {
-					int quizid = 0;
-					int.TryParse (tempList [i], out quizid);
+					int tries = 0;
+					int.TryParse (tempList [i], out tries);
 
 					// GETALLSTAT records carry a single number, and the record's position
 					// (starting at 1) is passed as the first argument; for example
 					// "GETALLSTAT;7;9" gives (1,7) and (2,9).
-					GameQuiz gameQuiz = new GameQuiz (i, quizid);
+					GameQuiz gameQuiz = new GameQuiz (i, tries);
 					mList.Add (gameQuiz);
 				}
 			} else {

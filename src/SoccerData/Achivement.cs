@@ -132,14 +132,14 @@ public class Achivements : MonoBehaviour
 		{
 			for(int i = 1; i < arr.Length; i++)
 			{
-				string[] bet = arr[i].Split (",".ToCharArray());
+				string[] fields = arr[i].Split (",".ToCharArray());
 				// An entry without a comma, such as an empty one after a trailing ';', is skipped;
 				// the later entries keep their positions as IDs.
-				if (bet.Length < 2) continue;
+				if (fields.Length < 2) continue;
 				int acvID = i;
 				int acvFlag =0;
-				int.TryParse(bet[0], out acvFlag);
-				string acvData = bet[1];
+				int.TryParse(fields[0], out acvFlag);
+				string acvData = fields[1];
 				
 				Achivement ac = new Achivement(acvID,acvFlag,acvData);
 				mList.Add(ac);

@@ -46,9 +46,7 @@ public class Achivements : MonoBehaviour
 		{
 			if (i < mList.Count)
 			{
-				Achivement acv = (Achivement)mList.ToArray()[i];
-				
-				return acv;
+				return (Achivement)mList.ToArray()[i];
 			}
 			else
 				return null;

@@ -26,9 +26,7 @@ public class BetHistories : MonoBehaviour
 	{
 		if (i < mList.Count)
 		{
-			BetHistory betHistory = (BetHistory)mList.ToArray()[i];
-
-			return betHistory;
+			return (BetHistory)mList.ToArray()[i];
 		}
 		else
 			return null;

@@ -55,7 +55,7 @@ public class MainTests : IDisposable
 		var favourites = new List<TeamData>();
 		main.GetFavoriteTeamDataList(ref favourites);
 		Assert.Equal("Arsenal", Assert.Single(favourites).GetName());
-		Assert.True(main.SaveData());   // as leaving the add-teams screen does (Main.2.cs:595)
+		Assert.True(main.SaveData());   // as leaving the add-teams screen does (Main.UpdateAndSidebar.cs, DisplaySidebar)
 
 		main = Restart();   // Start reads TeamData.txt back before any reply
 		Assert.Equal(4, main.GetTeamCount());

@@ -533,8 +533,8 @@ public partial class Main : MonoBehaviour
 
 		if(mObject != null) {
 			UIButtonMessageWithParameter UI_okey = newObj.transform.FindChild("Image_Button").GetComponent<UIButtonMessageWithParameter>();
-			(UI_okey as UIButtonMessageWithParameter).target2 = mObject;
-			(UI_okey as UIButtonMessageWithParameter).functionName_target2 = FuncName;
+			UI_okey.target2 = mObject;
+			UI_okey.functionName_target2 = FuncName;
 		}
 
 		UILabel UI_text = newObj.transform.FindChild("Text_Notification").GetComponent<UILabel>();
@@ -575,8 +575,8 @@ public partial class Main : MonoBehaviour
 
 		if(mObject != null) {
 			UIButtonMessageWithParameter UI_okey = newObj.transform.FindChild("Option_1").GetComponent<UIButtonMessageWithParameter>();
-			(UI_okey as UIButtonMessageWithParameter).target2 = mObject;
-			(UI_okey as UIButtonMessageWithParameter).functionName_target2 = FuncName;
+			UI_okey.target2 = mObject;
+			UI_okey.functionName_target2 = FuncName;
 		}
 		
 		UILabel UI_text = newObj.transform.FindChild("Text_Notification").GetComponent<UILabel>();

@@ -299,7 +299,7 @@ public partial class Main : MonoBehaviour {
 				// currentexpnextlevel(6) - lastexpnextlevel(3) = 3
 				int nextExp = mProfile.getCurrentExpNextLvl() - mProfile.getLastExpNextLvl();
 				// 3/3
-				float dec = (float)currentExp/(float)nextExp;
+				float dec = (float)currentExp/nextExp;
 				//set Slider Pos render
 				mProfileUI.setCurrentSliderValue(dec);
 				//set Label in slider render

@@ -680,16 +680,16 @@ public partial class Main : MonoBehaviour
 	public string GetStringData()
 	{
 		string filePath = string.Empty;
-		string FriendIdList = string.Empty;
+		string text = string.Empty;
 		if(Application.platform == RuntimePlatform.Android) {
 			filePath = Application.persistentDataPath + "/Settings.txt";
 		} else if(Application.platform == RuntimePlatform.WindowsEditor) {
 			filePath = Application.dataPath + "/Resources/Settings/Settings.txt";
 		}
 		if(filePath != string.Empty && File.Exists(filePath)) {
-			FriendIdList = System.IO.File.ReadAllText(filePath);
+			text = System.IO.File.ReadAllText(filePath);
 		}
-		return FriendIdList;
+		return text;
 	}
 
 	/// <summary>

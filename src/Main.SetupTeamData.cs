@@ -2423,21 +2423,21 @@ public partial class Main : MonoBehaviour
 		}
 		// The default club is added after all mTeams entries, so it is always the last element
 		// this call appends.
-		TeamData teamData2 = new TeamData();
+		TeamData defaultTeam = new TeamData();
 		// The ID "9999" is a fixed string. A team in mTeams with the same ID would give two
 		// entries sharing it.
-		teamData2.SetID("9999");
-		teamData2.SetName("SS_Club");
+		defaultTeam.SetID("9999");
+		defaultTeam.SetName("SS_Club");
 		// The default club gets a different inventory type value from the kit clubs and is the
 		// only one given a shoes slot here.
-		teamData2.SetInventoryTypeUsed(15);
+		defaultTeam.SetInventoryTypeUsed(15);
 		// Unlike the club blocks, these also check that GetInventory() itself is non-null before
 		// use.
-		if (teamData2.GetInventory() != null && teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP) != null)
+		if (defaultTeam.GetInventory() != null && defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP) != null)
 		{
-			if (teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP).GetListData() != null)
+			if (defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP).GetListData() != null)
 			{
-				teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP).GetListData().Clear();
+				defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP).GetListData().Clear();
 			}
 			InventoryData inventoryData149 = new InventoryData();
 			inventoryData149.SetName("Default_Shirt");
@@ -2449,13 +2449,13 @@ public partial class Main : MonoBehaviour
 			inventoryData149.SetReqLevelToUnlock(-1);
 			inventoryData149.SetReqAchievementToUnlock(-1);
 			inventoryData149.SetReqCoinsToUnlock(0);
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP).AddData(inventoryData149);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_TOP).AddData(inventoryData149);
 		}
-		if (teamData2.GetInventory() != null && teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM) != null)
+		if (defaultTeam.GetInventory() != null && defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM) != null)
 		{
-			if (teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM).GetListData() != null)
+			if (defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM).GetListData() != null)
 			{
-				teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM).GetListData().Clear();
+				defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM).GetListData().Clear();
 			}
 			InventoryData inventoryData150 = new InventoryData();
 			inventoryData150.SetName("Default_Short");
@@ -2465,13 +2465,13 @@ public partial class Main : MonoBehaviour
 			inventoryData150.SetReqLevelToUnlock(-1);
 			inventoryData150.SetReqAchievementToUnlock(-1);
 			inventoryData150.SetReqCoinsToUnlock(0);
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM).AddData(inventoryData150);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_JERSEY_BOTTOM).AddData(inventoryData150);
 		}
-		if (teamData2.GetInventory() != null && teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS) != null)
+		if (defaultTeam.GetInventory() != null && defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS) != null)
 		{
-			if (teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS).GetListData() != null)
+			if (defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS).GetListData() != null)
 			{
-				teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS).GetListData().Clear();
+				defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS).GetListData().Clear();
 			}
 			InventoryData inventoryData151 = new InventoryData();
 			inventoryData151.SetName("Default_Socks");
@@ -2481,14 +2481,14 @@ public partial class Main : MonoBehaviour
 			inventoryData151.SetReqLevelToUnlock(-1);
 			inventoryData151.SetReqAchievementToUnlock(-1);
 			inventoryData151.SetReqCoinsToUnlock(0);
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS).AddData(inventoryData151);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SOCKS).AddData(inventoryData151);
 		}
 		// Boots are added only to the default club; the club kits above add no shoes.
-		if (teamData2.GetInventory() != null && teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES) != null)
+		if (defaultTeam.GetInventory() != null && defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES) != null)
 		{
-			if (teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).GetListData() != null)
+			if (defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).GetListData() != null)
 			{
-				teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).GetListData().Clear();
+				defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).GetListData().Clear();
 			}
 			InventoryData inventoryData152 = new InventoryData();
 			inventoryData152.SetName("Default_Shoes");
@@ -2500,7 +2500,7 @@ public partial class Main : MonoBehaviour
 			inventoryData152.SetReqCoinsToUnlock(0);
 			// List order is Default, then Ver1 to Ver9. Code reading shoes by index depends on
 			// that order.
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData152);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData152);
 			InventoryData inventoryData153 = new InventoryData();
 			inventoryData153.SetName("Ver1");
 			inventoryData153.SetIconFilename("shoes_1");
@@ -2511,7 +2511,7 @@ public partial class Main : MonoBehaviour
 			// Boot prices come from calculate_ShoesPrice of the level, so Ver1 at level 3 costs
 			// calculate_ShoesPrice(3).
 			inventoryData153.SetReqCoinsToUnlock(calculate_ShoesPrice(3));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData153);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData153);
 			InventoryData inventoryData154 = new InventoryData();
 			inventoryData154.SetName("Ver2");
 			inventoryData154.SetIconFilename("shoes_2");
@@ -2520,7 +2520,7 @@ public partial class Main : MonoBehaviour
 			inventoryData154.SetReqLevelToUnlock(5);
 			inventoryData154.SetReqAchievementToUnlock(3);
 			inventoryData154.SetReqCoinsToUnlock(calculate_ShoesPrice(5));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData154);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData154);
 			InventoryData inventoryData155 = new InventoryData();
 			inventoryData155.SetName("Ver3");
 			inventoryData155.SetIconFilename("shoes_3");
@@ -2529,7 +2529,7 @@ public partial class Main : MonoBehaviour
 			inventoryData155.SetReqLevelToUnlock(7);
 			inventoryData155.SetReqAchievementToUnlock(4);
 			inventoryData155.SetReqCoinsToUnlock(calculate_ShoesPrice(7));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData155);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData155);
 			InventoryData inventoryData156 = new InventoryData();
 			inventoryData156.SetName("Ver4");
 			inventoryData156.SetIconFilename("shoes_4");
@@ -2538,7 +2538,7 @@ public partial class Main : MonoBehaviour
 			inventoryData156.SetReqLevelToUnlock(9);
 			inventoryData156.SetReqAchievementToUnlock(5);
 			inventoryData156.SetReqCoinsToUnlock(calculate_ShoesPrice(9));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData156);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData156);
 			InventoryData inventoryData157 = new InventoryData();
 			inventoryData157.SetName("Ver5");
 			inventoryData157.SetIconFilename("shoes_5");
@@ -2547,7 +2547,7 @@ public partial class Main : MonoBehaviour
 			inventoryData157.SetReqLevelToUnlock(11);
 			inventoryData157.SetReqAchievementToUnlock(6);
 			inventoryData157.SetReqCoinsToUnlock(calculate_ShoesPrice(11));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData157);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData157);
 			InventoryData inventoryData158 = new InventoryData();
 			inventoryData158.SetName("Ver6");
 			inventoryData158.SetIconFilename("shoes_6");
@@ -2558,7 +2558,7 @@ public partial class Main : MonoBehaviour
 			// This entry sets its price as a literal 100 coins rather than deriving it from its
 			// level, so changes to calculate_ShoesPrice do not affect it.
 			inventoryData158.SetReqCoinsToUnlock(100);
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData158);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData158);
 			InventoryData inventoryData159 = new InventoryData();
 			inventoryData159.SetName("Ver7");
 			inventoryData159.SetIconFilename("shoes_7");
@@ -2567,7 +2567,7 @@ public partial class Main : MonoBehaviour
 			inventoryData159.SetReqLevelToUnlock(13);
 			inventoryData159.SetReqAchievementToUnlock(8);
 			inventoryData159.SetReqCoinsToUnlock(calculate_ShoesPrice(13));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData159);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData159);
 			InventoryData inventoryData160 = new InventoryData();
 			inventoryData160.SetName("Ver8");
 			inventoryData160.SetIconFilename("shoes_8");
@@ -2576,7 +2576,7 @@ public partial class Main : MonoBehaviour
 			inventoryData160.SetReqLevelToUnlock(15);
 			inventoryData160.SetReqAchievementToUnlock(9);
 			inventoryData160.SetReqCoinsToUnlock(calculate_ShoesPrice(15));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData160);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData160);
 			InventoryData inventoryData161 = new InventoryData();
 			inventoryData161.SetName("Ver9");
 			inventoryData161.SetIconFilename("shoes_9");
@@ -2585,10 +2585,10 @@ public partial class Main : MonoBehaviour
 			inventoryData161.SetReqLevelToUnlock(17);
 			inventoryData161.SetReqAchievementToUnlock(10);
 			inventoryData161.SetReqCoinsToUnlock(calculate_ShoesPrice(17));
-			teamData2.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData161);
+			defaultTeam.GetInventory().GetInventoryType(INVENTORY_TYPE.IT_SHOES).AddData(inventoryData161);
 		}
 		// The default club is added before saving, so the saved data includes it.
-		TeamDataList.Add(teamData2);
+		TeamDataList.Add(defaultTeam);
 		// SaveData runs once after the whole list is built. If an exception is thrown earlier in
 		// this method, nothing is saved by this call, but any clubs already added stay in
 		// TeamDataList.

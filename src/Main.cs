@@ -394,18 +394,18 @@ public partial class Main : MonoBehaviour {
 	public void setHowManyNews(int max_News)
 	{
 		mNewsAlreadyHasImage = new bool[max_News];
-		for(int max = 0; max < max_News; max++)
+		for(int i = 0; i < max_News; i++)
 		{
-			mNewsAlreadyHasImage[max] = false;
+			mNewsAlreadyHasImage[i] = false;
 		}
 	}
 	
 	public void setHowManyHeadline(int max_Headline)
 	{
 		mHeadlineAlreadyHasImage = new bool[max_Headline];
-		for(int max = 0; max < max_Headline; max++)
+		for(int i = 0; i < max_Headline; i++)
 		{
-			mHeadlineAlreadyHasImage[max] = false;
+			mHeadlineAlreadyHasImage[i] = false;
 		}	
 	}
 	

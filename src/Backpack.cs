@@ -376,68 +376,68 @@ public class Backpack : MonoBehaviour {
 	}
 	
 	void ChangeJerseyTop(Vector2 Index_JerseyTop) {
-		int a = (int)Index_JerseyTop.x;
-		int b = (int)Index_JerseyTop.y;
+		int itemIndex = (int)Index_JerseyTop.x;
+		int slotIndex = (int)Index_JerseyTop.y;
 		for (int i = 0; i < max_JerseyTop; i++) {
-			if (a == i)	{
-				if (!current_JerseyTop[a]) {
+			if (itemIndex == i)	{
+				if (!current_JerseyTop[itemIndex]) {
 					MainScript.Shirt_Material.mainTexture = Resources.Load("Material_Image/" + MainScript.InventoryList[mOriginalIndexShirt[i]].GetSourceTexture(), typeof(Texture2D)) as Texture2D;
 					
-					if (mShirtLeagueType[a] == mCurrentPageLeague) {
-						usedIconBackgroud.transform.localPosition = button_inventory[b].transform.localPosition + new Vector3(0,0,-1);
+					if (mShirtLeagueType[itemIndex] == mCurrentPageLeague) {
+						usedIconBackgroud.transform.localPosition = button_inventory[slotIndex].transform.localPosition + new Vector3(0,0,-1);
 					}
-					setCurrent_JerseyTop(a);
+					setCurrent_JerseyTop(itemIndex);
 				}
 			}
 		}
 	}
 	
 	void ChangeJerseyBottom(Vector2 Index_JerseyBottom) {
-		int a = (int)Index_JerseyBottom.x;
-		int b = (int)Index_JerseyBottom.y;
+		int itemIndex = (int)Index_JerseyBottom.x;
+		int slotIndex = (int)Index_JerseyBottom.y;
 		for (int i = 0; i < max_JerseyBottom; i++) {
-			if (a == i)	{
-				if (!current_JerseyBottom[a]) {
+			if (itemIndex == i)	{
+				if (!current_JerseyBottom[itemIndex]) {
 					MainScript.Short_Material.mainTexture = Resources.Load("Material_Image/" + MainScript.InventoryList[mOriginalIndexShort[i]].GetSourceTexture(), typeof(Texture2D)) as Texture2D;
 					
-					if (mShortLeagueType[a] == mCurrentPageLeague) {
-						usedIconBackgroud.transform.localPosition = button_inventory[b].transform.localPosition + new Vector3(0,0,-1);
+					if (mShortLeagueType[itemIndex] == mCurrentPageLeague) {
+						usedIconBackgroud.transform.localPosition = button_inventory[slotIndex].transform.localPosition + new Vector3(0,0,-1);
 					}
-					setCurrent_JerseyBottom(a);
+					setCurrent_JerseyBottom(itemIndex);
 				}
 			}
 		}
 	}
 	
 	void ChangeSocks(Vector2 Index_Socks) {
-		int a = (int)Index_Socks.x;
-		int b = (int)Index_Socks.y;
+		int itemIndex = (int)Index_Socks.x;
+		int slotIndex = (int)Index_Socks.y;
 		for (int i = 0; i < max_Socks; i++) {
-			if (a == i)	{
-				if (!current_Socks[a]) {
+			if (itemIndex == i)	{
+				if (!current_Socks[itemIndex]) {
 					MainScript.Socks_Material.mainTexture = Resources.Load("Material_Image/" + MainScript.InventoryList[mOriginalIndexSocks[i]].GetSourceTexture(), typeof(Texture2D)) as Texture2D;
 					
-					if (mSocksLeagueType[a] == mCurrentPageLeague) {
-						usedIconBackgroud.transform.localPosition = button_inventory[b].transform.localPosition + new Vector3(0,0,-1);
+					if (mSocksLeagueType[itemIndex] == mCurrentPageLeague) {
+						usedIconBackgroud.transform.localPosition = button_inventory[slotIndex].transform.localPosition + new Vector3(0,0,-1);
 					}
-					setCurrent_Socks(a);
+					setCurrent_Socks(itemIndex);
 				}
 			}
 		}
 	}
 	
 	void ChangeShoes(Vector2 Index_Shoes) {
-		int a = (int)Index_Shoes.x;
-		int b = (int)Index_Shoes.y;
+		int itemIndex = (int)Index_Shoes.x;
+		int slotIndex = (int)Index_Shoes.y;
 		for (int i = 0; i < max_Shoes; i++) {
-			if (a == i)	{
-				if (!current_Shoes[a]) {
+			if (itemIndex == i)	{
+				if (!current_Shoes[itemIndex]) {
 					MainScript.Shoes_Material.mainTexture = Resources.Load("Material_Image/" + MainScript.InventoryList[mOriginalIndexShoes[i]].GetSourceTexture(), typeof(Texture2D)) as Texture2D;
 					
-					if (mShoesLeagueType[a] == mCurrentPageLeague) {
-						usedIconBackgroud.transform.localPosition = button_inventory[b].transform.localPosition + new Vector3(0,0,-1);
+					if (mShoesLeagueType[itemIndex] == mCurrentPageLeague) {
+						usedIconBackgroud.transform.localPosition = button_inventory[slotIndex].transform.localPosition + new Vector3(0,0,-1);
 					}
-					setCurrent_Shoes(a);
+					setCurrent_Shoes(itemIndex);
 				}
 			}
 		}
@@ -794,7 +794,7 @@ public class Backpack : MonoBehaviour {
 	}
 	
 	void LeagueChange () {
-		int temp = mCurrentPageLeague;
+		int previousLeague = mCurrentPageLeague;
 		if (UICheckbox.current.name == "1_Other") {
 			mCurrentPageLeague = 0;
 			
@@ -834,7 +834,7 @@ public class Backpack : MonoBehaviour {
 			}
 		}
 		
-		if (temp != mCurrentPageLeague) {
+		if (previousLeague != mCurrentPageLeague) {
 			if (mCheckTypeItem[0].isChecked == true && mCheckTypeItem[0].name == "1.ButtonSet") {
 			} else if (mCheckTypeItem[1].isChecked == true && mCheckTypeItem[1].name == "2.ButtonShirt") {
 				ShowJerseyTopItem ();

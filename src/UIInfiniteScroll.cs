@@ -98,7 +98,7 @@ public class UIInfiniteScroll : MonoBehaviour
 		return transform.GetChild(number).gameObject;
 	}
 
-	public int test()
+	public int GetSwappedObjectIndex()
 	{
 		return mSwappedObjectIndex;
 	}
@@ -237,7 +237,7 @@ public class UIInfiniteScroll : MonoBehaviour
 	void GetMinMaxPosAndIndex(ref float minPos, ref float secondMinPos, ref float maxPos, 
                               ref int minChildIndex, ref int secondMinChildIndex, ref int maxChildIndex)
 	{
-		int ii = 0;
+		int childIndex = 0;
 		if(isHorizontal)
 		{
 		
@@ -246,7 +246,7 @@ public class UIInfiniteScroll : MonoBehaviour
 				if(child.transform.position.x < minPos)
 				{
 					minPos = child.transform.position.x;
-					minChildIndex = ii;
+					minChildIndex = childIndex;
 				}
 				// Checked after min is updated in the same pass, so a child that was earlier the
 				// minimum is not promoted to second. Second-min can therefore miss the true
@@ -254,15 +254,15 @@ public class UIInfiniteScroll : MonoBehaviour
 				if(child.transform.position.x < secondMinPos && child.transform.position.x > minPos )
 				{
 					secondMinPos = child.transform.position.x;
-					secondMinChildIndex = ii;
+					secondMinChildIndex = childIndex;
 				}
 				if(child.transform.position.x > maxPos)
 				{
 					maxPos = child.transform.position.x;
-					maxChildIndex = ii;
+					maxChildIndex = childIndex;
 				}
 				
-				ii++;
+				childIndex++;
 			}
 		}
 		else
@@ -275,20 +275,20 @@ public class UIInfiniteScroll : MonoBehaviour
 				if(child.transform.position.y > minPos)
 				{
 					minPos = child.transform.position.y;
-					minChildIndex = ii;
+					minChildIndex = childIndex;
 				}
 				if(child.transform.position.y > secondMinPos && child.transform.position.y < minPos )
 				{
 					secondMinPos = child.transform.position.y;
-					secondMinChildIndex = ii;
+					secondMinChildIndex = childIndex;
 				}
 				if(child.transform.position.y < maxPos )
 				{
 					maxPos = child.transform.position.y;
-					maxChildIndex = ii;
+					maxChildIndex = childIndex;
 				}
 				
-				ii++;
+				childIndex++;
 			}
 		}
 	}

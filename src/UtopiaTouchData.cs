@@ -83,25 +83,25 @@ public class UtopiaTouchData
 		float angle = Mathf.Acos(dot / (m1 * m2));
 		
 		// four corner point
-		float pi = Mathf.PI / 8.0f;
-		float pi3 = 3.0f * pi;
-		float pi5 = 5.0f * pi;
-		float pi7 = 7.0f * pi;
+		float piOver8 = Mathf.PI / 8.0f;
+		float threePiOver8 = 3.0f * piOver8;
+		float fivePiOver8 = 5.0f * piOver8;
+		float sevenPiOver8 = 7.0f * piOver8;
 		
 		// four direction
-		float pi2 = Mathf.PI / 4.0f;
-		float pi6 = 3.0f * pi2;
+		float piOver4 = Mathf.PI / 4.0f;
+		float threePiOver4 = 3.0f * piOver4;
 
-		if (angle >= 0.0f && angle < pi)
+		if (angle >= 0.0f && angle < piOver8)
 		{
 			mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_RIGHT;
 			mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_RIGHT;
 		}
-		else if (angle >= pi && angle < pi3)
+		else if (angle >= piOver8 && angle < threePiOver8)
 		{
 			// In the four-way mapping, pi/4 splits this sector between right and up (down when y
 			// is negative), e.g. 0.6 rad is right and 0.9 rad is up.
-			if (angle >= pi && angle < pi2)
+			if (angle >= piOver8 && angle < piOver4)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_RIGHT;
 			else if (pos.y >= 0)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_UP;
@@ -113,7 +113,7 @@ public class UtopiaTouchData
 			else
 				mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_DOWN_RIGHT;
 		}
-		else if (angle >= pi3 && angle < pi5)
+		else if (angle >= threePiOver8 && angle < fivePiOver8)
 		{
 			if (pos.y >= 0)
 			{
@@ -126,10 +126,10 @@ public class UtopiaTouchData
 				mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_DOWN;
 			}
 		}
-		else if (angle >= pi5 && angle < pi7)
+		else if (angle >= fivePiOver8 && angle < sevenPiOver8)
 		{
 			// Here 3pi/4 splits between up (down when y is negative) and left.
-			if (angle >= pi6 && angle < pi7)
+			if (angle >= threePiOver4 && angle < sevenPiOver8)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_LEFT;
 			else if (pos.y >= 0)
 				mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_UP;
@@ -141,7 +141,7 @@ public class UtopiaTouchData
 			else
 				mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_DOWN_LEFT;
 		}
-		else if (angle >= pi7 && angle <= Mathf.PI)
+		else if (angle >= sevenPiOver8 && angle <= Mathf.PI)
 		{
 			mTouchFourDirection = UtopiaTouchDirection.TOUCH_DIRECTION_LEFT;
 			mTouchEightDirection = UtopiaTouchDirection.TOUCH_DIRECTION_LEFT;

@@ -293,15 +293,15 @@ public class SubQuizGame : MonoBehaviour
 		
 		if(total_showed_ans > 4){
 		
-			int temp;
+			int highest;
 			int posIndex;
 			for(i=0; i < reduceAnswer; i++){
-				temp = -1;
+				highest = -1;
 				posIndex = 0;
 				// ambil nilai highest
 				for(val=0; val < mMax_Choises; val++){
-					if(checkForReducedAnswer[val] > temp){
-						temp = checkForReducedAnswer[val];
+					if(checkForReducedAnswer[val] > highest){
+						highest = checkForReducedAnswer[val];
 						posIndex = val;
 					}
 				}

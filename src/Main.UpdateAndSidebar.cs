@@ -307,9 +307,6 @@ public partial class Main : MonoBehaviour {
 				
 				// Profile and main both re-read the equipped ids every frame while mProfile is
 				// done, so the avatar follows the server values.
-				int currentLevel = PlayerPrefs.GetInt("level");
-				int nextLevel = mProfile.getLevel();
-			
 				mProfileUI.setJugglingDisplay(PlayerPrefs.GetInt("maxjuggle").ToString());
 				mShirtEquipedID = mProfile.getShirt().ToString();
 				mShortEquipedID = mProfile.getShort().ToString();

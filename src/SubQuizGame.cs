@@ -606,10 +606,8 @@ public class SubQuizGame : MonoBehaviour
 						}
 						
 						//less 2 choices
-						bool showedGrid = false;
 						for(int i=0; i<mReduceTime; i++){
 							mMax_Choises = mMax_Choises - 2;
-							showedGrid = true;
 						}
 						
 						for(int i=0; i<mMax_Choises; i++){

@@ -29,11 +29,7 @@ public class SubQuizGame_Created : MonoBehaviour
 		// never built. The result is stored here, but the last line of Start looks "Anchor" up
 		// again instead of using it.
 		mMainScript = GameObject.Find ("Anchor").GetComponent<Main>();
-		// Only q1 is passed to any question below; q2 and q3 are declared but never read in this
-		// method.
 		string q1="What club?";
-		string q2="What flag?";
-		string q3="Which jersey?";
 		// Arguments are two integers, a picture name, the prompt and the answer shown to the
 		// player. Several integer pairs repeat across entries, for example 13,8 for "roma" and
 		// "Dundee_FC", and 16,18 for five entries, so the pair is not a unique key.

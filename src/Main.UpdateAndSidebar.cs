@@ -299,7 +299,7 @@ public partial class Main : MonoBehaviour {
 				// currentexpnextlevel(6) - lastexpnextlevel(3) = 3
 				int nextExp = mProfile.getCurrentExpNextLvl() - mProfile.getLastExpNextLvl();
 				// 3/3
-				float dec = (float)currentExp/(float)nextExp;
+				float dec = (float)currentExp/nextExp;
 				//set Slider Pos render
 				mProfileUI.setCurrentSliderValue(dec);
 				//set Label in slider render
@@ -307,9 +307,6 @@ public partial class Main : MonoBehaviour {
 				
 				// Profile and main both re-read the equipped ids every frame while mProfile is
 				// done, so the avatar follows the server values.
-				int currentLevel = PlayerPrefs.GetInt("level");
-				int nextLevel = mProfile.getLevel();
-			
 				mProfileUI.setJugglingDisplay(PlayerPrefs.GetInt("maxjuggle").ToString());
 				mShirtEquipedID = mProfile.getShirt().ToString();
 				mShortEquipedID = mProfile.getShort().ToString();

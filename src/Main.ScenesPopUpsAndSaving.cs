@@ -533,8 +533,8 @@ public partial class Main : MonoBehaviour
 
 		if(mObject != null) {
 			UIButtonMessageWithParameter UI_okey = newObj.transform.FindChild("Image_Button").GetComponent<UIButtonMessageWithParameter>();
-			(UI_okey as UIButtonMessageWithParameter).target2 = mObject;
-			(UI_okey as UIButtonMessageWithParameter).functionName_target2 = FuncName;
+			UI_okey.target2 = mObject;
+			UI_okey.functionName_target2 = FuncName;
 		}
 
 		UILabel UI_text = newObj.transform.FindChild("Text_Notification").GetComponent<UILabel>();
@@ -575,8 +575,8 @@ public partial class Main : MonoBehaviour
 
 		if(mObject != null) {
 			UIButtonMessageWithParameter UI_okey = newObj.transform.FindChild("Option_1").GetComponent<UIButtonMessageWithParameter>();
-			(UI_okey as UIButtonMessageWithParameter).target2 = mObject;
-			(UI_okey as UIButtonMessageWithParameter).functionName_target2 = FuncName;
+			UI_okey.target2 = mObject;
+			UI_okey.functionName_target2 = FuncName;
 		}
 		
 		UILabel UI_text = newObj.transform.FindChild("Text_Notification").GetComponent<UILabel>();
@@ -680,16 +680,16 @@ public partial class Main : MonoBehaviour
 	public string GetStringData()
 	{
 		string filePath = string.Empty;
-		string FriendIdList = string.Empty;
+		string text = string.Empty;
 		if(Application.platform == RuntimePlatform.Android) {
 			filePath = Application.persistentDataPath + "/Settings.txt";
 		} else if(Application.platform == RuntimePlatform.WindowsEditor) {
 			filePath = Application.dataPath + "/Resources/Settings/Settings.txt";
 		}
 		if(filePath != string.Empty && File.Exists(filePath)) {
-			FriendIdList = System.IO.File.ReadAllText(filePath);
+			text = System.IO.File.ReadAllText(filePath);
 		}
-		return FriendIdList;
+		return text;
 	}
 
 	/// <summary>
